@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace App.Terminal
+{
+	public class ToolStripEventArgs : EventArgs
+	{
+		private ToolStrip affectedStrip;
+
+		internal ToolStripEventArgs(ToolStrip in_affectedStrip)
+		{
+			affectedStrip = in_affectedStrip;
+		}
+
+		/// <summary>
+		/// Hidden by ToolStripItemsEventArgs.GetAffectedStrip. Cast to this type to reach the
+		/// strip.
+		/// </summary>
+		[SpecialName]
+		public ToolStrip GetAffectedStrip()
+		{
+			return affectedStrip;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace App.Terminal
+{
+	public class ToolStripItemsEventArgs : ToolStripEventArgs
+	{
+		private ToolStripItem[] availableItems;
+
+		internal ToolStripItemsEventArgs(ToolStrip in_affectedStrip)
+			: base(in_affectedStrip)
+		{
+		}
+
+		/// <summary>
+		/// Despite the name, this returns the items from SetAvailableItems, which stay null until a
+		/// handler sets them.
+		/// </summary>
+		[SpecialName]
+		public new ToolStripItem[] GetAffectedStrip()
+		{
+			return availableItems;
+		}
+
+		[SpecialName]
+		public void SetAvailableItems(ToolStripItem[] value)
+		{
+			availableItems = value;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace telnet {
+using System.Net.Sockets;
+
+using System.Windows.Forms;
+using System.Drawing.Text;
+
+
+}
