@@ -97,7 +97,7 @@ namespace App.Terminal
     {
       public byte[] Iv;
       public byte[] Chain;
-      public SymmetricCipher Cipher;
+      public EcbAlgorithm Cipher;
       public ICryptoTransform Transform;
     }
   }

@@ -244,6 +244,22 @@ namespace App.Terminal
 		private bool vtlogstart = true;
 		//printer out
 		private int print_number = 1;
+		public struct ConnectionSlot
+		{
+			public bool InUse;
+			public string Name;
+			public string Address;
+			public int Port;
+			public bool UseSsh2;
+			public int SshType;
+			public bool ExitOnSessionEnd;
+			public bool ConfirmExit;
+			public bool SendKeepAlive;
+			public bool UseAsDefaultHost;
+			public bool AutoLogin;
+			public string UserName;
+			public string Password;
+		}
 		/// <summary>
 		/// The start-up reconnect loop walks exactly 20 slots, so this length and that loop bound
 		/// must stay equal.
@@ -504,9 +520,9 @@ namespace App.Terminal
 			}
 			/// last connect
 			for (int i = 0; i < 20; i++) {
-				if (Sessions[i].A == true) {
-					if (Sessions[i].rd.Length > 0) {
-						if (Sessions[i].D == true) {
+				if (Sessions[i].InUse == true) {
+					if (Sessions[i].Name.Length > 0) {
+						if (Sessions[i].UseAsDefaultHost == true) {
 							ActiveSlotIndex = i;
 							this.Connect(true);
 						}

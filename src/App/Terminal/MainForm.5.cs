@@ -10,9 +10,6 @@ namespace App.Terminal
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
-        [DllImport("gdi32", CharSet = CharSet.Auto)]
-        extern public static int SetTextCharacterExtra(int hdc, int nCharExtra);
-
         private void do_auto_connect_with_session_name()
         {
             if (command_string_C == null || command_string_C.Length < 1)
@@ -21,7 +18,7 @@ namespace App.Terminal
             // Looks through the 20 session slots for one whose name matches the startup string. A
             // final index of 20 means no slot matched.
             for( ActiveSlotIndex=0; ActiveSlotIndex<20; ActiveSlotIndex++) {
-                if (command_string_C.CompareTo(Sessions[ActiveSlotIndex].rd) ==0 ) break;
+                if (command_string_C.CompareTo(Sessions[ActiveSlotIndex].Name) ==0 ) break;
             }
             
             if ( ActiveSlotIndex== 20) {
@@ -40,26 +37,26 @@ namespace App.Terminal
 			// The startup host is always written into the last slot, so any session stored there
 			// is replaced.
 			ActiveSlotIndex = 19;
-			Sessions[ActiveSlotIndex].A = true;
-			Sessions[ActiveSlotIndex].rd = command_string_H;
+			Sessions[ActiveSlotIndex].InUse = true;
+			Sessions[ActiveSlotIndex].Name = command_string_H;
 			if (command_flag_SSH2)
-				Sessions[ActiveSlotIndex].rf = true;
+				Sessions[ActiveSlotIndex].UseSsh2 = true;
 			else
-				Sessions[ActiveSlotIndex].rf = false;
+				Sessions[ActiveSlotIndex].UseSsh2 = false;
 
-			Sessions[ActiveSlotIndex].ri = false;
-			Sessions[ActiveSlotIndex].C = true;
-			Sessions[ActiveSlotIndex].c = false;
-			Sessions[ActiveSlotIndex].a = command_string_H;
+			Sessions[ActiveSlotIndex].ExitOnSessionEnd = false;
+			Sessions[ActiveSlotIndex].ConfirmExit = true;
+			Sessions[ActiveSlotIndex].SendKeepAlive = false;
+			Sessions[ActiveSlotIndex].Address = command_string_H;
 
 			// When no port is given, the default follows the protocol flag: 22 when set, 23 when
 			// not.
 			if (command_string_P != null)
-				Sessions[ActiveSlotIndex].re = ParseInt(command_string_P); 
-			else if (Sessions[ActiveSlotIndex].rf)
-				Sessions[ActiveSlotIndex].re = 22 ;
+				Sessions[ActiveSlotIndex].Port = ParseInt(command_string_P); 
+			else if (Sessions[ActiveSlotIndex].UseSsh2)
+				Sessions[ActiveSlotIndex].Port = 22 ;
 			else
-				Sessions[ActiveSlotIndex].re = 23 ;
+				Sessions[ActiveSlotIndex].Port = 23 ;
 
 			Connect(true);
 		}

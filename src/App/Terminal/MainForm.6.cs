@@ -127,7 +127,7 @@ namespace App.Terminal
 				{
 					connect_time_counter = 0;
 					status_online.ForeColor = Color.Black;
-					if (Sessions[ActiveSlotIndex].UseSsh)
+					if (Sessions[ActiveSlotIndex].UseSsh2)
 					{
 						status_online.Text = StringDecoder.GetString434();
 					}
@@ -798,7 +798,7 @@ namespace App.Terminal
 			if (counter > KEEP_ALIVE_INTERVAL)
 			{
 				keep_alive_counter = 0;
-				if (ActiveSlotIndex < 20 && Sessions[ActiveSlotIndex].KeepAliveEnabled && !Sessions[ActiveSlotIndex].UseSsh && CurrentSession != null && CurrentSession.Socket != null && CurrentSession.Socket.Connected)
+				if (ActiveSlotIndex < 20 && Sessions[ActiveSlotIndex].SendKeepAlive && !Sessions[ActiveSlotIndex].UseSsh2 && CurrentSession != null && CurrentSession.Socket != null && CurrentSession.Socket.Connected)
 				{
 					CurrentSession.Protocol.SendKeepAlive();
 				}
@@ -923,7 +923,7 @@ namespace App.Terminal
 				return;
 			}
 			ConnectionTimeout = 0;
-			if (Sessions[ActiveSlotIndex].UseSsh)
+			if (Sessions[ActiveSlotIndex].UseSsh2)
 			{
 				if (text.Length > 0)
 				{

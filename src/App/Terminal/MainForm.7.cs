@@ -5,8 +5,6 @@ namespace App.Terminal
 {
     public partial class MainForm : Form
     {
-        [System.Runtime.InteropServices.DllImport("gdi32",EntryPoint="SetTextCharacterExtra")] public static extern int SetTextCharacterExtra(int p0,int p1);
-
         /// <summary>
         /// Handles typed characters after OnKeyDown. Printable characters are encoded by the
         /// emulator and sent. Control characters are sent raw only while the status bar shows the
@@ -1109,14 +1107,14 @@ namespace App.Terminal
             // Unless rf is set, the next receive is started only when rewrite_small returns false.
             if (rewrite_small() == false)
             {
-                if (Sessions[ActiveSlotIndex].rf == false)
+                if (Sessions[ActiveSlotIndex].UseSsh2 == false)
                 {
                     CurrentSession.StartReceive();
                 }
             }
             else
             {
-                if (Sessions[ActiveSlotIndex].rf == false)
+                if (Sessions[ActiveSlotIndex].UseSsh2 == false)
                 {
                     IsLicensed = true;
                 }
@@ -1124,7 +1122,7 @@ namespace App.Terminal
 
             // Auto-login: when the received text contains the stored prompt, the matching
             // credential is sent followed by Enter. Each step runs at most once per Connect.
-            if (Sessions[ActiveSlotIndex].rf == false)
+            if (Sessions[ActiveSlotIndex].UseSsh2 == false)
             {
                 if ((this.AwaitingLogin || this.AwaitingPassword))
                 {
@@ -1134,13 +1132,13 @@ namespace App.Terminal
                         if (this.AwaitingLogin && s.Contains(LoginPrompt))
                         {
                             this.AwaitingLogin = false;
-                            conv_and_send(Sessions[ActiveSlotIndex].rh);
+                            conv_and_send(Sessions[ActiveSlotIndex].UserName);
                             OnKeyDown2(Keys.Enter, false, false);
                         }
                         if (this.AwaitingPassword && s.Contains(Encoding))
                         {
                             this.AwaitingPassword = false;
-                            conv_and_send(Sessions[ActiveSlotIndex].b);
+                            conv_and_send(Sessions[ActiveSlotIndex].Password);
                             OnKeyDown2(Keys.Enter, false, false);
                         }
                     }
@@ -1352,7 +1350,7 @@ namespace App.Terminal
                 {
                     if (CurrentSession.ActiveSocket.Connected)
                     {
-                        if (Sessions[ActiveSlotIndex].rf)
+                        if (Sessions[ActiveSlotIndex].UseSsh2)
                         {
                             success = ScreenBuffer.SendChannelData(ary, size);
                         }
@@ -1389,9 +1387,9 @@ namespace App.Terminal
             ContextMenuStrip menu = new ContextMenuStrip();
             for (int i = 0; (i < sessionCount); i++)
             {
-                if (Sessions[i].A && Sessions[i].rd.Length > 0)
+                if (Sessions[i].InUse && Sessions[i].Name.Length > 0)
                 {
-                    menu.Items.Add(Sessions[i].rd).Click += new System.EventHandler(connect_name_Click);
+                    menu.Items.Add(Sessions[i].Name).Click += new System.EventHandler(connect_name_Click);
                 }
             }
 
@@ -1614,14 +1612,14 @@ namespace App.Terminal
             }
             // Slots are 0–19. The search prefers a slot with both A and D set, then any slot with
             // A set, and finally initialises slot 0 with port 23.
-            if (ActiveSlotIndex >= 0 && ActiveSlotIndex < 20 && Sessions[ActiveSlotIndex].A)
+            if (ActiveSlotIndex >= 0 && ActiveSlotIndex < 20 && Sessions[ActiveSlotIndex].InUse)
             {
                 load_connect_dialog();
             }
             else
             {
                 ActiveSlotIndex = 0;
-                while (ActiveSlotIndex < 20 && (!Sessions[ActiveSlotIndex].A || !Sessions[ActiveSlotIndex].D))
+                while (ActiveSlotIndex < 20 && (!Sessions[ActiveSlotIndex].InUse || !Sessions[ActiveSlotIndex].UseAsDefaultHost))
                 {
                     ActiveSlotIndex++;
                 }
@@ -1629,19 +1627,19 @@ namespace App.Terminal
                 if (ActiveSlotIndex == 20)
                 {
                     ActiveSlotIndex = 0;
-                    while (ActiveSlotIndex < 20 && !Sessions[ActiveSlotIndex].A)
+                    while (ActiveSlotIndex < 20 && !Sessions[ActiveSlotIndex].InUse)
                     {
                         ActiveSlotIndex++;
                     }
                     if (ActiveSlotIndex == 20)
                     {
                         ActiveSlotIndex = 0;
-                        Sessions[ActiveSlotIndex].D = true;
-                        Sessions[ActiveSlotIndex].rd = Resources.StringDecoder.GetString77();
-                        Sessions[ActiveSlotIndex].A = true;
-                        Sessions[ActiveSlotIndex].re = 23;
-                        Sessions[ActiveSlotIndex].rf = false;
-                        Sessions[ActiveSlotIndex].a = Resources.StringDecoder.eF();
+                        Sessions[ActiveSlotIndex].UseAsDefaultHost = true;
+                        Sessions[ActiveSlotIndex].Name = Resources.StringDecoder.GetString77();
+                        Sessions[ActiveSlotIndex].InUse = true;
+                        Sessions[ActiveSlotIndex].Port = 23;
+                        Sessions[ActiveSlotIndex].UseSsh2 = false;
+                        Sessions[ActiveSlotIndex].Address = Resources.StringDecoder.eF();
                         load_connect_dialog();
                     }
                     else
@@ -1674,7 +1672,7 @@ namespace App.Terminal
             if (!IsDirty)
             {
                 IsDirty = true;
-                if (!Sessions[ActiveSlotIndex].ri)
+                if (!Sessions[ActiveSlotIndex].ExitOnSessionEnd)
                 {
                     MessageBox.Show(Resources.StringDecoder.ef(), Resources.StringDecoder.GetString222(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -1718,15 +1716,15 @@ namespace App.Terminal
             AwaitingPassword = false;
             // A connection is attempted only when the slot is used, has a port above 0, and has an
             // address longer than one character. Otherwise the method does nothing.
-            if (Sessions[ActiveSlotIndex].A && Sessions[ActiveSlotIndex].re > 0 && Sessions[ActiveSlotIndex].a.Length > 1)
+            if (Sessions[ActiveSlotIndex].InUse && Sessions[ActiveSlotIndex].Port > 0 && Sessions[ActiveSlotIndex].Address.Length > 1)
             {
-                if (Sessions[ActiveSlotIndex].B)
+                if (Sessions[ActiveSlotIndex].AutoLogin)
                 {
-                    if (Sessions[ActiveSlotIndex].rh != null && Sessions[ActiveSlotIndex].rh.Length > 0 && LoginPrompt != null && LoginPrompt.Length > 0)
+                    if (Sessions[ActiveSlotIndex].UserName != null && Sessions[ActiveSlotIndex].UserName.Length > 0 && LoginPrompt != null && LoginPrompt.Length > 0)
                     {
                         AwaitingLogin = true;
                     }
-                    if (Sessions[ActiveSlotIndex].b != null && Sessions[ActiveSlotIndex].b.Length > 0 && Encoding != null && Encoding.Length > 0)
+                    if (Sessions[ActiveSlotIndex].Password != null && Sessions[ActiveSlotIndex].Password.Length > 0 && Encoding != null && Encoding.Length > 0)
                     {
                         AwaitingPassword = true;
                     }
@@ -1738,15 +1736,15 @@ namespace App.Terminal
                 }
                 else
                 {
-                    this.Text = Sessions[ActiveSlotIndex].rd;
+                    this.Text = Sessions[ActiveSlotIndex].Name;
                 }
-                if (this.CurrentSession.Connect(Sessions[ActiveSlotIndex].a, Sessions[ActiveSlotIndex].re) == false)
+                if (this.CurrentSession.Connect(Sessions[ActiveSlotIndex].Address, Sessions[ActiveSlotIndex].Port) == false)
                 {
                     this.Text = Resources.StringDecoder.eG();
                     this.status_online.Text = Resources.StringDecoder.GetString77();
                     StatusMessage.Text = Resources.StringDecoder.GetString77();
                     this.connect_time_counter = 0;
-                    MessageBox.Show(Resources.StringDecoder.eg() + Sessions[ActiveSlotIndex].a + Resources.StringDecoder.eH() + Sessions[ActiveSlotIndex].re.ToString());
+                    MessageBox.Show(Resources.StringDecoder.eg() + Sessions[ActiveSlotIndex].Address + Resources.StringDecoder.eH() + Sessions[ActiveSlotIndex].Port.ToString());
                 }
 
             }
@@ -1762,7 +1760,7 @@ namespace App.Terminal
             {
                 CurrentSession.Disconnect();
             }
-            if (Sessions[ActiveSlotIndex].ri == false)
+            if (Sessions[ActiveSlotIndex].ExitOnSessionEnd == false)
             {
                 MessageBox.Show(Resources.StringDecoder.eh());
             }

@@ -12,13 +12,6 @@ namespace App.Terminal
     public partial class MainForm : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Win32 GDI call that sets the extra spacing between characters drawn into a device
-        /// context. The first argument is the context handle and the second is the spacing.
-        /// </summary>
-        [DllImport("gdi32")]
-        public static extern int SetTextCharacterExtra(int param0, int param1);
-
-        /// <summary>
         /// Offers as toolbar items the private instance fields of MainForm whose declared type is
         /// one of the listed ToolStrip item types. The type test is exact, so subclasses and menu
         /// items are not offered. A field that is still null at this point is added as null.
@@ -66,11 +59,11 @@ namespace App.Terminal
             // A connected session asks for confirmation only when AutoConnect and UseUtf8 are both
             // set. Answering No leaves the form open, and IsClosing is set only on this confirmed
             // path.
-            if (Sessions[ActiveSlotIndex].AutoConnect == true)
+            if (Sessions[ActiveSlotIndex].InUse == true)
             {
-                if (Sessions[ActiveSlotIndex].UseUtf8 == true)
+                if (Sessions[ActiveSlotIndex].ConfirmExit == true)
                 {
-                    if (System.Windows.Forms.MessageBox.Show(Resources.StringDecoder.CachedText484(), Resources.StringDecoder.GetString220(), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (System.Windows.Forms.MessageBox.Show(Resources.StringDecoder.GetString484(), Resources.StringDecoder.GetString220(), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         this.IsClosing = true;
                         this.Close();
@@ -99,7 +92,7 @@ namespace App.Terminal
             Process p = new Process();
 
             p.StartInfo.UseShellExecute = true;
-            p.StartInfo.FileName = Resources.StringDecoder.CachedText485();
+            p.StartInfo.FileName = Resources.StringDecoder.GetString485();
             byte[] vr_temp = new byte[Columns2];
             for (int l = 1; l <= Height; l++)
             {
@@ -121,12 +114,12 @@ namespace App.Terminal
                     // appended. Each appended row is followed by a separator.
                     String s =
                         this.Emulator.DecodeText(vr_temp, 0, Columns2).
-                            Replace(Resources.StringDecoder.CachedText486(), Resources.StringDecoder.GetString157()).
-                            Replace(Resources.StringDecoder.CachedText487(), Resources.StringDecoder.GetString157()).
-                            Replace(Resources.StringDecoder.CachedText488(), Resources.StringDecoder.GetString157());
+                            Replace(Resources.StringDecoder.GetString486(), Resources.StringDecoder.GetString157()).
+                            Replace(Resources.StringDecoder.GetString487(), Resources.StringDecoder.GetString157()).
+                            Replace(Resources.StringDecoder.GetString488(), Resources.StringDecoder.GetString157());
 
                     p.StartInfo.FileName = p.StartInfo.FileName + s;
-                    p.StartInfo.FileName = p.StartInfo.FileName + Resources.StringDecoder.CachedText489();
+                    p.StartInfo.FileName = p.StartInfo.FileName + Resources.StringDecoder.GetString489();
                 }
             }
             try
@@ -690,7 +683,7 @@ namespace App.Terminal
 
         public String FormatValue(int i)
         {
-            return String.Format(Resources.StringDecoder.CachedText490(), i);
+            return String.Format(Resources.StringDecoder.GetString490(), i);
         }
 
         /// <summary>
@@ -722,7 +715,7 @@ namespace App.Terminal
                 using (System.IO.StreamWriter sw = System.IO.File.AppendText(this.VtLogBuffer))
                 {
                     sw.Write(s);
-                    sw.Write(Resources.StringDecoder.CachedText491());
+                    sw.Write(Resources.StringDecoder.GetString491());
                 }
             }
             catch (Exception)
@@ -749,13 +742,13 @@ namespace App.Terminal
             {
                 using (System.IO.StreamWriter sw = System.IO.File.AppendText(this.VtLogBuffer))
                 {
-                    sw.Write(Resources.StringDecoder.CachedText492(), dummy);
+                    sw.Write(Resources.StringDecoder.GetString492(), dummy);
                     sw.Write(Resources.StringDecoder.GetString157());
                     for (int i = 0; i < 16; i++)
                     {
-                        sw.Write(Resources.StringDecoder.CachedText493(), str[i]);
+                        sw.Write(Resources.StringDecoder.GetString493(), str[i]);
                     }
-                    sw.Write(Resources.StringDecoder.CachedText491());
+                    sw.Write(Resources.StringDecoder.GetString491());
                 }
             }
             catch (Exception)
@@ -779,14 +772,14 @@ namespace App.Terminal
             {
                 using (System.IO.StreamWriter sw = System.IO.File.AppendText(this.VtLogBuffer))
                 {
-                    sw.Write(Resources.StringDecoder.CachedText494(), dummy);
+                    sw.Write(Resources.StringDecoder.GetString494(), dummy);
                     sw.Write(Resources.StringDecoder.GetString157());
-                    sw.Write(Resources.StringDecoder.CachedText493(), str[0]);
-                    sw.Write(Resources.StringDecoder.CachedText493(), str[1]);
-                    sw.Write(Resources.StringDecoder.CachedText493(), str[2]);
-                    sw.Write(Resources.StringDecoder.CachedText493(), str[3]);
-                    sw.Write(Resources.StringDecoder.CachedText493(), str[4]);
-                    sw.Write(Resources.StringDecoder.CachedText491());
+                    sw.Write(Resources.StringDecoder.GetString493(), str[0]);
+                    sw.Write(Resources.StringDecoder.GetString493(), str[1]);
+                    sw.Write(Resources.StringDecoder.GetString493(), str[2]);
+                    sw.Write(Resources.StringDecoder.GetString493(), str[3]);
+                    sw.Write(Resources.StringDecoder.GetString493(), str[4]);
+                    sw.Write(Resources.StringDecoder.GetString491());
                 }
             }
             catch (Exception)
@@ -828,19 +821,19 @@ namespace App.Terminal
                     int i;
                     int j;
 
-                    sw.Write(Resources.StringDecoder.CachedText491());
+                    sw.Write(Resources.StringDecoder.GetString491());
                     sw.Write(s);
-                    sw.Write(Resources.StringDecoder.CachedText495(), System.DateTime.Now.ToLongTimeString());
+                    sw.Write(Resources.StringDecoder.GetString495(), System.DateTime.Now.ToLongTimeString());
                     for (i = 0, j = 0; i < max; i++)
                     {
-                        sw.Write(Resources.StringDecoder.CachedText496(), dr[i + pos]);
+                        sw.Write(Resources.StringDecoder.GetString496(), dr[i + pos]);
                         // After every 16 bytes, the same 16 bytes are written again as text and
                         // the row is ended. j is reused as an index over those bytes and then
                         // reset to 0. For example, a max of 20 gives one full row with text, then
                         // a row of 4 values without text.
                         if (++j == 16)
                         {
-                            sw.Write(Resources.StringDecoder.CachedText445());
+                            sw.Write(Resources.StringDecoder.GetString445());
                             for (j = i - 15; j <= i; j++)
                             {
                                 // Bytes below 0x20 are written as a placeholder so control codes
@@ -852,11 +845,11 @@ namespace App.Terminal
                                 }
                                 else
                                 {
-                                    sw.Write(Resources.StringDecoder.CachedText439());
+                                    sw.Write(Resources.StringDecoder.GetString439());
                                 }
                             }
                             j = 0;
-                            sw.Write(Resources.StringDecoder.CachedText491());
+                            sw.Write(Resources.StringDecoder.GetString491());
                             lf_needed = true;
                         }
                         else
@@ -868,7 +861,7 @@ namespace App.Terminal
                     // other case, including a max of 0, the open line is ended here.
                     if (!lf_needed)
                     {
-                        sw.Write(Resources.StringDecoder.CachedText491());
+                        sw.Write(Resources.StringDecoder.GetString491());
                     }
                 }
             }
@@ -932,202 +925,202 @@ namespace App.Terminal
 
             if ((Object)item == (Object)this.contentsToolStripMenuItem)
             {
-                StatusMessage.Text = Resources.StringDecoder.CachedText497();
+                StatusMessage.Text = Resources.StringDecoder.GetString497();
             }
             else
             {
                 if ((Object)item == (Object)this.aboutToolStripMenuItem)
                 {
-                    StatusMessage.Text = Resources.StringDecoder.CachedText498();
+                    StatusMessage.Text = Resources.StringDecoder.GetString498();
                 }
 
                 else
                 {
                     if ((Object)item == (Object)this.importToolStripMenuItem)
                     {
-                        StatusMessage.Text = Resources.StringDecoder.CachedText499();
+                        StatusMessage.Text = Resources.StringDecoder.GetString499();
                     }
 
                     else
                     {
                         if ((Object)item == (Object)this.exportToolStripMenuItem)
                         {
-                            StatusMessage.Text = Resources.StringDecoder.CachedText500();
+                            StatusMessage.Text = Resources.StringDecoder.GetString500();
                         }
 
                         else
                         {
                             if ((Object)item == (Object)this.resetToolStripMenuItem)
                             {
-                                StatusMessage.Text = Resources.StringDecoder.CachedText501();
+                                StatusMessage.Text = Resources.StringDecoder.GetString501();
                             }
 
                             else
                             {
                                 if ((Object)item == (Object)this.configurationToolStripMenuItem)
                                 {
-                                    StatusMessage.Text = Resources.StringDecoder.CachedText502();
+                                    StatusMessage.Text = Resources.StringDecoder.GetString502();
                                 }
 
                                 else
                                 {
                                     if ((Object)item == (Object)this.saveShortcutToolStripMenuItem)
                                     {
-                                        StatusMessage.Text = Resources.StringDecoder.CachedText503();
+                                        StatusMessage.Text = Resources.StringDecoder.GetString503();
                                     }
 
                                     else
                                     {
                                         if ((Object)item == (Object)this.keyboardLayoutToolStripMenuItem)
                                         {
-                                            StatusMessage.Text = Resources.StringDecoder.CachedText504();
+                                            StatusMessage.Text = Resources.StringDecoder.GetString504();
                                         }
 
                                         else
                                         {
                                             if ((Object)item == (Object)this.licenseToolStripMenuItem)
                                             {
-                                                StatusMessage.Text = Resources.StringDecoder.CachedText505();
+                                                StatusMessage.Text = Resources.StringDecoder.GetString505();
                                             }
 
                                             else
                                             {
                                                 if ((Object)item == (Object)this.optionsToolStripMenuItem)
                                                 {
-                                                    StatusMessage.Text = Resources.StringDecoder.CachedText506();
+                                                    StatusMessage.Text = Resources.StringDecoder.GetString506();
                                                 }
 
                                                 else
                                                 {
                                                     if ((Object)item == (Object)this.customizeToolStripMenuItem)
                                                     {
-                                                        StatusMessage.Text = Resources.StringDecoder.CachedText507();
+                                                        StatusMessage.Text = Resources.StringDecoder.GetString507();
                                                     }
 
                                                     else
                                                     {
                                                         if ((Object)item == (Object)this.statusBarToolStripMenuItem)
                                                         {
-                                                            StatusMessage.Text = Resources.StringDecoder.CachedText508();
+                                                            StatusMessage.Text = Resources.StringDecoder.GetString508();
                                                         }
 
                                                         else
                                                         {
                                                             if ((Object)item == (Object)this.toolBarToolStripMenuItem)
                                                             {
-                                                                StatusMessage.Text = Resources.StringDecoder.CachedText509();
+                                                                StatusMessage.Text = Resources.StringDecoder.GetString509();
                                                             }
 
                                                             else
                                                             {
                                                                 if ((Object)item == (Object)this.scrollBarToolStripMenuItem)
                                                                 {
-                                                                    StatusMessage.Text = Resources.StringDecoder.CachedText510();
+                                                                    StatusMessage.Text = Resources.StringDecoder.GetString510();
                                                                 }
 
                                                                 else
                                                                 {
                                                                     if ((Object)item == (Object)this.ctrlCvAsCopypasteToolStripMenuItem)
                                                                     {
-                                                                        StatusMessage.Text = Resources.StringDecoder.CachedText511();
+                                                                        StatusMessage.Text = Resources.StringDecoder.GetString511();
                                                                     }
 
                                                                     else
                                                                     {
                                                                         if ((Object)item == (Object)this.pasteToolStripMenuItem)
                                                                         {
-                                                                            StatusMessage.Text = Resources.StringDecoder.CachedText512();
+                                                                            StatusMessage.Text = Resources.StringDecoder.GetString512();
                                                                         }
 
                                                                         else
                                                                         {
                                                                             if ((Object)item == (Object)this.appendToolStripMenuItem)
                                                                             {
-                                                                                StatusMessage.Text = Resources.StringDecoder.CachedText513();
+                                                                                StatusMessage.Text = Resources.StringDecoder.GetString513();
                                                                             }
 
                                                                             else
                                                                             {
                                                                                 if ((Object)item == (Object)this.selectAllToolStripMenuItem)
                                                                                 {
-                                                                                    StatusMessage.Text = Resources.StringDecoder.CachedText514();
+                                                                                    StatusMessage.Text = Resources.StringDecoder.GetString514();
                                                                                 }
 
                                                                                 else
                                                                                 {
                                                                                     if ((Object)item == (Object)this.copyToolStripMenuItem)
                                                                                     {
-                                                                                        StatusMessage.Text = Resources.StringDecoder.CachedText515();
+                                                                                        StatusMessage.Text = Resources.StringDecoder.GetString515();
                                                                                     }
 
                                                                                     else
                                                                                     {
                                                                                         if ((Object)item == (Object)this.mailToolStripMenuItem1)
                                                                                         {
-                                                                                            StatusMessage.Text = Resources.StringDecoder.CachedText516();
+                                                                                            StatusMessage.Text = Resources.StringDecoder.GetString516();
                                                                                         }
 
                                                                                         else
                                                                                         {
                                                                                             if ((Object)item == (Object)this.exitToolStripMenuItem1)
                                                                                             {
-                                                                                                StatusMessage.Text = Resources.StringDecoder.CachedText517();
+                                                                                                StatusMessage.Text = Resources.StringDecoder.GetString517();
                                                                                             }
 
                                                                                             else
                                                                                             {
                                                                                                 if ((Object)item == (Object)this.printToolStripMenuItem)
                                                                                                 {
-                                                                                                    StatusMessage.Text = Resources.StringDecoder.CachedText518();
+                                                                                                    StatusMessage.Text = Resources.StringDecoder.GetString518();
                                                                                                 }
 
                                                                                                 else
                                                                                                 {
                                                                                                     if ((Object)item == (Object)this.pagesetupToolStripMenuItem)
                                                                                                     {
-                                                                                                        StatusMessage.Text = Resources.StringDecoder.CachedText519();
+                                                                                                        StatusMessage.Text = Resources.StringDecoder.GetString519();
                                                                                                     }
 
                                                                                                     else
                                                                                                     {
                                                                                                         if ((Object)item == (Object)this.printPreviewToolStripMenuItem)
                                                                                                         {
-                                                                                                            StatusMessage.Text = Resources.StringDecoder.CachedText520();
+                                                                                                            StatusMessage.Text = Resources.StringDecoder.GetString520();
                                                                                                         }
 
                                                                                                         else
                                                                                                         {
                                                                                                             if ((Object)item == (Object)this.readFromFileToolStripMenuItem)
                                                                                                             {
-                                                                                                                StatusMessage.Text = Resources.StringDecoder.CachedText521();
+                                                                                                                StatusMessage.Text = Resources.StringDecoder.GetString521();
                                                                                                             }
 
                                                                                                             else
                                                                                                             {
                                                                                                                 if ((Object)item == (Object)this.saveToFileToolStripMenuItem)
                                                                                                                 {
-                                                                                                                    StatusMessage.Text = Resources.StringDecoder.CachedText522();
+                                                                                                                    StatusMessage.Text = Resources.StringDecoder.GetString522();
                                                                                                                 }
 
                                                                                                                 else
                                                                                                                 {
                                                                                                                     if ((Object)item == (Object)this.connectToolStripMenuItem)
                                                                                                                     {
-                                                                                                                        StatusMessage.Text = Resources.StringDecoder.CachedText523();
+                                                                                                                        StatusMessage.Text = Resources.StringDecoder.GetString523();
                                                                                                                     }
 
                                                                                                                     else
                                                                                                                     {
                                                                                                                         if ((Object)item == (Object)this.disconnectToolStripMenuItem)
                                                                                                                         {
-                                                                                                                            StatusMessage.Text = Resources.StringDecoder.CachedText524();
+                                                                                                                            StatusMessage.Text = Resources.StringDecoder.GetString524();
                                                                                                                         }
 
                                                                                                                         else
                                                                                                                         {
                                                                                                                             if ((Object)item == (Object)this.newSessionToolStripMenuItem)
                                                                                                                             {
-                                                                                                                                StatusMessage.Text = Resources.StringDecoder.CachedText525();
+                                                                                                                                StatusMessage.Text = Resources.StringDecoder.GetString525();
                                                                                                                             }
                                                                                                                         }
                                                                                                                     }

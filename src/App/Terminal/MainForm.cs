@@ -53,7 +53,6 @@ namespace App.Terminal
 		private const int MY_SSH_SEND_USERNAME = 3;
 		private const int MY_SSH_ONLINE = 4;
 		private const int MAX_TOOLBAR_ITEMS = 30;
-		public MainForm.ConnectionSlot[] Sessions;
 		public int CursorRow;
 		public bool IsDirty;
 		private string VtLogBuffer;
@@ -249,7 +248,7 @@ namespace App.Terminal
 				// null checks on CurrentSession and its ActiveSocket come first so that reading
 				// Connected never throws. The active slot's A and C flags must both be true. If
 				// any check fails, the form closes without asking.
-				if ((CurrentSession != null) && (CurrentSession.ActiveSocket != null) && CurrentSession.ActiveSocket.Connected && (Sessions[ActiveSlotIndex].A == true) && (Sessions[ActiveSlotIndex].C == true))
+				if ((CurrentSession != null) && (CurrentSession.ActiveSocket != null) && CurrentSession.ActiveSocket.Connected && (Sessions[ActiveSlotIndex].InUse == true) && (Sessions[ActiveSlotIndex].ConfirmExit == true))
 				{
 					// Answering No sets Cancel, so the window stays open. Answering Yes leaves
 					// Cancel untouched, and other FormClosing handlers may still cancel the close.

@@ -30,19 +30,19 @@ namespace App.Terminal
 			// Each of the five tabs opens its own help topic. Any other index shows nothing.
 			switch (tabControl1.SelectedIndex) {
 			case 0:
-				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.CachedText689());
+				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.GetString689());
 				break;
 			case 1:
-				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.CachedText690());
+				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.GetString690());
 				break;
 			case 2:
-				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.CachedText691());
+				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.GetString691());
 				break;
 			case 3:
-				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.CachedText692());
+				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.GetString692());
 				break;
 			case 4:
-				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.CachedText693());
+				Help.ShowHelp (this, m_form.helpProvider.HelpNamespace, Resources.StringDecoder.GetString693());
 				break;
 			}
 		}
@@ -88,12 +88,12 @@ namespace App.Terminal
 			{
 				if (fm.IsStyleAvailable(FontStyle.Regular))
 				{
-					if (!fm.Name.StartsWith (Resources.StringDecoder.CachedText694()) && !fm.Name.StartsWith(Resources.StringDecoder.CachedText695()) && !fm.Name.StartsWith(Resources.StringDecoder.CachedText696())
+					if (!fm.Name.StartsWith (Resources.StringDecoder.GetString694()) && !fm.Name.StartsWith(Resources.StringDecoder.GetString695()) && !fm.Name.StartsWith(Resources.StringDecoder.GetString696())
 						)
 					{
 						Font f = new Font(fm,8.0f);
-						SizeF a1 = g.MeasureString(Resources.StringDecoder.CachedText697(), f);
-						SizeF a2 = g.MeasureString(Resources.StringDecoder.CachedText698(), f);
+						SizeF a1 = g.MeasureString(Resources.StringDecoder.GetString697(), f);
+						SizeF a2 = g.MeasureString(Resources.StringDecoder.GetString698(), f);
 						// This is a cheap first filter at 8 points. The slower per-character check
 						// runs only if both sample strings measure the same width.
 						if (a1.Width==a2.Width)
@@ -102,7 +102,7 @@ namespace App.Terminal
 							bool fixedw=true;
 							Size s0=new Size(Int32.MaxValue,Int32.MaxValue);
 							TextFormatFlags flags = TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding;
-							Size s=TextRenderer.MeasureText(g, Resources.StringDecoder.CachedText699(), f, s0, flags);
+							Size s=TextRenderer.MeasureText(g, Resources.StringDecoder.GetString699(), f, s0, flags);
 							string t=Resources.StringDecoder.GetString77();
 							// The font is kept only if every code 0 to 254, sent after a space
 							// through Emulator.A, measures as wide as the reference string. Widths
@@ -243,8 +243,8 @@ namespace App.Terminal
 				if (e.IsSingleByte && e.IsBrowserDisplay && e.IsMailNewsDisplay) 
 				{
 					string defp=Resources.StringDecoder.GetString77();
-					if (e.BodyName.Equals(currEnc.BodyName)) defp=(Resources.StringDecoder.CachedText700());
-					listBox_encoding.Items.Add(e.WindowsCodePage+Resources.StringDecoder.CachedText701()+ei.Name+Resources.StringDecoder.CachedText701()+e.EncodingName+defp);
+					if (e.BodyName.Equals(currEnc.BodyName)) defp=(Resources.StringDecoder.GetString700());
+					listBox_encoding.Items.Add(e.WindowsCodePage+Resources.StringDecoder.GetString701()+ei.Name+Resources.StringDecoder.GetString701()+e.EncodingName+defp);
 					encoding_id[i++]=e.WindowsCodePage;
 				}
 			}
@@ -296,7 +296,7 @@ namespace App.Terminal
 				if (m_form.ShutdownScript==null || m_form.ShutdownScript.Length==0) 
 				{
 					p_checkBox_raw.Checked=false;
-					MessageBox.Show(Resources.StringDecoder.CachedText702());
+					MessageBox.Show(Resources.StringDecoder.GetString702());
 				}
 			}
 			// Without a selected screen font, none of the settings below are applied.
@@ -583,7 +583,7 @@ namespace App.Terminal
 			// 
 			this.cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.cancel.Location = new System.Drawing.Point(271, 297);
-			this.cancel.Name = Resources.StringDecoder.CachedText703();
+			this.cancel.Name = Resources.StringDecoder.GetString703();
 			this.cancel.Size = new System.Drawing.Size(75, 23);
 			this.cancel.TabIndex = 0;
 			this.cancel.Text = Resources.StringDecoder.GetString83();
@@ -603,7 +603,7 @@ namespace App.Terminal
 			// encodings_names
 			// 
 			this.encodings_names.Location = new System.Drawing.Point(0, 0);
-			this.encodings_names.Name = Resources.StringDecoder.CachedText704();
+			this.encodings_names.Name = Resources.StringDecoder.GetString704();
 			this.encodings_names.Size = new System.Drawing.Size(120, 95);
 			this.encodings_names.TabIndex = 0;
 			// 
@@ -629,128 +629,128 @@ namespace App.Terminal
 			this.tabPage6.Controls.Add(this.textBox_terminal_type);
 			this.tabPage6.Controls.Add(this.label16);
 			this.tabPage6.Location = new System.Drawing.Point(4, 22);
-			this.tabPage6.Name = Resources.StringDecoder.CachedText705();
+			this.tabPage6.Name = Resources.StringDecoder.GetString705();
 			this.tabPage6.Size = new System.Drawing.Size(529, 248);
 			this.tabPage6.TabIndex = 5;
-			this.tabPage6.Text = Resources.StringDecoder.CachedText706();
+			this.tabPage6.Text = Resources.StringDecoder.GetString706();
 			this.tabPage6.UseVisualStyleBackColor = true;
 			// 
 			// checkBox_swap_del
 			// 
 			this.checkBox_swap_del.AutoSize = true;
 			this.checkBox_swap_del.Location = new System.Drawing.Point(11, 111);
-			this.checkBox_swap_del.Name = Resources.StringDecoder.CachedText707();
+			this.checkBox_swap_del.Name = Resources.StringDecoder.GetString707();
 			this.checkBox_swap_del.Size = new System.Drawing.Size(157, 17);
 			this.checkBox_swap_del.TabIndex = 19;
-			this.checkBox_swap_del.Text = Resources.StringDecoder.CachedText708();
+			this.checkBox_swap_del.Text = Resources.StringDecoder.GetString708();
 			this.checkBox_swap_del.UseVisualStyleBackColor = true;
 			// 
 			// label19
 			// 
 			this.label19.AutoSize = true;
 			this.label19.Location = new System.Drawing.Point(264, 51);
-			this.label19.Name = Resources.StringDecoder.CachedText709();
+			this.label19.Name = Resources.StringDecoder.GetString709();
 			this.label19.Size = new System.Drawing.Size(40, 13);
 			this.label19.TabIndex = 18;
-			this.label19.Text = Resources.StringDecoder.CachedText710();
+			this.label19.Text = Resources.StringDecoder.GetString710();
 			// 
 			// radioButton_line
 			// 
 			this.radioButton_line.AutoSize = true;
 			this.radioButton_line.Location = new System.Drawing.Point(441, 49);
-			this.radioButton_line.Name = Resources.StringDecoder.CachedText711();
+			this.radioButton_line.Name = Resources.StringDecoder.GetString711();
 			this.radioButton_line.Size = new System.Drawing.Size(41, 17);
 			this.radioButton_line.TabIndex = 10;
 			this.radioButton_line.TabStop = true;
-			this.radioButton_line.Text = Resources.StringDecoder.CachedText712();
+			this.radioButton_line.Text = Resources.StringDecoder.GetString712();
 			this.radioButton_line.UseVisualStyleBackColor = true;
 			// 
 			// radioButton_half
 			// 
 			this.radioButton_half.AutoSize = true;
 			this.radioButton_half.Location = new System.Drawing.Point(379, 49);
-			this.radioButton_half.Name = Resources.StringDecoder.CachedText713();
+			this.radioButton_half.Name = Resources.StringDecoder.GetString713();
 			this.radioButton_half.Size = new System.Drawing.Size(42, 17);
 			this.radioButton_half.TabIndex = 9;
 			this.radioButton_half.TabStop = true;
-			this.radioButton_half.Text = Resources.StringDecoder.CachedText714();
+			this.radioButton_half.Text = Resources.StringDecoder.GetString714();
 			this.radioButton_half.UseVisualStyleBackColor = true;
 			// 
 			// radioButton_full
 			// 
 			this.radioButton_full.AutoSize = true;
 			this.radioButton_full.Location = new System.Drawing.Point(316, 49);
-			this.radioButton_full.Name = Resources.StringDecoder.CachedText715();
+			this.radioButton_full.Name = Resources.StringDecoder.GetString715();
 			this.radioButton_full.Size = new System.Drawing.Size(38, 17);
 			this.radioButton_full.TabIndex = 8;
 			this.radioButton_full.TabStop = true;
-			this.radioButton_full.Text = Resources.StringDecoder.CachedText716();
+			this.radioButton_full.Text = Resources.StringDecoder.GetString716();
 			this.radioButton_full.UseVisualStyleBackColor = true;
 			// 
 			// checkBox_cursor_blink
 			// 
 			this.checkBox_cursor_blink.AutoSize = true;
 			this.checkBox_cursor_blink.Location = new System.Drawing.Point(240, 22);
-			this.checkBox_cursor_blink.Name = Resources.StringDecoder.CachedText717();
+			this.checkBox_cursor_blink.Name = Resources.StringDecoder.GetString717();
 			this.checkBox_cursor_blink.Size = new System.Drawing.Size(181, 17);
 			this.checkBox_cursor_blink.TabIndex = 7;
-			this.checkBox_cursor_blink.Text = Resources.StringDecoder.CachedText718();
+			this.checkBox_cursor_blink.Text = Resources.StringDecoder.GetString718();
 			this.checkBox_cursor_blink.UseVisualStyleBackColor = true;
 			// 
 			// checkBox_local_echo
 			// 
 			this.checkBox_local_echo.AutoSize = true;
 			this.checkBox_local_echo.Location = new System.Drawing.Point(241, 180);
-			this.checkBox_local_echo.Name = Resources.StringDecoder.CachedText719();
+			this.checkBox_local_echo.Name = Resources.StringDecoder.GetString719();
 			this.checkBox_local_echo.Size = new System.Drawing.Size(79, 17);
 			this.checkBox_local_echo.TabIndex = 15;
-			this.checkBox_local_echo.Text = Resources.StringDecoder.CachedText720();
+			this.checkBox_local_echo.Text = Resources.StringDecoder.GetString720();
 			this.checkBox_local_echo.UseVisualStyleBackColor = true;
 			// 
 			// checkBox_autowrap
 			// 
 			this.checkBox_autowrap.AutoSize = true;
 			this.checkBox_autowrap.Location = new System.Drawing.Point(241, 157);
-			this.checkBox_autowrap.Name = Resources.StringDecoder.CachedText721();
+			this.checkBox_autowrap.Name = Resources.StringDecoder.GetString721();
 			this.checkBox_autowrap.Size = new System.Drawing.Size(71, 17);
 			this.checkBox_autowrap.TabIndex = 14;
-			this.checkBox_autowrap.Text = Resources.StringDecoder.CachedText722();
+			this.checkBox_autowrap.Text = Resources.StringDecoder.GetString722();
 			this.checkBox_autowrap.UseVisualStyleBackColor = true;
 			// 
 			// checkBox_swap_cr_to_crlf
 			// 
 			this.checkBox_swap_cr_to_crlf.AutoSize = true;
 			this.checkBox_swap_cr_to_crlf.Location = new System.Drawing.Point(241, 134);
-			this.checkBox_swap_cr_to_crlf.Name = Resources.StringDecoder.CachedText723();
+			this.checkBox_swap_cr_to_crlf.Name = Resources.StringDecoder.GetString723();
 			this.checkBox_swap_cr_to_crlf.Size = new System.Drawing.Size(113, 17);
 			this.checkBox_swap_cr_to_crlf.TabIndex = 13;
-			this.checkBox_swap_cr_to_crlf.Text = Resources.StringDecoder.CachedText724();
+			this.checkBox_swap_cr_to_crlf.Text = Resources.StringDecoder.GetString724();
 			this.checkBox_swap_cr_to_crlf.UseVisualStyleBackColor = true;
 			// 
 			// checkBox_host_echo
 			// 
 			this.checkBox_host_echo.AutoSize = true;
 			this.checkBox_host_echo.Location = new System.Drawing.Point(241, 111);
-			this.checkBox_host_echo.Name = Resources.StringDecoder.CachedText725();
+			this.checkBox_host_echo.Name = Resources.StringDecoder.GetString725();
 			this.checkBox_host_echo.Size = new System.Drawing.Size(130, 17);
 			this.checkBox_host_echo.TabIndex = 12;
-			this.checkBox_host_echo.Text = Resources.StringDecoder.CachedText726();
+			this.checkBox_host_echo.Text = Resources.StringDecoder.GetString726();
 			this.checkBox_host_echo.UseVisualStyleBackColor = true;
 			// 
 			// checkBox_mouse_wheel
 			// 
 			this.checkBox_mouse_wheel.AutoSize = true;
 			this.checkBox_mouse_wheel.Location = new System.Drawing.Point(241, 88);
-			this.checkBox_mouse_wheel.Name = Resources.StringDecoder.CachedText727();
+			this.checkBox_mouse_wheel.Name = Resources.StringDecoder.GetString727();
 			this.checkBox_mouse_wheel.Size = new System.Drawing.Size(89, 17);
 			this.checkBox_mouse_wheel.TabIndex = 11;
-			this.checkBox_mouse_wheel.Text = Resources.StringDecoder.CachedText728();
+			this.checkBox_mouse_wheel.Text = Resources.StringDecoder.GetString728();
 			this.checkBox_mouse_wheel.UseVisualStyleBackColor = true;
 			// 
 			// textBox_enq
 			// 
 			this.textBox_enq.Location = new System.Drawing.Point(93, 162);
-			this.textBox_enq.Name = Resources.StringDecoder.CachedText729();
+			this.textBox_enq.Name = Resources.StringDecoder.GetString729();
 			this.textBox_enq.Size = new System.Drawing.Size(100, 20);
 			this.textBox_enq.TabIndex = 6;
 			// 
@@ -758,45 +758,45 @@ namespace App.Terminal
 			// 
 			this.label17.AutoSize = true;
 			this.label17.Location = new System.Drawing.Point(8, 165);
-			this.label17.Name = Resources.StringDecoder.CachedText730();
+			this.label17.Name = Resources.StringDecoder.GetString730();
 			this.label17.Size = new System.Drawing.Size(79, 13);
 			this.label17.TabIndex = 6;
-			this.label17.Text = Resources.StringDecoder.CachedText731();
+			this.label17.Text = Resources.StringDecoder.GetString731();
 			// 
 			// checkBox_bell
 			// 
 			this.checkBox_bell.AutoSize = true;
 			this.checkBox_bell.Location = new System.Drawing.Point(11, 134);
-			this.checkBox_bell.Name = Resources.StringDecoder.CachedText732();
+			this.checkBox_bell.Name = Resources.StringDecoder.GetString732();
 			this.checkBox_bell.Size = new System.Drawing.Size(105, 17);
 			this.checkBox_bell.TabIndex = 5;
-			this.checkBox_bell.Text = Resources.StringDecoder.CachedText733();
+			this.checkBox_bell.Text = Resources.StringDecoder.GetString733();
 			this.checkBox_bell.UseVisualStyleBackColor = true;
 			// 
 			// checkBox_ignore_appl_mode
 			// 
 			this.checkBox_ignore_appl_mode.AutoSize = true;
 			this.checkBox_ignore_appl_mode.Location = new System.Drawing.Point(11, 88);
-			this.checkBox_ignore_appl_mode.Name = Resources.StringDecoder.CachedText734();
+			this.checkBox_ignore_appl_mode.Name = Resources.StringDecoder.GetString734();
 			this.checkBox_ignore_appl_mode.Size = new System.Drawing.Size(177, 17);
 			this.checkBox_ignore_appl_mode.TabIndex = 3;
-			this.checkBox_ignore_appl_mode.Text = Resources.StringDecoder.CachedText735();
+			this.checkBox_ignore_appl_mode.Text = Resources.StringDecoder.GetString735();
 			this.checkBox_ignore_appl_mode.UseVisualStyleBackColor = true;
 			// 
 			// checkBox_132_mode
 			// 
 			this.checkBox_132_mode.AutoSize = true;
 			this.checkBox_132_mode.Location = new System.Drawing.Point(11, 65);
-			this.checkBox_132_mode.Name = Resources.StringDecoder.CachedText736();
+			this.checkBox_132_mode.Name = Resources.StringDecoder.GetString736();
 			this.checkBox_132_mode.Size = new System.Drawing.Size(161, 17);
 			this.checkBox_132_mode.TabIndex = 2;
-			this.checkBox_132_mode.Text = Resources.StringDecoder.CachedText737();
+			this.checkBox_132_mode.Text = Resources.StringDecoder.GetString737();
 			this.checkBox_132_mode.UseVisualStyleBackColor = true;
 			// 
 			// textBox_terminal_type
 			// 
 			this.textBox_terminal_type.Location = new System.Drawing.Point(87, 23);
-			this.textBox_terminal_type.Name = Resources.StringDecoder.CachedText738();
+			this.textBox_terminal_type.Name = Resources.StringDecoder.GetString738();
 			this.textBox_terminal_type.Size = new System.Drawing.Size(100, 20);
 			this.textBox_terminal_type.TabIndex = 1;
 			// 
@@ -804,10 +804,10 @@ namespace App.Terminal
 			// 
 			this.label16.AutoSize = true;
 			this.label16.Location = new System.Drawing.Point(8, 26);
-			this.label16.Name = Resources.StringDecoder.CachedText739();
+			this.label16.Name = Resources.StringDecoder.GetString739();
 			this.label16.Size = new System.Drawing.Size(73, 13);
 			this.label16.TabIndex = 0;
-			this.label16.Text = Resources.StringDecoder.CachedText740();
+			this.label16.Text = Resources.StringDecoder.GetString740();
 			// 
 			// tabPage5
 			// 
@@ -827,34 +827,34 @@ namespace App.Terminal
 			this.tabPage5.Controls.Add(this.label12);
 			this.tabPage5.Controls.Add(this.p_font_list_names);
 			this.tabPage5.Location = new System.Drawing.Point(4, 22);
-			this.tabPage5.Name = Resources.StringDecoder.CachedText741();
+			this.tabPage5.Name = Resources.StringDecoder.GetString741();
 			this.tabPage5.Size = new System.Drawing.Size(529, 248);
 			this.tabPage5.TabIndex = 4;
-			this.tabPage5.Text = Resources.StringDecoder.CachedText742();
+			this.tabPage5.Text = Resources.StringDecoder.GetString742();
 			this.tabPage5.UseVisualStyleBackColor = true;
 			// 
 			// label20
 			// 
 			this.label20.AutoSize = true;
 			this.label20.Location = new System.Drawing.Point(25, 215);
-			this.label20.Name = Resources.StringDecoder.CachedText743();
+			this.label20.Name = Resources.StringDecoder.GetString743();
 			this.label20.Size = new System.Drawing.Size(48, 13);
 			this.label20.TabIndex = 12;
-			this.label20.Text = Resources.StringDecoder.CachedText744();
+			this.label20.Text = Resources.StringDecoder.GetString744();
 			// 
 			// textBox_preview_printer
 			// 
 			this.textBox_preview_printer.Location = new System.Drawing.Point(79, 212);
-			this.textBox_preview_printer.Name = Resources.StringDecoder.CachedText745();
+			this.textBox_preview_printer.Name = Resources.StringDecoder.GetString745();
 			this.textBox_preview_printer.Size = new System.Drawing.Size(196, 20);
 			this.textBox_preview_printer.TabIndex = 11;
-			this.textBox_preview_printer.Text = Resources.StringDecoder.CachedText746();
+			this.textBox_preview_printer.Text = Resources.StringDecoder.GetString746();
 			// 
 			// comboBox_aux
 			// 
 			this.comboBox_aux.FormattingEnabled = true;
 			this.comboBox_aux.Location = new System.Drawing.Point(173, 164);
-			this.comboBox_aux.Name = Resources.StringDecoder.CachedText747();
+			this.comboBox_aux.Name = Resources.StringDecoder.GetString747();
 			this.comboBox_aux.Size = new System.Drawing.Size(210, 21);
 			this.comboBox_aux.TabIndex = 8;
 			// 
@@ -862,34 +862,34 @@ namespace App.Terminal
 			// 
 			this.checkBox_dialog.AutoSize = true;
 			this.checkBox_dialog.Location = new System.Drawing.Point(262, 127);
-			this.checkBox_dialog.Name = Resources.StringDecoder.CachedText748();
+			this.checkBox_dialog.Name = Resources.StringDecoder.GetString748();
 			this.checkBox_dialog.Size = new System.Drawing.Size(234, 17);
 			this.checkBox_dialog.TabIndex = 4;
-			this.checkBox_dialog.Text = Resources.StringDecoder.CachedText749();
+			this.checkBox_dialog.Text = Resources.StringDecoder.GetString749();
 			this.checkBox_dialog.UseVisualStyleBackColor = true;
 			// 
 			// label15
 			// 
 			this.label15.AutoSize = true;
 			this.label15.Location = new System.Drawing.Point(328, 99);
-			this.label15.Name = Resources.StringDecoder.CachedText750();
+			this.label15.Name = Resources.StringDecoder.GetString750();
 			this.label15.Size = new System.Drawing.Size(103, 13);
 			this.label15.TabIndex = 10;
-			this.label15.Text = Resources.StringDecoder.CachedText751();
+			this.label15.Text = Resources.StringDecoder.GetString751();
 			// 
 			// label14
 			// 
 			this.label14.AutoSize = true;
 			this.label14.Location = new System.Drawing.Point(328, 55);
-			this.label14.Name = Resources.StringDecoder.CachedText752();
+			this.label14.Name = Resources.StringDecoder.GetString752();
 			this.label14.Size = new System.Drawing.Size(102, 13);
 			this.label14.TabIndex = 9;
-			this.label14.Text = Resources.StringDecoder.CachedText753();
+			this.label14.Text = Resources.StringDecoder.GetString753();
 			// 
 			// p_top_margin
 			// 
 			this.p_top_margin.Location = new System.Drawing.Point(458, 96);
-			this.p_top_margin.Name = Resources.StringDecoder.CachedText754();
+			this.p_top_margin.Name = Resources.StringDecoder.GetString754();
 			this.p_top_margin.Size = new System.Drawing.Size(47, 20);
 			this.p_top_margin.TabIndex = 6;
 			this.p_top_margin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_num_KeyDown);
@@ -898,10 +898,10 @@ namespace App.Terminal
 			// p_left_margin
 			// 
 			this.p_left_margin.Location = new System.Drawing.Point(458, 48);
-			this.p_left_margin.Name = Resources.StringDecoder.CachedText755();
+			this.p_left_margin.Name = Resources.StringDecoder.GetString755();
 			this.p_left_margin.Size = new System.Drawing.Size(47, 20);
 			this.p_left_margin.TabIndex = 5;
-			this.p_left_margin.Text = Resources.StringDecoder.CachedText756();
+			this.p_left_margin.Text = Resources.StringDecoder.GetString756();
 			this.p_left_margin.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_num_KeyDown);
 			this.p_left_margin.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_num_KeyPress);
 			// 
@@ -909,20 +909,20 @@ namespace App.Terminal
 			// 
 			this.p_checkBox_raw.AutoSize = true;
 			this.p_checkBox_raw.Location = new System.Drawing.Point(28, 164);
-			this.p_checkBox_raw.Name = Resources.StringDecoder.CachedText757();
+			this.p_checkBox_raw.Name = Resources.StringDecoder.GetString757();
 			this.p_checkBox_raw.Size = new System.Drawing.Size(141, 17);
 			this.p_checkBox_raw.TabIndex = 7;
-			this.p_checkBox_raw.Text = Resources.StringDecoder.CachedText758();
+			this.p_checkBox_raw.Text = Resources.StringDecoder.GetString758();
 			this.p_checkBox_raw.UseVisualStyleBackColor = true;
 			// 
 			// p_checkBox_italic
 			// 
 			this.p_checkBox_italic.AutoSize = true;
 			this.p_checkBox_italic.Location = new System.Drawing.Point(262, 73);
-			this.p_checkBox_italic.Name = Resources.StringDecoder.CachedText759();
+			this.p_checkBox_italic.Name = Resources.StringDecoder.GetString759();
 			this.p_checkBox_italic.Size = new System.Drawing.Size(48, 17);
 			this.p_checkBox_italic.TabIndex = 3;
-			this.p_checkBox_italic.Text = Resources.StringDecoder.CachedText760();
+			this.p_checkBox_italic.Text = Resources.StringDecoder.GetString760();
 			this.p_checkBox_italic.UseVisualStyleBackColor = true;
 			this.p_checkBox_italic.Click += new System.EventHandler(this.update_preview_printer);
 			// 
@@ -930,10 +930,10 @@ namespace App.Terminal
 			// 
 			this.p_checkBox_bold.AutoSize = true;
 			this.p_checkBox_bold.Location = new System.Drawing.Point(262, 50);
-			this.p_checkBox_bold.Name = Resources.StringDecoder.CachedText761();
+			this.p_checkBox_bold.Name = Resources.StringDecoder.GetString761();
 			this.p_checkBox_bold.Size = new System.Drawing.Size(47, 17);
 			this.p_checkBox_bold.TabIndex = 2;
-			this.p_checkBox_bold.Text = Resources.StringDecoder.CachedText762();
+			this.p_checkBox_bold.Text = Resources.StringDecoder.GetString762();
 			this.p_checkBox_bold.UseVisualStyleBackColor = true;
 			this.p_checkBox_bold.Click += new System.EventHandler(this.update_preview_printer);
 			// 
@@ -941,16 +941,16 @@ namespace App.Terminal
 			// 
 			this.label13.AutoSize = true;
 			this.label13.Location = new System.Drawing.Point(179, 23);
-			this.label13.Name = Resources.StringDecoder.CachedText763();
+			this.label13.Name = Resources.StringDecoder.GetString763();
 			this.label13.Size = new System.Drawing.Size(30, 13);
 			this.label13.TabIndex = 3;
-			this.label13.Text = Resources.StringDecoder.CachedText764();
+			this.label13.Text = Resources.StringDecoder.GetString764();
 			// 
 			// p_listBox_sizes
 			// 
 			this.p_listBox_sizes.FormattingEnabled = true;
 			this.p_listBox_sizes.Location = new System.Drawing.Point(179, 50);
-			this.p_listBox_sizes.Name = Resources.StringDecoder.CachedText765();
+			this.p_listBox_sizes.Name = Resources.StringDecoder.GetString765();
 			this.p_listBox_sizes.Size = new System.Drawing.Size(60, 95);
 			this.p_listBox_sizes.TabIndex = 1;
 			this.p_listBox_sizes.Click += new System.EventHandler(this.update_preview_printer);
@@ -959,16 +959,16 @@ namespace App.Terminal
 			// 
 			this.label12.AutoSize = true;
 			this.label12.Location = new System.Drawing.Point(25, 23);
-			this.label12.Name = Resources.StringDecoder.CachedText766();
+			this.label12.Name = Resources.StringDecoder.GetString766();
 			this.label12.Size = new System.Drawing.Size(52, 13);
 			this.label12.TabIndex = 1;
-			this.label12.Text = Resources.StringDecoder.CachedText767();
+			this.label12.Text = Resources.StringDecoder.GetString767();
 			// 
 			// p_font_list_names
 			// 
 			this.p_font_list_names.FormattingEnabled = true;
 			this.p_font_list_names.Location = new System.Drawing.Point(28, 50);
-			this.p_font_list_names.Name = Resources.StringDecoder.CachedText768();
+			this.p_font_list_names.Name = Resources.StringDecoder.GetString768();
 			this.p_font_list_names.Size = new System.Drawing.Size(120, 95);
 			this.p_font_list_names.TabIndex = 0;
 			this.p_font_list_names.Click += new System.EventHandler(this.update_preview_printer);
@@ -977,7 +977,7 @@ namespace App.Terminal
 			// 
 			this.listBox_encoding.FormattingEnabled = true;
 			this.listBox_encoding.Location = new System.Drawing.Point(25, 177);
-			this.listBox_encoding.Name = Resources.StringDecoder.CachedText769();
+			this.listBox_encoding.Name = Resources.StringDecoder.GetString769();
 			this.listBox_encoding.Size = new System.Drawing.Size(469, 56);
 			this.listBox_encoding.TabIndex = 3;
 			// 
@@ -995,10 +995,10 @@ namespace App.Terminal
 			this.tabPage3.Controls.Add(this.label9);
 			this.tabPage3.Controls.Add(this.label8);
 			this.tabPage3.Location = new System.Drawing.Point(4, 22);
-			this.tabPage3.Name = Resources.StringDecoder.CachedText770();
+			this.tabPage3.Name = Resources.StringDecoder.GetString770();
 			this.tabPage3.Size = new System.Drawing.Size(529, 248);
 			this.tabPage3.TabIndex = 2;
-			this.tabPage3.Text = Resources.StringDecoder.CachedText771();
+			this.tabPage3.Text = Resources.StringDecoder.GetString771();
 			this.tabPage3.UseVisualStyleBackColor = true;
 			// 
 			// search2
@@ -1173,7 +1173,7 @@ namespace App.Terminal
 			this.textBox_preview.Name = Resources.StringDecoder.GetString793();
 			this.textBox_preview.Size = new System.Drawing.Size(239, 20);
 			this.textBox_preview.TabIndex = 10;
-			this.textBox_preview.Text = Resources.StringDecoder.CachedText746();
+			this.textBox_preview.Text = Resources.StringDecoder.GetString746();
 			// 
 			// label6
 			// 
@@ -1182,7 +1182,7 @@ namespace App.Terminal
 			this.label6.Name = Resources.StringDecoder.GetString143();
 			this.label6.Size = new System.Drawing.Size(48, 13);
 			this.label6.TabIndex = 9;
-			this.label6.Text = Resources.StringDecoder.CachedText744();
+			this.label6.Text = Resources.StringDecoder.GetString744();
 			// 
 			// label3
 			// 
@@ -1200,7 +1200,7 @@ namespace App.Terminal
 			this.checkBox_bold.Name = Resources.StringDecoder.GetString795();
 			this.checkBox_bold.Size = new System.Drawing.Size(47, 17);
 			this.checkBox_bold.TabIndex = 2;
-			this.checkBox_bold.Text = Resources.StringDecoder.CachedText762();
+			this.checkBox_bold.Text = Resources.StringDecoder.GetString762();
 			this.checkBox_bold.UseVisualStyleBackColor = true;
 			this.checkBox_bold.Click += new System.EventHandler(this.update_preview);
 			// 

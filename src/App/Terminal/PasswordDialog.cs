@@ -27,9 +27,9 @@ public partial class PasswordDialog : System.Windows.Forms.Form
 	private void initall()
 	{
 		// text box 00
-		this.TextBoxUser.Text = m_form.Sessions[m_form.ActiveSlotIndex].user;
+		this.TextBoxUser.Text = m_form.Sessions[m_form.ActiveSlotIndex].UserName;
 		// text box 01
-		this.TextBoxPassword.Text = m_form.Sessions[m_form.ActiveSlotIndex].password;
+		this.TextBoxPassword.Text = m_form.Sessions[m_form.ActiveSlotIndex].Password;
 	}
 	#endregion
 	//* ============================================================================ *//

@@ -107,7 +107,7 @@ namespace App.Terminal
 			// button1
 			// 
 			this.button1.Location = new System.Drawing.Point(295, 455);
-			this.button1.Name = global::Resources.StringDecoder.CachedText684();
+			this.button1.Name = global::Resources.StringDecoder.GetString684();
 			this.button1.Size = new System.Drawing.Size(154, 23);
 			this.button1.TabIndex = 13;
 			this.button1.Text = global::Resources.StringDecoder.GetString822();

@@ -56,13 +56,13 @@ public partial class ShortcutDialog : System.Windows.Forms.Form
 		// slot index and slots are later matched by description text.
 		for (int session_i=0; session_i<form.sessionCount; session_i++)
 		{
-			if (form.Sessions[session_i].flag && form.Sessions[session_i].description.Length > 0)
+			if (form.Sessions[session_i].InUse && form.Sessions[session_i].Name.Length > 0)
 			{
-				comboBox_sessionnames.Items.Add( form.Sessions[session_i].description);
+				comboBox_sessionnames.Items.Add( form.Sessions[session_i].Name);
 			}
 		}
 		// 現在有効セッションをselectする
-		comboBox_sessionnames.SelectedIndex = comboBox_sessionnames.FindStringExact( form.Sessions[form.ActiveSlotIndex].description);
+		comboBox_sessionnames.SelectedIndex = comboBox_sessionnames.FindStringExact( form.Sessions[form.ActiveSlotIndex].Name);
 		// Setting Checked raises CheckedChanged, which resets current_index and rebuilds the
 		// parameter string.
 		if (comboBox_sessionnames.SelectedIndex != -1)
@@ -149,8 +149,8 @@ public partial class ShortcutDialog : System.Windows.Forms.Form
 			{
 				// The first flagged slot whose description matches the combo text wins, so with
 				// duplicate descriptions the earlier slot is used.
-				if (m_form.Sessions[session_i].flag && m_form.Sessions[session_i].description.Length > 0 &&
-					comboBox_sessionnames.Text.CompareTo( m_form.Sessions[session_i].description) == 0)
+				if (m_form.Sessions[session_i].InUse && m_form.Sessions[session_i].Name.Length > 0 &&
+					comboBox_sessionnames.Text.CompareTo( m_form.Sessions[session_i].Name) == 0)
 				{
 					my_session = session_i;
 					update_ip_port();
@@ -252,10 +252,10 @@ public partial class ShortcutDialog : System.Windows.Forms.Form
 	{
 		// The boxes are filled only for a matched slot whose flag is still set; otherwise the
 		// typed text stays.
-		if (my_session >= 0 && m_form.Sessions[my_session].flag)
+		if (my_session >= 0 && m_form.Sessions[my_session].InUse)
 		{
-			textBox_port.Text = m_form.Sessions[my_session].port.ToString()	?? StringDecoder.GetString77();
-			textBox_ip.Text   = m_form.Sessions[my_session].ip;
+			textBox_port.Text = m_form.Sessions[my_session].Port.ToString()	?? StringDecoder.GetString77();
+			textBox_ip.Text   = m_form.Sessions[my_session].Address;
 		}
 		// In session mode the host, port and ssh2 come from the session, so they are locked here.
 		if (checkBox_use_session.Checked)

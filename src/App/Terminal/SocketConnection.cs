@@ -207,7 +207,7 @@ namespace App.Terminal
                 // logged, and any failure writing it replaces the path.
                 if (m_form.TerminalType.Length > 0)
                 {
-                    if (m_form.Sessions[m_form.ActiveSlotIndex].IsSsh == false)
+                    if (m_form.Sessions[m_form.ActiveSlotIndex].UseSsh2 == false)
                     {
                         //保存ファイルを記録中…
                         try
@@ -233,7 +233,7 @@ namespace App.Terminal
                     Byte[] txbuf = new Byte[MYBUF];
                     int txptr = 0;
 
-                    if (m_form.Sessions[m_form.ActiveSlotIndex].IsSsh)
+                    if (m_form.Sessions[m_form.ActiveSlotIndex].UseSsh2)
                     {
                         {
                             // First SSH data is the server's identification line. After the key
@@ -481,7 +481,7 @@ namespace App.Terminal
                     if (retryc > 16)
                     {
                         m_form.Invoke(m_form.Keymap, Resources.StringDecoder.GetString1472());
-                        if (m_form.Sessions[m_form.ActiveSlotIndex].IsSsh)
+                        if (m_form.Sessions[m_form.ActiveSlotIndex].UseSsh2)
                         {
                             Disconnect();
                             return false;

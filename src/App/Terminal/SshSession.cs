@@ -791,7 +791,7 @@ namespace App.Terminal
             if (  always_ask ||
                 ( m_form.Sessions[m_form.ActiveSlotIndex].UserName == null || m_form.Sessions[m_form.ActiveSlotIndex].UserName.Length == 0) 
                 || (m_form.Sessions[m_form.ActiveSlotIndex].Password == null || m_form.Sessions[m_form.ActiveSlotIndex].Password.Length == 0)
-                || m_form.Sessions[m_form.ActiveSlotIndex].SavePassword == false
+                || m_form.Sessions[m_form.ActiveSlotIndex].AutoLogin == false
                 )
             {
                 PasswordDialog pf = new PasswordDialog(this.m_form);

@@ -20,7 +20,7 @@ namespace App.Terminal
 
 		private StripWithItems[] stripsWithItems;
 
-		private ObjectValueHandler SelectedToolStripChanged;
+		private ObjectValueHandler<ToolStripItemsEventArgs> SelectedToolStripChanged;
 
 		private IContainer components;
 
@@ -170,30 +170,30 @@ namespace App.Terminal
 		}
 
 		[SpecialName]
-		public void AddSelectedToolStripChanged(ObjectValueHandler value)
+		public void AddSelectedToolStripChanged(ObjectValueHandler<ToolStripItemsEventArgs> value)
 		{
 			// This compare-and-swap loop retries if another thread changed the delegate between
 			// the read and the exchange, so no subscription is lost.
-			ObjectValueHandler current = SelectedToolStripChanged;
-			ObjectValueHandler previous;
+			ObjectValueHandler<ToolStripItemsEventArgs> current = SelectedToolStripChanged;
+			ObjectValueHandler<ToolStripItemsEventArgs> previous;
 			do
 			{
 				previous = current;
-				ObjectValueHandler combined = (ObjectValueHandler)Delegate.Combine(previous, value);
+				ObjectValueHandler<ToolStripItemsEventArgs> combined = (ObjectValueHandler<ToolStripItemsEventArgs>)Delegate.Combine(previous, value);
 				current = Interlocked.CompareExchange(ref SelectedToolStripChanged, combined, previous);
 			}
 			while (current != previous);
 		}
 
 		[SpecialName]
-		public void RemoveSelectedToolStripChanged(ObjectValueHandler value)
+		public void RemoveSelectedToolStripChanged(ObjectValueHandler<ToolStripItemsEventArgs> value)
 		{
-			ObjectValueHandler current = SelectedToolStripChanged;
-			ObjectValueHandler previous;
+			ObjectValueHandler<ToolStripItemsEventArgs> current = SelectedToolStripChanged;
+			ObjectValueHandler<ToolStripItemsEventArgs> previous;
 			do
 			{
 				previous = current;
-				ObjectValueHandler remaining = (ObjectValueHandler)Delegate.Remove(previous, value);
+				ObjectValueHandler<ToolStripItemsEventArgs> remaining = (ObjectValueHandler<ToolStripItemsEventArgs>)Delegate.Remove(previous, value);
 				current = Interlocked.CompareExchange(ref SelectedToolStripChanged, remaining, previous);
 			}
 			while (current != previous);

@@ -12,14 +12,14 @@ using Telnet.toolstrip;
 
 #endregion
 
-namespace telnet {
+namespace App.Terminal {
 	// ===================================================================================
 	// telnet/SSH client
 	// ===================================================================================
 
 	#region Class: Form1 - Main form for telnet client
 
-	public partial class Form1 : Form {
+	public partial class MainForm : Form {
 		#region Windows Form Designer generated code
 
 		/// <summary>
@@ -28,7 +28,7 @@ namespace telnet {
 		/// </summary>
 		private void InitializeComponent() {
 			components = new Container();
-			ComponentResourceManager resources = new ComponentResourceManager(typeof (Form1));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof (MainForm));
 			printDocument = new PrintDocument();
 			printDialog = new PrintDialog();
 			pageSetupDialog = new PageSetupDialog();
@@ -78,12 +78,12 @@ namespace telnet {
 			aboutToolStripMenuItem = new ToolStripMenuItem();
 			newSessionToolStripMenuItem1 = new ToolStripMenuItem();
 			statusStrip1 = new StatusStrip();
-			status_menutext = new ToolStripStatusLabel();
+			StatusMessage = new ToolStripStatusLabel();
 			status_online = new ToolStripStatusLabel();
 			status_xcor = new ToolStripStatusLabel();
 			status_ctrl = new ToolStripStatusLabel();
 			status_shift = new ToolStripStatusLabel();
-			vScrollBar1 = new VScrollBar();
+			vScrollBar1 = new telnet.janscroll();
 			toolStrip1 = new ToolStrip();
 			connectToolStripButton = new ToolStripButton();
 			disconnectToolStripButton = new ToolStripButton();
@@ -113,7 +113,7 @@ namespace telnet {
 			f18ToolStripButton = new ToolStripButton();
 			f19ToolStripButton = new ToolStripButton();
 			f20ToolStripButton = new ToolStripButton();
-			customizeToolStrip1 = new CustomizeToolStrip(components);
+			customizeToolStrip1 = new ToolBarCustomizer(components);
 			menuStrip1.SuspendLayout();
 			statusStrip1.SuspendLayout();
 			SuspendLayout();
@@ -575,7 +575,7 @@ namespace telnet {
 			//
 			statusStrip1.BackColor = SystemColors.Menu;
 			statusStrip1.Items.AddRange(new ToolStripItem[] {
-			                                                	status_menutext,
+			                                                	StatusMessage,
 			                                                	status_online,
 			                                                	status_xcor,
 			                                                	status_ctrl,
@@ -588,14 +588,14 @@ namespace telnet {
 			statusStrip1.Size = new Size(673, 22);
 			statusStrip1.TabIndex = 5;
 			//
-			// status_menutext
+			// StatusMessage
 			//
-			status_menutext.AutoSize = false;
-			status_menutext.Name = "status_menutext";
-			status_menutext.Size = new Size(360, 17);
-			status_menutext.Spring = true;
-			status_menutext.Text = "                                                                                    ";
-			status_menutext.TextAlign = ContentAlignment.MiddleLeft;
+			StatusMessage.AutoSize = false;
+			StatusMessage.Name = "StatusMessage";
+			StatusMessage.Size = new Size(360, 17);
+			StatusMessage.Spring = true;
+			StatusMessage.Text = "                                                                                    ";
+			StatusMessage.TextAlign = ContentAlignment.MiddleLeft;
 			//
 			// status_online
 			//

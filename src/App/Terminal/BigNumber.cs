@@ -1,0 +1,6 @@
+namespace App.Terminal
+{
+	public class BigNumber
+	{
+	}
+}

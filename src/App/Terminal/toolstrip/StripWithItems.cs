@@ -1,0 +1,6 @@
+namespace Telnet.toolstrip
+{
+	public class StripWithItems
+	{
+	}
+}
