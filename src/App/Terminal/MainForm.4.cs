@@ -364,7 +364,7 @@ namespace App.Terminal
 
 			string appPath, helpPath;
 			appPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
-			int cutPosition = appPath.LastIndexOf(@"\");
+			int cutPosition = appPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			if (cutPosition != 0) {
 				helpPath = appPath.Remove(cutPosition) + Resources.StringDecoder.GetString422();
 			} else {
@@ -468,7 +468,7 @@ namespace App.Terminal
 			show_license_ok_flag = false;
 			string s = System.IO.Directory.GetCurrentDirectory();
 			PrintController = new CompletedHandler(this.HandleClosing);
-			Keymap = new MessageHandler(this.Redraw);
+			Keymap = new MessageHandler(this.ShowMessage);
 			ColorPalette = new SegmentHandler(this.ReceiveData);
 			ScrollHistory = new SignalHandler(this.ResetConnectTimer);
 			CharacterSetMap = new BufferHandler(this.SendData);

@@ -123,7 +123,7 @@ namespace App.Terminal
 						}
 					}
 				}
-				if (CurrentSession != null && CurrentSession.Socket != null && CurrentSession.Socket.Connected)
+				if (CurrentSession != null && CurrentSession.ActiveSocket != null && CurrentSession.ActiveSocket.Connected)
 				{
 					connect_time_counter = 0;
 					status_online.ForeColor = Color.Black;
@@ -545,7 +545,7 @@ namespace App.Terminal
 				if (IsLicensed)
 				{
 					IsLicensed = false;
-					CurrentSession.Resume();
+					CurrentSession.StartReceive();
 				}
 			}
 			catch (Exception)
@@ -641,7 +641,7 @@ namespace App.Terminal
 		public void UpdateMenuState()
 		{
 			bool connected = false;
-			if (CurrentSession != null && CurrentSession.Socket != null && CurrentSession.Socket.Connected)
+			if (CurrentSession != null && CurrentSession.ActiveSocket != null && CurrentSession.ActiveSocket.Connected)
 			{
 				connected = true;
 			}
@@ -798,9 +798,9 @@ namespace App.Terminal
 			if (counter > KEEP_ALIVE_INTERVAL)
 			{
 				keep_alive_counter = 0;
-				if (ActiveSlotIndex < 20 && Sessions[ActiveSlotIndex].SendKeepAlive && !Sessions[ActiveSlotIndex].UseSsh2 && CurrentSession != null && CurrentSession.Socket != null && CurrentSession.Socket.Connected)
+				if (ActiveSlotIndex < 20 && Sessions[ActiveSlotIndex].SendKeepAlive && !Sessions[ActiveSlotIndex].UseSsh2 && CurrentSession != null && CurrentSession.ActiveSocket != null && CurrentSession.ActiveSocket.Connected)
 				{
-					CurrentSession.Protocol.SendKeepAlive();
+					CurrentSession.Telnet.RequestTimingMark();
 				}
 			}
 		}
@@ -834,7 +834,7 @@ namespace App.Terminal
 		/// </summary>
 		protected override void OnMouseWheel(MouseEventArgs mea)
 		{
-			if (CurrentSession != null && CurrentSession.Socket != null && CurrentSession.Socket.Connected)
+			if (CurrentSession != null && CurrentSession.ActiveSocket != null && CurrentSession.ActiveSocket.Connected)
 			{
 				int delta = mea.Delta;
 				int last_bar_value = this.last_bar_value;
@@ -1085,7 +1085,7 @@ namespace App.Terminal
 				StatusMessage.Text = StringDecoder.GetString77();
 				if (CurrentSession != null)
 				{
-					CurrentSession.Abort();
+					CurrentSession.CloseConnection();
 				}
 				MessageBox.Show(StringDecoder.GetString443(), StringDecoder.GetString222(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
@@ -1136,7 +1136,7 @@ namespace App.Terminal
 		protected override void OnMouseDoubleClick(MouseEventArgs me)
 		{
 			bool connected = false;
-			if (CurrentSession != null && CurrentSession.Socket != null && CurrentSession.Socket.Connected)
+			if (CurrentSession != null && CurrentSession.ActiveSocket != null && CurrentSession.ActiveSocket.Connected)
 			{
 				connected = true;
 			}

@@ -242,7 +242,7 @@ namespace App.Terminal
                             // CRLF.
                             if (m_form.ScreenBuffer.phase == 0)
                             {
-                                Byte[] txbuf2 = m_form.Emulator.EncodeString(Resources.StringDecoder.GetString1468());
+                                Byte[] txbuf2 = m_form.Emulator.EncodeText(Resources.StringDecoder.GetString1468());
                                 m_form.ScreenBuffer.BeginKeyExchange(txbuf2, data_ing_raw, je);
                                 m_form.CurrentSession.SendData(txbuf2, txbuf2.Length);
                                 m_form.ScreenBuffer.phase = SshSession.SessionPhase.Active;
