@@ -67,7 +67,7 @@ namespace App.Terminal
     {
       for (int index = 0; index < 16; ++index)
         this.ectx.Chain[index] = key[index];
-      this.ectx.Cipher = new SymmetricCipher(this.ectx.Chain);
+      this.ectx.Cipher = new EcbAlgorithm(this.ectx.Chain);
       this.ectx.Transform = this.ectx.Cipher.CreateEncryptor(this.ectx.Iv, (byte[]) null);
     }
 
@@ -78,7 +78,7 @@ namespace App.Terminal
     {
       for (int index = 0; index < 16; ++index)
         this.dctx.Chain[index] = key[index];
-      this.dctx.Cipher = new SymmetricCipher(this.dctx.Chain);
+      this.dctx.Cipher = new EcbAlgorithm(this.dctx.Chain);
       this.dctx.Transform = this.dctx.Cipher.CreateEncryptor(this.dctx.Iv, (byte[]) null);
     }
 

@@ -17,7 +17,7 @@ namespace App.Terminal
 		/// Any out-of-range index below throws before Save is reached, so nothing is written to
 		/// disk in that case.
 		/// </summary>
-		private void save_config()
+		internal void save_config()
 		{
 			// Location and Size only hold the real restorable bounds in the Normal state. When the
 			// window is maximized or minimized they describe that state, so RestoreBounds is

@@ -457,7 +457,7 @@ namespace App.Terminal
 			ScreenBuffer = new SshSession(this);
 			Emulator = new TerminalEmulator(this);
 
-			this.initScreen();
+			this.ResetVram();
 			/// override
 			if (Columns != 80) {
 				this.SetColumnCount(Columns);

@@ -265,7 +265,7 @@ namespace App.Terminal
 
 
 				for(int y=1; y<=Height; y++) {
-					int k = B(y);
+					int k = ToPhysicalRow(y);
 
 					for(int x=1; x<=Columns2; x++) {
 						wk[x] = (byte)(this.vram[k,x] & 0xff);
@@ -409,7 +409,7 @@ namespace App.Terminal
 
 		protected void HideCursor()
 		{
-			this.vram[this.B(last_cursor_y),last_cursor_x] &= ~4096L;
+			this.vram[this.ToPhysicalRow(last_cursor_y),last_cursor_x] &= ~4096L;
 			this.d_status[last_cursor_y] = true;
 
 				this.vram_rewrite_flag[last_cursor_y,last_cursor_x] = 1;
@@ -446,18 +446,18 @@ namespace App.Terminal
 
 				// The cursor bit is cleared at the old cell before it is set at the new one, so
 				// only one cell ever shows the cursor. It is set only while the form has focus.
-				this.vram[this.B(last_cursor_y),last_cursor_x] &= ~4096L;
+				this.vram[this.ToPhysicalRow(last_cursor_y),last_cursor_x] &= ~4096L;
 				if (this.Focused) 
-					this.vram[this.B(y),x] |= 4096L;
+					this.vram[this.ToPhysicalRow(y),x] |= 4096L;
 				else
-					this.vram[this.B(y),x] &= ~4096L;
+					this.vram[this.ToPhysicalRow(y),x] &= ~4096L;
 
 				last_cursor_y = y;
 				last_cursor_x = x;
 			} else if (this.Focused) {
-				this.vram[this.B(y),x] |= 4096L;
+				this.vram[this.ToPhysicalRow(y),x] |= 4096L;
 			} else {
-				this.vram[this.B(y),x] &= ~4096L;
+				this.vram[this.ToPhysicalRow(y),x] &= ~4096L;
 			}
 
 			return flag;
@@ -494,7 +494,7 @@ namespace App.Terminal
 
 								this.vram_rewrite_flag[x,w] = 1;
 
-							this.vram[this.B(x),w] &= ~2048L;
+							this.vram[this.ToPhysicalRow(x),w] &= ~2048L;
 						}
 					}
 					last_mus_x1 = 0;
@@ -548,7 +548,7 @@ namespace App.Terminal
 							} else {
                                 this.d_status[x] = true;
                                 this.vram_rewrite_flag[x, w] = 1;
-								this.vram[this.B(x),w] |= 2048L;
+								this.vram[this.ToPhysicalRow(x),w] |= 2048L;
 							}
 				}
 			}
@@ -563,7 +563,7 @@ namespace App.Terminal
 
 										this.vram_rewrite_flag[x,w] = 1;
 
-									this.vram[this.B(x),w] &= ~2048L;
+									this.vram[this.ToPhysicalRow(x),w] &= ~2048L;
 						
 								}
 					}
@@ -594,7 +594,7 @@ namespace App.Terminal
 				if (this.d_status[k]) {
 					x = 0;
 					// A row marked by bit 32768 in column 0 is always repainted in full.
-					if ((this.vram[this.B(k),0] & 32768L) != 0) x = 50;
+					if ((this.vram[this.ToPhysicalRow(k),0] & 32768L) != 0) x = 50;
 					for(y=1; y<=Columns2 && x < 50; y++) {
 						if (this.vram_rewrite_flag[k,y] > 0) x++;
 					}

@@ -142,7 +142,7 @@ namespace App.Terminal
 					status_online.Text = StringDecoder.GetString436();
 				}
 				// The status bar shows the cursor as column, separator, row.
-				status_xcor.Text = Emulator.CursorX.ToString() + StringDecoder.GetString437() + Emulator.CursorY.ToString();
+				status_xcor.Text = Emulator.CursorRow.ToString() + StringDecoder.GetString437() + Emulator.CursorColumn.ToString();
 				fontStyle = FontStyle.Regular;
 				if (CellFont.Bold)
 				{
@@ -161,7 +161,7 @@ namespace App.Terminal
 					// dependency one row down.
 					for (int line = 1; line <= Height; line++)
 					{
-						if ((fullRedraw || IsLineDirty(line)) || redrawNext)
+						if ((fullRedraw || IsRowDirty(line)) || redrawNext)
 						{
 							d_status[line] = false;
 							doubleHeight = false;
@@ -169,7 +169,7 @@ namespace App.Terminal
 							// Double-width rows hold half as many characters; the GDI character
 							// spacing is doubled and each cell is twice charwidth. Example: with
 							// 80 columns and charwidth 8, such a row shows 40 cells of 16 px.
-							if (IsDoubleWidthLine(line))
+							if (IsDoubleWidthRow(line))
 							{
 								singleWidth = false;
 								lineLength = Columns2 / 2;
@@ -197,7 +197,7 @@ namespace App.Terminal
 								lineLength = Columns2;
 								cellWidth = charwidth;
 							}
-							int vramRow = GetVramRow(line);
+							int vramRow = ToPhysicalRow(line);
 							// Indexed 1-based, so columns up to 199 fit; the low byte of each vram
 							// cell is the character and the next byte holds its attributes.
 							byte[] chars = new byte[200];
@@ -518,7 +518,7 @@ namespace App.Terminal
 												}
 											}
 										}
-										string text5 = Emulator.Decode(chars, col, runLength);
+										string text5 = Emulator.DecodeText(chars, col, runLength);
 										Point point = new Point((col - 1) * cellWidth, up_value + (line - 1) * charheight);
 										TextRenderer.DrawText(graphics, text5, font, point, fore_color, textFormatFlags);
 										// The underline is skipped under an underline cursor and
@@ -788,7 +788,7 @@ namespace App.Terminal
 				}
 			}
 			blink_mode = !blink_mode;
-			if (NeedsBlinkRefresh())
+			if (MarkBlinkingCells())
 			{
 				rewrite_small();
 			}
@@ -927,7 +927,7 @@ namespace App.Terminal
 			{
 				if (text.Length > 0)
 				{
-					byte[] encoded = Emulator.Encode(text);
+					byte[] encoded = Emulator.EncodeText(text);
 					if (encoded != null && encoded.Length != 0)
 					{
 						// Bytes equal to KEEP_ALIVE_INTERVAL are dropped and the rest is sent in
@@ -971,7 +971,7 @@ namespace App.Terminal
 			}
 			else if (text.Length > 0)
 			{
-				byte[] encoded2 = Emulator.Encode(text);
+				byte[] encoded2 = Emulator.EncodeText(text);
 				byte[] single = new byte[1];
 				for (int l = 0; l < encoded2.Length; l++)
 				{
@@ -1050,15 +1050,15 @@ namespace App.Terminal
 			{
 				for (int i = startX; i <= stopX; i++)
 				{
-					buffer[0] = (byte)(GetCharAt(startY, i) & 0xFF);
-					text += Emulator.Decode(buffer, 0, 1);
+					buffer[0] = (byte)(GetCell(startY, i) & 0xFF);
+					text += Emulator.DecodeText(buffer, 0, 1);
 				}
 				if (startY < stopY)
 				{
 					// Each row except the last ends with a two-byte line break.
 					buffer[0] = 13;
 					buffer[1] = KEEP_ALIVE_INTERVAL;
-					text += Emulator.Decode(buffer, 0, 2);
+					text += Emulator.DecodeText(buffer, 0, 2);
 				}
 				startY++;
 			}
@@ -1125,7 +1125,7 @@ namespace App.Terminal
 		{
 			for (int i = 0; i < Height; i++)
 			{
-				if ((vram[GetVramRow(i), 0] & 0x8000L) == 32768)
+				if ((vram[ToPhysicalRow(i), 0] & 0x8000L) == 32768)
 				{
 					return true;
 				}
@@ -1147,19 +1147,19 @@ namespace App.Terminal
 				int x;
 				// Walks left and right from the click over characters above space (32) to find a
 				// word, then steps back onto the word edges.
-				for (x = xcor; x > 1 && (GetCharAt(ycor, x) & 0xFFL) > 32; x--)
+				for (x = xcor; x > 1 && (GetCell(ycor, x) & 0xFFL) > 32; x--)
 				{
 				}
-				if ((GetCharAt(ycor, x) & 0xFFL) <= 32)
+				if ((GetCell(ycor, x) & 0xFFL) <= 32)
 				{
 					x++;
 				}
 				mouse_start_x = x;
 				mouse_start_y = ycor;
-				for (x = xcor; x < Columns2 - 1 && (GetCharAt(ycor, x) & 0xFFL) > 32; x++)
+				for (x = xcor; x < Columns2 - 1 && (GetCell(ycor, x) & 0xFFL) > 32; x++)
 				{
 				}
-				if ((GetCharAt(ycor, x) & 0xFFL) <= 32)
+				if ((GetCell(ycor, x) & 0xFFL) <= 32)
 				{
 					x--;
 				}

@@ -1087,7 +1087,7 @@ namespace App.Terminal
             if (last_bar_value != 200)
             {
                 vScrollBar1.Value = 200;
-                this.f(200 - last_bar_value);
+                this.ScrollBy(200 - last_bar_value);
                 last_bar_value = 200;
                 this.Invalidate();
             }
@@ -1773,9 +1773,9 @@ namespace App.Terminal
 
         void OncustomizeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            customizeToolStrip1.a_ = new ToolStrip[] { toolStrip1 };
-            customizeToolStrip1.b_ = toolStrip1;
-            customizeToolStrip1.A(this);
+            customizeToolStrip1.ToolStrips = new ToolStrip[] { toolStrip1 };
+            customizeToolStrip1.SelectedToolStrip = toolStrip1;
+            customizeToolStrip1.Customize(this);
         }
     }
 }

@@ -181,9 +181,9 @@ namespace App.Terminal
 
         /// <summary>
         /// Column 0 of each vram row holds line attributes rather than a character: 0x8000 for
-        /// marked, 0x10000 for double width and 0x20000 for double height.
+        /// double width, 0x10000 for double-height top and 0x20000 for double-height bottom.
         /// </summary>
-        public bool IsRowMarked(int i)
+        public bool IsDoubleWidthRow(int i)
         {
             int index = this.ToPhysicalRow(i);
             if ((vram[index, 0] & 0x8000L) == 0x8000)
@@ -251,7 +251,7 @@ namespace App.Terminal
             }
         }
 
-        public bool IsRowDoubleWidth(int i)
+        public bool IsDoubleHeightTop(int i)
         {
             int index = ToPhysicalRow(i);
             if ((vram[index, 0] & 0x10000L) == 0x10000L)
@@ -262,7 +262,7 @@ namespace App.Terminal
             return false;
         }
 
-        public bool IsRowDoubleHeight(int i)
+        public bool IsDoubleHeightBottom(int i)
         {
             int index = ToPhysicalRow(i);
             if ((vram[index, 0] & 0x20000L) == 0x20000L)
@@ -274,10 +274,10 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Sets double width and the marked bit together and clears double height, so these setters
-        /// never leave both sizes on one row.
+        /// Sets double-height top and double width together and clears double-height bottom, so these
+        /// setters never leave both halves on one row.
         /// </summary>
-        public void SetRowDoubleWidthTop(int i)
+        public void SetDoubleHeightTop(int i)
         {
             int index = ToPhysicalRow(i);
             vram[index, 0] |= 0x18000L;
@@ -285,9 +285,9 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Sets double height and the marked bit together and clears double width.
+        /// Sets double-height bottom and double width together and clears double-height top.
         /// </summary>
-        public void SetRowDoubleHeightTop(int i)
+        public void SetDoubleHeightBottom(int i)
         {
             int index = ToPhysicalRow(i);
             vram[index, 0] |= 0x28000L;
@@ -295,15 +295,15 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// The mask 0x38000 clears marked, double width and double height in one step.
+        /// The mask 0x38000 clears double width and both double-height halves in one step.
         /// </summary>
-        public void ClearRowLineAttrs(int i)
+        public void SetSingleWidth(int i)
         {
             int index = ToPhysicalRow(i);
             vram[index, 0] &= ~0x38000L;
         }
 
-        public void SetRowMarked(int i)
+        public void SetDoubleWidth(int i)
         {
             int index = ToPhysicalRow(i);
             vram[index, 0] |= 0x8000L;

@@ -920,7 +920,7 @@ namespace App.Terminal {
 			// customizeToolStrip1
 			//
 			customizeToolStrip1.SelectedToolStrip = null;
-			customizeToolStrip1.StripsToShow = null;
+			customizeToolStrip1.ToolStrips = null;
 			customizeToolStrip1.SelectedToolStripChanged += customizeToolStrip1_SelectedToolStripChanged;
 			//
 			// Form1

@@ -105,7 +105,7 @@ namespace App.Terminal
 							Size s=TextRenderer.MeasureText(g, Resources.StringDecoder.GetString699(), f, s0, flags);
 							string t=Resources.StringDecoder.GetString77();
 							// The font is kept only if every code 0 to 254, sent after a space
-							// through Emulator.A, measures as wide as the reference string. Widths
+							// through Emulator.DecodeText, measures as wide as the reference string. Widths
 							// of 2 or less are ignored.
 							for (int i=0;i<255 && fixedw;i++)
 							{
@@ -113,7 +113,7 @@ namespace App.Terminal
 								byte j= getascii(i);
 								ch[0]=(byte)32;
 								ch[1]=j;
-								string e=m_form.Emulator.A(ch,0,2);
+								string e=m_form.Emulator.DecodeText(ch,0,2);
 								t+=e;
 								Size s1=TextRenderer.MeasureText(g, e, f, s2, flags);
 								if (s1.Width!=s.Width && s1.Width>2)

@@ -306,7 +306,7 @@ namespace App.Terminal
         private int add_a_string(byte[] dat, int index, string unicodestring)
         {
             int i;
-            byte[] bytestr = this.m_form.Emulator.EncodeString(unicodestring);
+            byte[] bytestr = this.m_form.Emulator.EncodeText(unicodestring);
 
             int len = bytestr.Length;
 
@@ -386,7 +386,7 @@ namespace App.Terminal
                this.sha1_generate(ref pktout.buffer, place_of_mac, outg_mac_sequence);
             }
             outg_mac_sequence++;
-            this.m_form.LogBytes(global::Resources.StringDecoder.GetString1425(), this.pktout.buffer, 0, (int)offset_of_encryppedbytes);
+            this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1425(), this.pktout.buffer, 0, (int)offset_of_encryppedbytes);
 
             if (cipherActive){
                 if (has_aes128)
@@ -397,7 +397,7 @@ namespace App.Terminal
                 {
                     this.bf.Encrypt(ref pktout.buffer, (int)offset_of_encryppedbytes);
                 }
-                this.m_form.LogBytes(global::Resources.StringDecoder.GetString1426(), this.pktout.buffer, 0, (int)offset_of_encryppedbytes + 4 + this.mac_len);
+                this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1426(), this.pktout.buffer, 0, (int)offset_of_encryppedbytes + 4 + this.mac_len);
                 this.m_form.CurrentSession.SendData(this.pktout.buffer, (int)offset_of_encryppedbytes + 4 + this.mac_len);
             }
             else
@@ -418,7 +418,7 @@ namespace App.Terminal
 
         public bool SendChannelData(byte [] dtop, int l)
         {
-            this.m_form.LogBytes(global::Resources.StringDecoder.GetString1427(), dtop, 0, l);
+            this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1427(), dtop, 0, l);
             this.s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_DATA, l + 1 + 4 + 4);
             int i = this.add_a_int32(this.pktout.buffer, this.pktout.offset + 1, this.channelId);
             this.put32(this.pktout.buffer, i, l);
@@ -437,7 +437,7 @@ namespace App.Terminal
         }
         public void ProcessIncomingPacket(byte [] bigarray, int union)
         {
-            this.m_form.LogBytes(global::Resources.StringDecoder.GetString1428(), bigarray, 0, union);
+            this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1428(), bigarray, 0, union);
             int mymaclength = 20;
             if (this.useSha256Mac)
             {
@@ -459,7 +459,7 @@ namespace App.Terminal
                 {
                     this.bf.DecryptSegment(ref this.pktin.buffer, 8, union - (8 + mymaclength));
                 }
-                this.m_form.LogBytes(global::Resources.StringDecoder.GetString1429(), this.pktin.buffer, 8, union - (8 + mymaclength));
+                this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1429(), this.pktin.buffer, 8, union - (8 + mymaclength));
 
             }
 
@@ -493,12 +493,12 @@ namespace App.Terminal
             {
 
                 case SSH2_MSG_KEXINIT:
-                    this.m_form.LogMessage(global::Resources.StringDecoder.GetString1431());
+                    this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1431());
                     this.ssh2_wait_channel_success = false;
                     this.do_kexinit_ssh2();
                     break;
                 case SSH2_MSG_NEWKEYS:
-                    this.m_form.LogMessage(global::Resources.StringDecoder.GetString1432());
+                    this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1432());
                     if (this.wait_ssh2_msg_newkeys)
                     {
                         this.wait_ssh2_msg_newkeys = false;
@@ -519,11 +519,11 @@ namespace App.Terminal
                     break;
                 case 100://SSH2_MSG_CHANNEL_FAILURE:
                 case 97://SSH2_MSG_CHANNEL_CLOSE:
-                    this.m_form.LogMessage(global::Resources.StringDecoder.GetString1434());
+                    this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1434());
                     this.m_form.CloseSession();
                     break;
                 case 51://SSH2_MSG_USERAUTH_FAILURE:
-                    this.m_form.LogMessage(global::Resources.StringDecoder.GetString1435());
+                    this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1435());
                     if (this.try_simple_password)
                     {
                         this.try_simple_password = false;
@@ -539,11 +539,11 @@ namespace App.Terminal
                     break;
                 case SSH2_MSG_USERAUTH_BANNER:
                 case 96://SSH2_MSG_CHANNEL_EOF:
-                    this.m_form.LogMessage(global::Resources.StringDecoder.GetString1437());
+                    this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1437());
                     break;
                 case SSH2_MSG_USERAUTH_SUCCESS:
                     {
-                        this.m_form.LogMessage(global::Resources.StringDecoder.GetString1438());
+                        this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1438());
                         this.s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_OPEN, (2));
                         int num = this.add_a_string(this.pktout.buffer, this.pktout.offset + 1, global::Resources.StringDecoder.GetString1439());
                         num = this.add_a_int32(this.pktout.buffer, num, (int)this.ssh2_my_channel);
@@ -557,7 +557,7 @@ namespace App.Terminal
                 case SSH2_MSG_CHANNEL_OPEN_CONFIRMATION:
                     {
 
-                        this.m_form.LogMessage(global::Resources.StringDecoder.GetString1440());
+                        this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1440());
                         this.ssh2_shell_online = true;
                         this.channelId = (int)this.ReadUInt32(this.pktin.buffer, 10);
                         this.host_window = (int)this.ReadUInt32(this.pktin.buffer, 14);
@@ -587,7 +587,7 @@ namespace App.Terminal
                 case SSH2_MSG_CHANNEL_WINDOW_ADJUST:
                     {
 
-                        this.m_form.LogMessage(global::Resources.StringDecoder.GetString1443());
+                        this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1443());
  
                     }
                     break;
@@ -595,7 +595,7 @@ namespace App.Terminal
                 case SSH2_MSG_CHANNEL_SUCCESS:
                     {
 
-                        this.m_form.LogMessage(global::Resources.StringDecoder.GetString1444());
+                        this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1444());
 
                         if (this.ssh2_wait_channel_success)
                         {
@@ -617,7 +617,7 @@ namespace App.Terminal
                     {
 
 
-                        this.m_form.LogMessage(global::Resources.StringDecoder.GetString1446());
+                        this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1446());
 
                         System.Windows.Forms.MessageBox.Show( global::Resources.StringDecoder.GetString1447());
 
@@ -629,7 +629,7 @@ namespace App.Terminal
                 case SSH2_MSG_CHANNEL_DATA:
                 case SSH2_MSG_CHANNEL_EXTENDED_DATA:
                     {
-                        this.m_form.LogMessage(global::Resources.StringDecoder.GetString1448());
+                        this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1448());
                         int len = 0; 
                         int start = 0;
                        
@@ -645,7 +645,7 @@ namespace App.Terminal
                             start = 14;
                         }
 
-                        this.m_form.LogBytes(global::Resources.StringDecoder.GetString1449(),this.pktin.buffer, start, len);
+                        this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1449(),this.pktin.buffer, start, len);
 
 
                         if (m_form.TerminalType.Length > 0)
@@ -678,7 +678,7 @@ namespace App.Terminal
 
                         if (this.my_window < MY_MAX_WINDOW / 2)
                         {
-                            this.m_form.LogMessage(global::Resources.StringDecoder.GetString1443());
+                            this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1443());
                             this.s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_WINDOW_ADJUST, (2));
                             int i = this.add_a_int32(this.pktout.buffer, this.pktout.offset + 1, this.channelId);
                             i = this.add_a_int32(this.pktout.buffer, i, (int)(MY_MAX_WINDOW - this.my_window));
@@ -691,20 +691,20 @@ namespace App.Terminal
 
                 case SSH2_MSG_SERVICE_ACCEPT:
                     {
-                        this.m_form.LogMessage(global::Resources.StringDecoder.GetString1450());
+                        this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1450());
                         this.do_ssh2_password(false);    
                     }
                     break;
 
                 case SSH_KEXDH_REPLY:
                     {
-                        this.m_form.LogMessage(global::Resources.StringDecoder.GetString1451());
+                        this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1451());
                         this.do_kexdh_reply_ssh();
                     }
                     break;
                 case SSH2_MSG_IGNORE:
                 case SSH_MSG_DEBUG:
-                    this.m_form.LogMessage(global::Resources.StringDecoder.GetString1452());
+                    this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1452());
                     break;
                 case SSH2_MSG_CHANNEL_REQUEST:
                 default:
@@ -803,7 +803,7 @@ namespace App.Terminal
                 }
 
 
-                if (pf.UserNameBox.Text == null || pf.UserNameBox.Text.Length == 0)
+                if (pf.TextBoxUser.Text == null || pf.TextBoxUser.Text.Length == 0)
                 {
                     System.Windows.Forms.MessageBox.Show(global::Resources.StringDecoder.GetString1455());
                     m_form.CloseSession();
@@ -811,8 +811,8 @@ namespace App.Terminal
                 }
 
 
-                username = pf.UserNameBox.Text;
-                password = pf.PasswordBox.Text;
+                username = pf.TextBoxUser.Text;
+                password = pf.TextBoxPassword.Text;
                 m_form.Sessions[m_form.ActiveSlotIndex].UserName = username;
                 husk_ssh_password = password;
             }
@@ -889,7 +889,7 @@ namespace App.Terminal
                 _k = new_exp.ModPow(this._x, DH_PRIME_2);
             }
 
-            m_form.LogMessage(global::Resources.StringDecoder.GetString1457());
+            m_form.WriteLogLine(global::Resources.StringDecoder.GetString1457());
 
             
 
@@ -901,20 +901,20 @@ namespace App.Terminal
                 this.sha_mpint_256final(ref exhash, this._k);
                 this.exchange_hash = exhash.sha256.Hash;
                 
-                this.m_form.LogBytes(global::Resources.StringDecoder.GetString1458(), this.exchange_hash, 0, 32);
+                this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1458(), this.exchange_hash, 0, 32);
             }
             else
             {
                 this.sha_mpint(ref exhash, this._k);
                 this.SHA_Final(ref this.exhash, ref this.exchange_hash, 0);
-                this.m_form.LogBytes(global::Resources.StringDecoder.GetString1459(), this.exchange_hash, 0, 20);
+                this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1459(), this.exchange_hash, 0, 20);
             }
 
           
 
-            this.m_form.LogMessage(global::Resources.StringDecoder.GetString1460() + this._e.ToHexString());
-            this.m_form.LogMessage(global::Resources.StringDecoder.GetString1461() + new_exp.ToHexString());
-            this.m_form.LogMessage(global::Resources.StringDecoder.GetString1462());
+            this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1460() + this._e.ToHexString());
+            this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1461() + new_exp.ToHexString());
+            this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1462());
 
 
             this.s_wrpkt_start_ssh2(SSH2_MSG_NEWKEYS, 1);
@@ -993,7 +993,7 @@ namespace App.Terminal
             int tl = text.Length;
             len -= tl;
 
-            byte[] bb = this.m_form.Emulator.EncodeString(text);
+            byte[] bb = this.m_form.Emulator.EncodeText(text);
             for (i = 0; i < len; i++)
             {
                 if ( MatchesAt(bb, dat, i))
@@ -1137,8 +1137,8 @@ namespace App.Terminal
                 this._e = new BigNumber(2).ModPow(this._x, DH_PRIME_2);
             }
 
-            m_form.LogMessage(global::Resources.StringDecoder.GetString1463() + _e.ToHexString());
-            m_form.LogMessage(global::Resources.StringDecoder.GetString1460());
+            m_form.WriteLogLine(global::Resources.StringDecoder.GetString1463() + _e.ToHexString());
+            m_form.WriteLogLine(global::Resources.StringDecoder.GetString1460());
  
             s_wrpkt_start_ssh2(SSH_MSG_KEXDH_INIT, 0);
 
@@ -1195,11 +1195,11 @@ namespace App.Terminal
             }
 
             
-            this.m_form.LogMessage(global::Resources.StringDecoder.GetString1465());
+            this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1465());
 
 
 
-            this.m_form.LogMessage(global::Resources.StringDecoder.GetString1466() + this.FormatBytes(exchange_hash));
+            this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1466() + this.FormatBytes(exchange_hash));
 
  
             this.cipherActive = true;
@@ -1657,7 +1657,7 @@ namespace App.Terminal
 
                 byte[] hashit = this.hash256_cs.ComputeHash(savetop);
                     
-                this.m_form.LogBytes(global::Resources.StringDecoder.GetString1467(), hashit, 0, hashit.Length);
+                this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1467(), hashit, 0, hashit.Length);
 
                 for (int i = 0; i < hashit.Length; i++)
                 {
@@ -1690,9 +1690,9 @@ namespace App.Terminal
 
                 byte[] hashit = this.hash256_sc.ComputeHash(savetop);
 
-                this.m_form.LogBytes(global::Resources.StringDecoder.GetString1468(), hashit, 0, hashit.Length);
+                this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1468(), hashit, 0, hashit.Length);
 
-                this.m_form.LogBytes(global::Resources.StringDecoder.GetString1469(), blk, len, 32);
+                this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1469(), blk, len, 32);
                 if (CompareBytesAt(hashit, 0, blk, len, 32) == 0)
                 {
                     return true;

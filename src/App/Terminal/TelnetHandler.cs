@@ -368,17 +368,21 @@ namespace App.Terminal
                 }
                 else if (t == IAC)
                 {
+                    // IAC IAC is an escaped 0xFF data byte.
+                    if (iac_mode)
+                    {
+                        iac_mode = false;
+                        return false;
+                    }
                     iac_mode = true;
                 }
                 else if (t == TN_DM)
                 {
-                    // iac_mode is cleared only when display is on. Otherwise the byte after DM is
-                    // still treated as an option byte.
                     if (negotiate_display)
                     {
                         vtwrite(Resources.StringDecoder.GetString1466());
-                        iac_mode = false;
                     }
+                    iac_mode = false;
                 }
                 else
                 {

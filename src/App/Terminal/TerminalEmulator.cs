@@ -609,7 +609,7 @@ namespace App.Terminal
                     CursorColumn = 1;
                     if (CursorRow == bottom)
                     {
-                        m_form.ScrollUp(1, top, bottom);
+                        m_form.ScrollRegionUp(1, top, bottom);
                     }
                     else
                     {
@@ -620,18 +620,18 @@ namespace App.Terminal
                 // In insert mode the line is shifted right before the character is written, so
                 // existing text moves instead of being overwritten.
                 if (insert_mode)
-                    m_form.InsertChar(CursorRow, CursorColumn);
+                    m_form.InsertCell(CursorRow, CursorColumn);
 
                 // chrmode is 0 or 128 (set by the G0/G1 handlers). A nonzero value draws this one
                 // character in graphics mode and then switches back.
                 if (chrmode != 0)
                 {
-                    m_form.SetGraphicsMode(true);
-                    m_form.PutChar(ch, CursorRow, CursorColumn);
-                    m_form.SetGraphicsMode(false);
+                    m_form.SetAttrGraphic(true);
+                    m_form.WriteCell(ch, CursorRow, CursorColumn);
+                    m_form.SetAttrGraphic(false);
                 }
                 else
-                    m_form.PutChar(ch, CursorRow, CursorColumn);
+                    m_form.WriteCell(ch, CursorRow, CursorColumn);
 
                 // In the last column the cursor stays put. The wrap happens only if wrapflag is
                 // set, and only on the next printable byte.
@@ -672,7 +672,7 @@ namespace App.Terminal
                 case 10:
                     if (CursorRow == bottom)
                     {
-                        m_form.ScrollUp(1, top, bottom);
+                        m_form.ScrollRegionUp(1, top, bottom);
                     }
                     else
                         CursorRow++;
@@ -754,7 +754,7 @@ namespace App.Terminal
                 CursorRow = 1;
                 while (CursorRow <= m_form.Height)
                 {
-                    m_form.FillLine(CursorRow, 32, true);
+                    m_form.FillRow(CursorRow, 32, true);
                     CursorRow++;
                 }
             }
@@ -943,7 +943,7 @@ namespace App.Terminal
                     {
                         if (CursorRow == top)
                         {
-                            m_form.ScrollDown(1, top, bottom);
+                            m_form.ScrollRegionDown(1, top, bottom);
                         }
                         else
                         {
@@ -957,7 +957,7 @@ namespace App.Terminal
                 case 77:
                     if (CursorRow == top)
                     {
-                        m_form.ScrollDown(1, top, bottom);
+                        m_form.ScrollRegionDown(1, top, bottom);
                     }
                     else
                     {
@@ -1010,12 +1010,12 @@ namespace App.Terminal
                     {
                         for (var t = CursorColumn; t <= m_form.Columns2; t++)
                         {
-                            m_form.PutChar(32, CursorRow, t);
+                            m_form.WriteCell(32, CursorRow, t);
                         }
 
                         for (var t = CursorRow + 1; t <= m_form.Height; t++)
                         {
-                            m_form.FillLine(t, 32, true);
+                            m_form.FillRow(t, 32, true);
                         }
 
                         break;
@@ -1026,7 +1026,7 @@ namespace App.Terminal
                     {
                         for (var t = CursorColumn; t <= m_form.Columns2; t++)
                         {
-                            m_form.PutChar(32, CursorRow, t);
+                            m_form.WriteCell(32, CursorRow, t);
                         }
 
                         break;
@@ -1062,7 +1062,7 @@ namespace App.Terminal
                     {
                         if (CursorRow == bottom)
                         {
-                            m_form.ScrollUp(1, top, bottom);
+                            m_form.ScrollRegionUp(1, top, bottom);
                         }
                         else
                         {
@@ -1083,7 +1083,7 @@ namespace App.Terminal
                 case 69:
                     if (CursorRow == bottom)
                     {
-                        m_form.ScrollUp(1, top, bottom);
+                        m_form.ScrollRegionUp(1, top, bottom);
                     }
                     else
                     {
@@ -1141,7 +1141,7 @@ namespace App.Terminal
                 case 56:
                     for (var t = 1; t <= m_form.Height; t++)
                     {
-                        m_form.FillLine(t, 69, false);
+                        m_form.FillRow(t, 69, false);
                     }
                     break;
                 case 51:
@@ -1555,44 +1555,44 @@ namespace App.Terminal
                                     if (questmark)
                                     {
                                         for (var v = CursorColumn; v <= m_form.Columns2; v++)
-                                            m_form.PutCharSelective(32, CursorRow, v);
+                                            m_form.WriteCellUnlessProtected(32, CursorRow, v);
                                         for (var v = CursorRow + 1; v <= m_form.Height; v++)
-                                            m_form.FillLineSelective(v, 32, true);
+                                            m_form.FillRowUnprotected(v, 32, true);
                                     }
                                     else
                                     {
                                         for (var v = CursorColumn; v <= m_form.Columns2; v++)
-                                            m_form.PutChar(32, CursorRow, v);
+                                            m_form.WriteCell(32, CursorRow, v);
                                         for (var v = CursorRow + 1; v <= m_form.Height; v++)
-                                            m_form.FillLine(v, 32, true);
+                                            m_form.FillRow(v, 32, true);
                                     }
                                     break;
                                 case 1:
                                     if (questmark)
                                     {
                                         for (var v = 1; v <= CursorColumn; v++)
-                                            m_form.PutCharSelective(32, CursorRow, v);
+                                            m_form.WriteCellUnlessProtected(32, CursorRow, v);
                                         for (var v = 1; v < CursorRow; v++)
-                                            m_form.FillLineSelective(v, 32, true);
+                                            m_form.FillRowUnprotected(v, 32, true);
                                     }
                                     else
                                     {
                                         for (var v = 1; v <= CursorColumn; v++)
-                                            m_form.PutChar(32, CursorRow, v);
+                                            m_form.WriteCell(32, CursorRow, v);
                                         for (var v = 1; v < CursorRow; v++)
-                                            m_form.FillLine(v, 32, true);
+                                            m_form.FillRow(v, 32, true);
                                     }
                                     break;
                                 case 2:
                                     if (questmark)
                                     {
                                         for (var v = 1; v <= m_form.Height; v++)
-                                            m_form.FillLineSelective(v, 32, true);
+                                            m_form.FillRowUnprotected(v, 32, true);
                                     }
                                     else
                                     {
                                         for (var v = 1; v <= m_form.Height; v++)
-                                            m_form.FillLine(v, 32, true);
+                                            m_form.FillRow(v, 32, true);
                                     }
                                     break;
                             }
@@ -1617,34 +1617,34 @@ namespace App.Terminal
                                     if (questmark)
                                     {
                                         for (var v = CursorColumn; v <= m_form.Columns2; v++)
-                                            m_form.PutCharSelective(32, CursorRow, v);
+                                            m_form.WriteCellUnlessProtected(32, CursorRow, v);
                                     }
                                     else
                                     {
                                         for (var v = CursorColumn; v <= m_form.Columns2; v++)
-                                            m_form.PutChar(32, CursorRow, v);
+                                            m_form.WriteCell(32, CursorRow, v);
                                     }
                                     break;
                                 case 1:
                                     if (questmark)
                                     {
                                         for (var v = 1; v <= CursorColumn; v++)
-                                            m_form.PutCharSelective(32, CursorRow, v);
+                                            m_form.WriteCellUnlessProtected(32, CursorRow, v);
                                     }
                                     else
                                     {
                                         for (var v = 1; v <= CursorColumn; v++)
-                                            m_form.PutChar(32, CursorRow, v);
+                                            m_form.WriteCell(32, CursorRow, v);
                                     }
                                     break;
                                 case 2:
                                     if (questmark)
                                     {
                                         for (var v = 1; v <= m_form.Columns2; v++)
-                                            m_form.PutCharSelective(32, CursorRow, v);
+                                            m_form.WriteCellUnlessProtected(32, CursorRow, v);
                                     }
                                     else
-                                        m_form.FillLine(CursorRow, 32, false);
+                                        m_form.FillRow(CursorRow, 32, false);
                                     break;
                             }
                         }
@@ -1665,7 +1665,7 @@ namespace App.Terminal
                         var u = m_form.GetAttributes();
                         m_form.ResetAttributes();
                         for (var v = CursorColumn; t > 0 && v <= m_form.Columns2; v++, t--)
-                            m_form.PutChar(32, CursorRow, v);
+                            m_form.WriteCell(32, CursorRow, v);
                         m_form.SetAttributes(u);
                     }
                     break;
@@ -1680,11 +1680,11 @@ namespace App.Terminal
                         // Insert lines scrolls only the band the cursor is in: above the region,
                         // inside it, or below it. Lines outside that band stay where they are.
                         if (CursorRow < top)
-                            m_form.ScrollDown(u, CursorRow, top - 1);
+                            m_form.ScrollRegionDown(u, CursorRow, top - 1);
                         else if (CursorRow > bottom)
-                            m_form.ScrollDown(u, bottom + 1, CursorRow);
+                            m_form.ScrollRegionDown(u, bottom + 1, CursorRow);
                         else
-                            m_form.ScrollDown(u, CursorRow, bottom);
+                            m_form.ScrollRegionDown(u, CursorRow, bottom);
 
                         CursorColumn = 1;
                         set_peger();
@@ -1701,11 +1701,11 @@ namespace App.Terminal
                             u = 1;
 
                         if (CursorRow < top)
-                            m_form.ScrollUp(u, CursorRow, top - 1);
+                            m_form.ScrollRegionUp(u, CursorRow, top - 1);
                         else if (CursorRow > bottom)
-                            m_form.ScrollUp(u, bottom + 1, CursorRow);
+                            m_form.ScrollRegionUp(u, bottom + 1, CursorRow);
                         else
-                            m_form.ScrollUp(u, CursorRow, bottom);
+                            m_form.ScrollRegionUp(u, CursorRow, bottom);
 
                         CursorColumn = 1;
                         set_peger();
@@ -1719,15 +1719,15 @@ namespace App.Terminal
                     if (pn_real[0] == 0)
                         pn_real[0] = 1;
                     for (var u = 0; u < pn_real[0]; u++)
-                        m_form.DeleteChar(CursorRow, CursorColumn);
+                        m_form.DeleteCell(CursorRow, CursorColumn);
                     break;
 
                 case (byte)'@':
                     calc_pn();
                     for (var u = 0; u < pn_real[0]; u++)
                     {
-                        m_form.InsertChar(CursorRow, CursorColumn);
-                        m_form.PutChar(32, CursorRow, CursorColumn);
+                        m_form.InsertCell(CursorRow, CursorColumn);
+                        m_form.WriteCell(32, CursorRow, CursorColumn);
                     }
                     break;
 
@@ -1785,10 +1785,10 @@ namespace App.Terminal
                         {
                             case 0:
                             case 2:
-                                m_form.SetProtectedMode(false);
+                                m_form.SetAttrProtected(false);
                                 break;
                             case 1:
-                                m_form.SetProtectedMode(true);
+                                m_form.SetAttrProtected(true);
                                 break;
                         }
                     }
@@ -1833,7 +1833,7 @@ namespace App.Terminal
                                     CursorRow = 1;
                                     while (CursorRow <= m_form.Height)
                                     {
-                                        m_form.FillLine(CursorRow, 32, false);
+                                        m_form.FillRow(CursorRow, 32, false);
                                         CursorRow++;
                                     }
                                     CursorColumn = 1;
@@ -1907,7 +1907,7 @@ namespace App.Terminal
                                     CursorRow = 1;
                                     while (CursorRow <= m_form.Height)
                                     {
-                                        m_form.FillLine(CursorRow, 32, false);
+                                        m_form.FillRow(CursorRow, 32, false);
                                         CursorRow++;
                                     }
                                     CursorColumn = 1;
@@ -1950,28 +1950,28 @@ namespace App.Terminal
                                 m_form.ResetAttributes();
                                 break;
                             case 1:
-                                m_form.SetBold(true);
+                                m_form.SetAttrIncreased(true);
                                 break;
                             case 22:
-                                m_form.SetBold(false);
+                                m_form.SetAttrIncreased(false);
                                 break;
                             case 4:
-                                m_form.SetUnderline(true);
+                                m_form.SetAttrUnderscore(true);
                                 break;
                             case 24:
-                                m_form.SetUnderline(false);
+                                m_form.SetAttrUnderscore(false);
                                 break;
                             case 5:
-                                m_form.SetBlink(true);
+                                m_form.SetAttrBlinking(true);
                                 break;
                             case 25:
-                                m_form.SetBlink(false);
+                                m_form.SetAttrBlinking(false);
                                 break;
                             case 7:
-                                m_form.SetReverse(true);
+                                m_form.SetAttrReverse(true);
                                 break;
                             case 27:
-                                m_form.SetReverse(false);
+                                m_form.SetAttrReverse(false);
                                 break;
                             case 2:
                             case 3:
@@ -2249,7 +2249,7 @@ namespace App.Terminal
                             CursorRow = 1;
                             while (CursorRow <= m_form.Height)
                             {
-                                m_form.FillLine(CursorRow, 32, false);
+                                m_form.FillRow(CursorRow, 32, false);
                                 CursorRow++;
                             }
                             CursorColumn = 1;

@@ -20,7 +20,7 @@ namespace App.Terminal
 
 		private StripWithItems[] stripsWithItems;
 
-		private ObjectValueHandler<ToolStripItemsEventArgs> SelectedToolStripChanged;
+		public event ObjectValueHandler<ToolStripItemsEventArgs> SelectedToolStripChanged;
 
 		private IContainer components;
 

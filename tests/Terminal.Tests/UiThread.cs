@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+using App.Terminal;
+
+namespace Terminal.Tests
+{
+	/// <summary>
+	/// One STA thread with a message loop for every test that touches a form. Modal windows
+	/// (dialogs, message boxes) are handed to OnModal while they are open, or cancelled when it
+	/// is not set; the type name of each is kept in Modals. The xunit runner's own arguments
+	/// reach MainForm's command-line parser, which answers an unknown switch with a message box,
+	/// so every MainForm a test makes opens at least that one.
+	/// </summary>
+	public static class Ui
+	{
+		public static Func<Form, bool> OnModal;
+		public static readonly List<string> Modals = new List<string>();
+		private static Control marshal;
+
+		static Ui()
+		{
+			var ready = new ManualResetEvent(false);
+			var thread = new Thread(() =>
+			{
+				marshal = new Control();
+				marshal.CreateControl();
+				var timer = new System.Windows.Forms.Timer { Interval = 100 };
+				timer.Tick += delegate { HandleModals(); };
+				timer.Start();
+				ready.Set();
+				Application.Run();
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.IsBackground = true;
+			thread.Start();
+			ready.WaitOne();
+		}
+
+		private static void HandleModals()
+		{
+			foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+			{
+				if (!f.Modal || !f.Visible || f.Tag as string == "seen")
+					continue;
+				f.Tag = "seen";
+				Modals.Add(f.GetType().Name);
+				if (OnModal == null || !OnModal(f))
+				{
+					f.DialogResult = DialogResult.Cancel;
+					f.Close();
+				}
+			}
+		}
+
+		private static IEnumerable<Form> Cast(this FormCollection forms)
+		{
+			foreach (Form f in forms)
+				yield return f;
+		}
+
+		/// <summary>Runs the action on the UI thread and rethrows what it throws.</summary>
+		public static void Run(Action action)
+		{
+			Exception error = null;
+			marshal.Invoke((MethodInvoker)delegate
+			{
+				try { action(); } catch (Exception e) { error = e; }
+			});
+			if (error != null)
+				throw new Exception(error.Message, error);
+		}
+
+		public static T Run<T>(Func<T> func)
+		{
+			T result = default(T);
+			Run(() => { result = func(); });
+			return result;
+		}
+
+		/// <summary>Lets the UI thread handle its pending messages and timers for a while.</summary>
+		public static void Pump(int milliseconds)
+		{
+			Thread.Sleep(milliseconds);
+			Run(Application.DoEvents);
+		}
+
+		/// <summary>Creates and shows MainForm as Program.Main does, on the UI thread.</summary>
+		public static MainForm NewMainForm()
+		{
+			return Run(() =>
+			{
+				MainForm form = new MainForm();
+				if (!form.IsDisposed)
+					form.Show();
+				return form;
+			});
+		}
+	}
+}
