@@ -40,7 +40,7 @@ namespace App.Terminal
 				w.Write(0);						// FileSize
 				w.Write(0);						// IconIndex
 				w.Write(1);						// ShowCommand: SW_SHOWNORMAL
-				w.Write(new byte[10]);			// HotKey, Reserved1..3
+				w.Write(new byte[12]);			// HotKey, Reserved1..3
 
 				// LinkInfo: VolumeIDAndLocalBasePath, a fixed drive with an empty label
 				w.Write(0x1C + 0x11 + path.Length + 1);

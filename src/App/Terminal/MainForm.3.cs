@@ -602,5 +602,24 @@ namespace App.Terminal
           toolbar_ary[28] = telnet.Properties.Settings.Default.toolstrip28;
           toolbar_ary[29] = telnet.Properties.Settings.Default.toolstrip29;
       }
+      /// <summary>
+      /// Opens the per-user configuration at the file the settings are really read from. Mono's
+      /// settings provider keeps user.config elsewhere than OpenExeConfiguration reports, so under
+      /// Mono the provider's own paths are mapped in; elsewhere this is OpenExeConfiguration.
+      /// </summary>
+      private static System.Configuration.Configuration open_user_configuration()
+      {
+            Type provider = typeof(System.Configuration.LocalFileSettingsProvider).Assembly.GetType("System.Configuration.CustomizableFileSettingsProvider");
+            if (provider == null)
+            {
+                  return System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal);
+            }
+            provider.GetMethod("setCreate").Invoke(null, null);
+            System.Configuration.ExeConfigurationFileMap map = new System.Configuration.ExeConfigurationFileMap();
+            map.ExeConfigFilename = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).FilePath;
+            map.RoamingUserConfigFilename = (string)provider.GetProperty("UserRoamingFullPath", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null, null);
+            map.LocalUserConfigFilename = (string)provider.GetProperty("UserLocalFullPath", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null, null);
+            return System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(map, System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal);
+      }
         }
 }

@@ -337,12 +337,12 @@ namespace App.Terminal
 		public MainForm()
 		{
 			this.InitializeComponent();
-			config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal);
 			try {
 				// A corrupt user config makes OpenExeConfiguration throw. The user can delete the
 				// file and continue with defaults, or end the process at once. Killing the process
 				// avoids running the rest of the constructor against settings that cannot be read.
-				configuration = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.PerUserRoamingAndLocal);
+				config = open_user_configuration();
+				configuration = open_user_configuration();
 			} catch (System.Configuration.ConfigurationErrorsException e) {
 				string filename = e.Filename;
 				if (System.Windows.Forms.MessageBox.Show(string.Format(Resources.StringDecoder.GetString419(), Resources.StringDecoder.GetString420()), 
@@ -352,6 +352,8 @@ namespace App.Terminal
 				{
 					System.IO.File.Delete(filename);
 					telnet.Properties.Settings.Default.Reload();
+					config = open_user_configuration();
+					configuration = open_user_configuration();
 				} else {
 					System.Diagnostics.Process.GetCurrentProcess().Kill();
 				}

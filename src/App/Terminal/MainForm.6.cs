@@ -141,7 +141,7 @@ namespace App.Terminal
 					status_online.ForeColor = Color.Red;
 					status_online.Text = StringDecoder.GetString436();
 				}
-				// The status bar shows the cursor as column, separator, row.
+				// The status bar shows the cursor as row, separator, column.
 				status_xcor.Text = Emulator.CursorRow.ToString() + StringDecoder.GetString437() + Emulator.CursorColumn.ToString();
 				fontStyle = FontStyle.Regular;
 				if (CellFont.Bold)

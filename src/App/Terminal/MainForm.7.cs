@@ -1104,7 +1104,7 @@ namespace App.Terminal
                 }
             }
 
-            // Unless rf is set, the next receive is started only when rewrite_small returns false.
+            // For telnet, the next receive is started only when rewrite_small returns false.
             if (rewrite_small() == false)
             {
                 if (Sessions[ActiveSlotIndex].UseSsh2 == false)
@@ -1337,8 +1337,8 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Returns false and sends nothing when there is no connected socket. When rf is set, data
-        /// goes through ScreenBuffer's channel instead of the session.
+        /// Returns false and sends nothing when there is no connected socket. For SSH2, data goes
+        /// through ScreenBuffer's channel instead of the session.
         /// </summary>
         bool send_to_net(byte[] ary, int size)
         {
@@ -1610,8 +1610,8 @@ namespace App.Terminal
                 do_auto_connect();
                 return;
             }
-            // Slots are 0–19. The search prefers a slot with both A and D set, then any slot with
-            // A set, and finally initialises slot 0 with port 23.
+            // Slots are 0–19. The search prefers a slot that is in use and the default host, then
+            // any slot in use, and finally initialises slot 0 with port 23.
             if (ActiveSlotIndex >= 0 && ActiveSlotIndex < 20 && Sessions[ActiveSlotIndex].InUse)
             {
                 load_connect_dialog();

@@ -56,7 +56,7 @@ namespace App.Terminal
                 return;
             }
 
-            // A connected session asks for confirmation only when AutoConnect and UseUtf8 are both
+            // A connected session asks for confirmation only when InUse and ConfirmExit are both
             // set. Answering No leaves the form open, and IsClosing is set only on this confirmed
             // path.
             if (Sessions[ActiveSlotIndex].InUse == true)
@@ -873,11 +873,12 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Opens the table of contents of the help file named by helpProvider.
+        /// Opens the help file named by helpProvider at its first page, contents alongside. The
+        /// HelpNavigator overload does nothing under Mono; this one starts the help viewer.
         /// </summary>
         private void contentsToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            Help.ShowHelp(this, this.helpProvider.HelpNamespace, HelpNavigator.TableOfContents);
+            Help.ShowHelp(this, this.helpProvider.HelpNamespace);
         }
 
         private void detailsToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -916,12 +917,12 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// sender must be a ToolStripMenuItem, or the cast throws. Items are matched by reference,
-        /// and an item not listed here leaves the status text unchanged.
+        /// Items are matched by reference, and a sender not listed here (such as the print preview
+        /// window, which is hooked here too) leaves the status text unchanged.
         /// </summary>
         private void ShowmenuInfo(System.Object sender, System.EventArgs e)
         {
-            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            ToolStripMenuItem item = sender as ToolStripMenuItem;
 
             if ((Object)item == (Object)this.contentsToolStripMenuItem)
             {

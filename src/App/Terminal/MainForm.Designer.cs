@@ -736,6 +736,7 @@ namespace App.Terminal {
 			helpToolStripButton.Name = "helpToolStripButton";
 			helpToolStripButton.Size = new Size(48, 22);
 			helpToolStripButton.Text = "Help";
+			helpToolStripButton.Click += contentsToolStripMenuItem_Click;
 			//
 			// f1ToolStripButton
 			//

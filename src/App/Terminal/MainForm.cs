@@ -53,6 +53,8 @@ namespace App.Terminal
 		private const int MY_SSH_SEND_USERNAME = 3;
 		private const int MY_SSH_ONLINE = 4;
 		private const int MAX_TOOLBAR_ITEMS = 30;
+		private const int MAX_SESSIONS = 20;
+		private const int LASTKEY = 112;
 		public int CursorRow;
 		public bool IsDirty;
 		private string VtLogBuffer;
@@ -246,7 +248,7 @@ namespace App.Terminal
 			{
 				// The prompt appears only when every condition holds, checked left to right. The
 				// null checks on CurrentSession and its ActiveSocket come first so that reading
-				// Connected never throws. The active slot's A and C flags must both be true. If
+				// Connected never throws. The active slot's InUse and ConfirmExit flags must both be true. If
 				// any check fails, the form closes without asking.
 				if ((CurrentSession != null) && (CurrentSession.ActiveSocket != null) && CurrentSession.ActiveSocket.Connected && (Sessions[ActiveSlotIndex].InUse == true) && (Sessions[ActiveSlotIndex].ConfirmExit == true))
 				{

@@ -255,7 +255,9 @@ namespace App.Terminal
 
         public void BeginKeyExchange(byte [] returnstr,  byte [] subid, int sublen)
         {
-             
+            // sha_string feeds the SHA-1 base only while has_sha256 is false; the previous
+            // connection's value is cleared here, and the server's KEXINIT sets it again.
+            has_sha256 = false;
             exhashbase_256.sha256 = System.Security.Cryptography.SHA256.Create();
 
             this.SHA_Init(ref exhashbase);

@@ -688,13 +688,10 @@ namespace App.Terminal
                     sec_response_flag = false;
                     questmark = false;
                     break;
-                // Advances to the next tab stop (a 0 entry in tab_tabel) or to the last column. If
-                // the loop stopped on a column that is not a stop, it steps back one.
+                // Advances to the next tab stop (a 0 entry in tab_tabel) or to the last column.
                 case 9:
                     while (CursorColumn < m_form.Columns2 && tab_tabel[++CursorColumn] != 0)
                     { /* skip loop */}
-                    if (tab_tabel[CursorColumn] != 0)
-                        CursorColumn--;
 
                     set_peger();
                     break;
