@@ -968,6 +968,15 @@ namespace App.Terminal
         }
 
         /// <summary>
+        /// Mono hands typed characters to the menu mnemonics without Alt held; as on Windows,
+        /// only Alt opens a menu, so plain characters reach OnKeyPress.
+        /// </summary>
+        protected override bool ProcessMnemonic(char charCode)
+        {
+            return (Control.ModifierKeys & Keys.Alt) == Keys.Alt && base.ProcessMnemonic(charCode);
+        }
+
+        /// <summary>
         /// Sends a login or password string using the octal-escape rules of make_octal_key. Unlike
         /// that method, it keeps spaces and does not stop at whitespace, so embedded blanks reach
         /// the host. An empty string still sends '?'.
