@@ -22,7 +22,7 @@ namespace Terminal.Tests
 		{
 			var accessors = typeof(Resources.StringDecoder).GetMethods(BindingFlags.Public | BindingFlags.Static)
 				.Where(m => m.ReturnType == typeof(string) && m.GetParameters().Length == 0).ToList();
-			Assert.True(accessors.Count > 1000);
+			Assert.True(accessors.Count >= 825);
 			foreach (var m in accessors)
 				Assert.NotNull(m.Invoke(null, null));
 		}

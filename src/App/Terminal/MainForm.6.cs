@@ -528,11 +528,11 @@ namespace App.Terminal
 										{
 											if ((attr & DISPLAY_REVERSE) == DISPLAY_REVERSE)
 											{
-												do_a_line(graphics, fore_color, (col - 1) * charwidth, up_value + line * charheight - (chardescent - 1), (col + runLength) * charwidth, up_value + line * charheight - (chardescent - 1));
+												do_a_line(graphics, fore_color, (col - 1) * charwidth, up_value + line * charheight - chardescent, (col + runLength) * charwidth, up_value + line * charheight - chardescent);
 											}
 											else
 											{
-												do_a_line(graphics, fore_color, (col - 1) * charwidth, up_value + line * charheight - (chardescent - 1), (col + runLength) * charwidth, up_value + line * charheight - (chardescent - 1));
+												do_a_line(graphics, fore_color, (col - 1) * charwidth, up_value + line * charheight - chardescent, (col + runLength) * charwidth, up_value + line * charheight - chardescent);
 											}
 										}
 									}

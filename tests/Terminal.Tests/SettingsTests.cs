@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Terminal;
+using Xunit;
+
+namespace Terminal.Tests
+{
+	/// <summary>
+	/// Saving and loading the settings and the Tools > Configuration jobs, through MainForm's own
+	/// handlers. Mono's settings provider finds user.config under XDG_DATA_HOME, which it reads
+	/// afresh for every load and save, so each test points it at a new temporary folder first and
+	/// never touches the real user's files.
+	/// </summary>
+	public class SettingsTests : IDisposable
+	{
+		readonly string home = Path.Combine(Path.GetTempPath(), "settings-tests-" + Guid.NewGuid().ToString("N"));
+
+		public SettingsTests()
+		{
+			Directory.CreateDirectory(home);
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+			Ui.Run(() => telnet.Properties.Settings.Default.Reload());
+			Ui.Modals.Clear();
+		}
+
+		public void Dispose()
+		{
+			Ui.OnModal = null;
+			try { Directory.Delete(home, true); } catch (IOException) { }
+		}
+
+		static void Click(MainForm form, string handler)
+		{
+			Ui.Run(() => typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+		}
+
+		static IEnumerable<Control> All(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				yield return c;
+				foreach (Control d in All(c))
+					yield return d;
+			}
+		}
+
+		/// <summary>Answers a modal: a file dialog gets the path typed in and its Open/Save button
+		/// pressed, a message box gets Yes; the rest are cancelled.</summary>
+		static Func<Form, bool> Answer(string path)
+		{
+			return f =>
+			{
+				ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+				if (name != null)
+				{
+					name.Text = path;
+					All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+					return true;
+				}
+				if (f.GetType().Name == "MessageBoxForm")
+				{
+					f.DialogResult = DialogResult.Yes;
+					return true;
+				}
+				return false;
+			};
+		}
+
+		string UserConfig()
+		{
+			return Directory.GetFiles(home, "user.config", SearchOption.AllDirectories).Single();
+		}
+
+		static void AddSession(MainForm form)
+		{
+			form.Sessions[0].InUse = true;
+			form.Sessions[0].Name = "local";
+			form.Sessions[0].Address = "127.0.0.1";
+			form.Sessions[0].Port = 2323;
+		}
+
+		[Fact]
+		public void ColourSessionAndWindowSurviveARestart()
+		{
+			var form = Ui.NewMainForm();
+			Ui.Run(() =>
+			{
+				form.BackColor = Color.Navy;
+				AddSession(form);
+				form.Location = new Point(130, 140);
+				form.Close();
+			});
+			var again = Ui.NewMainForm();
+			Ui.Run(() =>
+			{
+				Assert.Equal(Color.Navy.ToArgb(), again.BackColor.ToArgb());
+				Assert.Equal("local", again.Sessions[0].Name);
+				Assert.Equal(2323, again.Sessions[0].Port);
+				Assert.Equal(new Point(130, 140), again.Location);
+				again.Close();
+			});
+		}
+
+		[Fact]
+		public void ExportResetImportBringsTheSessionBack()
+		{
+			string file = Path.Combine(home, "exported.config");
+			var form = Ui.NewMainForm();
+			Ui.Run(() => AddSession(form));
+			Ui.OnModal = Answer(file);
+			Click(form, "exportToolStripMenuItem_Click");
+			Assert.True(File.Exists(file));
+			Click(form, "resetToolStripMenuItem_Click");
+			Assert.Equal("", Ui.Run(() => form.Sessions[0].Name));
+			Click(form, "importToolStripMenuItem_Click");
+			Assert.Equal("local", Ui.Run(() => form.Sessions[0].Name));
+			Ui.OnModal = null;
+			Ui.Run(form.Close);
+		}
+
+		[Fact]
+		public void DetailsShowsTheFileTheSettingsAreReadFromAndTheProgram()
+		{
+			var form = Ui.NewMainForm();
+			string config = null, program = null;
+			Ui.OnModal = f =>
+			{
+				var d = f as DetailsDialog;
+				if (d == null)
+					return false;
+				config = d.a.Text;
+				program = d.A.Text;
+				return false;
+			};
+			Click(form, "detailsToolStripMenuItem_Click");
+			Assert.Equal(UserConfig(), config);
+			Assert.Equal(typeof(MainForm).Assembly.Location, program);
+			Ui.OnModal = null;
+			Ui.Run(form.Close);
+		}
+
+		[Fact]
+		public void BrokenConfigurationAtStartIsDeletedOnYesAndDefaultsLoad()
+		{
+			var form = Ui.NewMainForm();
+			Ui.Run(() => { AddSession(form); form.Close(); });
+			string path = UserConfig();
+			File.WriteAllText(path, "<configuration><userSettings>");
+			Ui.OnModal = Answer(null);
+			var again = Ui.NewMainForm();
+			Ui.OnModal = null;
+			Ui.Run(() =>
+			{
+				Assert.False(again.IsDisposed);
+				Assert.Equal("", again.Sessions[0].Name);
+				again.Close();
+			});
+			Assert.Contains("<userSettings>", File.ReadAllText(path));
+			Assert.Contains("connect1_name", File.ReadAllText(path));
+		}
+	}
+}
