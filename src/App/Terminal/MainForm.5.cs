@@ -669,7 +669,9 @@ namespace App.Terminal
 						// Grows the pixel size one step at a time until a cell no longer fits
 						// either the rows in the free height or the columns in the free width. The
 						// size that stopped the loop is too big, so it is stepped back once below.
-						if (charheight * Height >= wy || charwidth * Columns2 >= wx)
+						// A pixel size as tall as the free height can never fit, which also ends
+						// the loop when the sample text measures empty.
+						if (charheight * Height >= wy || charwidth * Columns2 >= wx || FontSize >= wy)
 						{
 							flag = false;
 						}

@@ -1687,6 +1687,8 @@ namespace App.Terminal
                 }
                 else
                 {
+                    // The host has ended the session, so closing does not ask for confirmation.
+                    IsClosing = true;
                     this.Close();
                 }
             }
