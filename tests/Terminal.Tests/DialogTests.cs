@@ -22,6 +22,21 @@ namespace Terminal.Tests
 			return (T)o.GetType().GetField(name, Private).GetValue(o);
 		}
 
+		/// <summary>
+		/// MainForm shown as Program.Main shows it. The runner's own arguments mark it as closing,
+		/// which would close it at its first paint, so that mark is cleared first.
+		/// </summary>
+		static MainForm NewForm()
+		{
+			return Ui.Run(() =>
+			{
+				var form = new MainForm();
+				form.IsClosing2 = false;
+				form.Show();
+				return form;
+			});
+		}
+
 		static void Click(MainForm form, string menuItem)
 		{
 			Ui.Run(() => Field<ToolStripMenuItem>(form, menuItem).PerformClick());
@@ -43,7 +58,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void Options_LoadsCurrentValues_AndPicksAColour()
 		{
-			MainForm form = Ui.NewMainForm();
+			MainForm form = NewForm();
 			Ui.Run(() => { form.HelpFile = "vt100"; form.BackColor = Color.White; });
 			Color loaded = Color.Empty, picked = Color.Empty;
 			string terminalType = null;
@@ -74,7 +89,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void CustomizeToolbar_AddsRemovesAndReordersButtonsAtOnce()
 		{
-			MainForm form = Ui.NewMainForm();
+			MainForm form = NewForm();
 			WithModal(f =>
 			{
 				if (!(f is CustomizeToolStripForm))
@@ -107,13 +122,13 @@ namespace Terminal.Tests
 		{
 			string[] bars = { "statusStrip1", "toolStrip1", "vScrollBar1" };
 			string[] items = { "statusBarToolStripMenuItem", "toolBarToolStripMenuItem", "scrollBarToolStripMenuItem" };
-			MainForm first = Ui.NewMainForm();
+			MainForm first = NewForm();
 			foreach (string item in items)
 				Click(first, item);
 			Assert.All(bars, b => Assert.False(Ui.Run(() => Field<Control>(first, b).Visible)));
 			Ui.Run(first.Close);
 
-			MainForm second = Ui.NewMainForm();
+			MainForm second = NewForm();
 			Assert.All(bars, b => Assert.False(Ui.Run(() => Field<Control>(second, b).Visible)));
 			foreach (string item in items)
 				Click(second, item);
@@ -124,7 +139,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void About_Unlicensed_OpensTheLicenceDialogInstead()
 		{
-			MainForm form = Ui.NewMainForm();
+			MainForm form = NewForm();
 			Ui.Pump(300);
 			Ui.Modals.Clear();
 			Click(form, "aboutToolStripMenuItem");
@@ -135,7 +150,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void License_EnteredKeyIsCheckedAndRefusedOnTheNextMouseMove()
 		{
-			MainForm form = Ui.NewMainForm();
+			MainForm form = NewForm();
 			Ui.Pump(300);
 			WithModal(f =>
 			{
@@ -160,7 +175,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void LicenceRule_RefusesShortName_ShortKey_AndWrongCheckNumber()
 		{
-			MainForm form = Ui.NewMainForm();
+			MainForm form = NewForm();
 			Func<string, string, bool> check = (name, key) => Ui.Run(() =>
 			{
 				form.LicenseName = name;
@@ -176,7 +191,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void MenuHoverHelp_PrintPreviewWindowHookIsHarmless()
 		{
-			MainForm form = Ui.NewMainForm();
+			MainForm form = NewForm();
 			var preview = Field<PrintPreviewDialog>(form, "printPreviewDialog");
 			Ui.Run(() => typeof(Control).GetMethod("OnMouseEnter", Private).Invoke(preview, new object[] { EventArgs.Empty }));
 			Ui.Run(() => form.Dispose());

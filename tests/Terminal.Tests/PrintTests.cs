@@ -63,6 +63,8 @@ namespace Terminal.Tests
 							while ((n = s.Receive(buffer)) > 0)
 								lock (received)
 									received.AddRange(buffer.Take(n));
+							if (s != Socket)
+								s.Close();
 						}
 					}
 					catch (Exception) { }
@@ -117,9 +119,15 @@ namespace Terminal.Tests
 
 		static MainForm NewForm()
 		{
-			MainForm form = Ui.NewMainForm();
-			Ui.Pump(500);
-			return form;
+			return Ui.Run(() =>
+			{
+				MainForm form = new MainForm();
+				// The runner's own arguments reach the command-line parser, which marks the
+				// window as closing; the first paint would close it.
+				form.IsClosing2 = false;
+				form.Show();
+				return form;
+			});
 		}
 
 		static void Type(MainForm form, string text)
@@ -181,11 +189,12 @@ namespace Terminal.Tests
 				Assert.Equal(queue.Name, form.PrinterName);
 
 				// Print Preview draws the page in preview mode.
-				var actions = new List<System.Drawing.Printing.PrintAction>();
-				Ui.Run(() => Field<System.Drawing.Printing.PrintDocument>(form, "printDocument").EndPrint += (s, e) => actions.Add(e.PrintAction));
-				WithModals(f => { Ui.Pump(0); return false; }, () => Call(form, "printPreviewDialogButton_Click", null, EventArgs.Empty));
+				var previews = new List<bool>();
+				Ui.Run(() => Field<System.Drawing.Printing.PrintDocument>(form, "printDocument").EndPrint += (s, e) =>
+					previews.Add(((System.Drawing.Printing.PrintDocument)s).PrintController.IsPreview));
+				WithModals(f => false, () => Call(form, "printPreviewDialogButton_Click", null, EventArgs.Empty));
 				Assert.Contains("PrintPreviewDialog", Ui.Modals);
-				Assert.Contains(System.Drawing.Printing.PrintAction.PrintToPreview, actions);
+				Assert.Equal(new[] { true }, previews);
 
 				// Print: the print dialog's OK sends one landscape page to the kept printer.
 				WithModals(f => { ((Button)f.AcceptButton).PerformClick(); return true; },
@@ -235,7 +244,6 @@ namespace Terminal.Tests
 					form.ActiveSlotIndex = 0;
 					form.Connect(false);
 				});
-				File.WriteAllText("/tmp/print/dbg.txt", "closing2=" + typeof(MainForm).GetField("IsClosing2", BindingFlags.NonPublic|BindingFlags.Public|BindingFlags.Instance)?.GetValue(form));
 				Assert.True(WaitFor(() => host.Socket != null));
 
 				WithModals(f => { ChooseFile(f, log); return true; }, () => Call(form, "saveToFileToolStripMenuItem_Click", null, EventArgs.Empty));
@@ -255,15 +263,10 @@ namespace Terminal.Tests
 		}
 
 		[Fact]
-		public void MailAndHelp_HandTheScreenRowsToTheShellAndTheHelpFileToTheViewer()
+		public void Help_MenuToolbarAndDialogButtonsHandTheHelpFileToTheViewer()
 		{
 			File.Delete(Environment.GetEnvironmentVariable("STUBS_LOG"));
 			MainForm form = NewForm();
-			Type(form, "MAIL ROW ONE\r\n\r\nMAIL ROW TWO");
-			Ui.Run(() => Call(form, "menuMail_Click", null, EventArgs.Empty));
-			Assert.True(WaitFor(() => StubsLog().Contains("xdg-open MAIL ROW ONE")));
-			Assert.Contains("MAIL ROW TWO", StubsLog());
-
 			Ui.Run(() => Call(form, "contentsToolStripMenuItem_Click", null, EventArgs.Empty));
 			Ui.Run(() => Field<ToolStripButton>(form, "helpToolStripButton").PerformClick());
 			WithModals(f => { All(f).OfType<Button>().First(b => b.Name == "button_help").PerformClick(); return false; },

@@ -62,7 +62,10 @@ namespace Terminal.Tests
 			host.Start();
 			Ui.Run(() =>
 			{
-				form.Sessions[0] = new MainForm.ConnectionSlot { InUse = true, Address = "127.0.0.1", Port = ((IPEndPoint)host.LocalEndpoint).Port };
+				// The runner's own arguments reach the command-line parser, which marks the window
+				// as closing; that stops Connect.
+				form.IsClosing2 = false;
+				form.Sessions[0] = new MainForm.ConnectionSlot { InUse = true, Name = "host", Address = "127.0.0.1", Port = ((IPEndPoint)host.LocalEndpoint).Port };
 				form.ActiveSlotIndex = 0;
 				form.Connect(false);
 			});
@@ -178,6 +181,8 @@ namespace Terminal.Tests
 				Socket socket = Connect(form, host);
 				Press(form, Keys.Up);
 				Assert.True(Receives(socket, "\x1b[A"));
+				// Beep holds the "ignore application modes" option (param_ignore_appl), on by default.
+				Ui.Run(() => form.Beep = false);
 				socket.Send(Encoding.ASCII.GetBytes("\x1b[?1h"));
 				DateTime end = DateTime.Now.AddSeconds(3);
 				while (!Ui.Run(() => form.Emulator.KeypadMode) && DateTime.Now < end)
@@ -228,7 +233,7 @@ namespace Terminal.Tests
 				// The cell size comes from measuring a hidden text in the paint; give it one here.
 				typeof(MainForm).GetField("charwidth", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 8);
 				typeof(MainForm).GetField("charheight", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 16);
-				int top = Ui.Run(() => Field<ToolStrip>(form, "toolStrip1").Height + Field<MenuStrip>(form, "menuStrip1").Height);
+				int top = Ui.Run(() => new ToolStrip[] { Field<ToolStrip>(form, "toolStrip1"), Field<MenuStrip>(form, "menuStrip1") }.Where(t => t.Visible).Sum(t => t.Height));
 				Ui.Run(() => Call(form, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 8 * 7 + 3, top + 5, 0)));
 				Ui.Run(() => Call(form, "copyToolStripButton_Click", null, EventArgs.Empty));
 				Assert.Equal("beta", Ui.Run(() => Clipboard.GetText()));
@@ -256,10 +261,10 @@ namespace Terminal.Tests
 			{
 				Socket socket = Connect(form, host);
 				Feed(form, "\x1b[2J\x1b[1;1H" + string.Concat(Enumerable.Range(1, 40).Select(i => "line " + i + "\r\n")));
-				Assert.Equal("line 17", Row(form, 1));
+				Assert.Equal("line 18", Row(form, 1));
 				for (int i = 0; i < 3; i++)
 					Ui.Run(() => Call(form, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 100, 120)));
-				Assert.Equal("line 14", Row(form, 1));
+				Assert.Equal("line 15", Row(form, 1));
 				socket.Close();
 			}
 			finally

@@ -12,19 +12,15 @@ namespace Terminal.Tests
 {
 	/// <summary>
 	/// Saving and loading the settings and the Tools > Configuration jobs, through MainForm's own
-	/// handlers. Mono's settings provider finds user.config under XDG_DATA_HOME, which it reads
-	/// afresh for every load and save, so each test points it at a new temporary folder first and
-	/// never touches the real user's files.
+	/// handlers. All tests of the run share one user.config, in the temporary folder that
+	/// TestHome gives the process.
 	/// </summary>
 	public class SettingsTests : IDisposable
 	{
-		readonly string home = Path.Combine(Path.GetTempPath(), "settings-tests-" + Guid.NewGuid().ToString("N"));
+		readonly string home = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
 		public SettingsTests()
 		{
-			Directory.CreateDirectory(home);
-			Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
 			Ui.Run(() => telnet.Properties.Settings.Default.Reload());
 			Ui.Modals.Clear();
 		}
@@ -32,7 +28,19 @@ namespace Terminal.Tests
 		public void Dispose()
 		{
 			Ui.OnModal = null;
-			try { Directory.Delete(home, true); } catch (IOException) { }
+		}
+
+		/// <summary>Creates MainForm as Program.Main does and gives it its window, unshown, so that
+		/// neither the first paint nor the licence prompt at Shown takes part; Close still runs
+		/// FormClosing and so save_config.</summary>
+		static MainForm NewMainForm()
+		{
+			return Ui.Run(() =>
+			{
+				MainForm form = new MainForm();
+				IntPtr handle = form.Handle;
+				return form;
+			});
 		}
 
 		static void Click(MainForm form, string handler)
@@ -88,7 +96,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void ColourSessionAndWindowSurviveARestart()
 		{
-			var form = Ui.NewMainForm();
+			var form = NewMainForm();
 			Ui.Run(() =>
 			{
 				form.BackColor = Color.Navy;
@@ -96,7 +104,7 @@ namespace Terminal.Tests
 				form.Location = new Point(130, 140);
 				form.Close();
 			});
-			var again = Ui.NewMainForm();
+			var again = NewMainForm();
 			Ui.Run(() =>
 			{
 				Assert.Equal(Color.Navy.ToArgb(), again.BackColor.ToArgb());
@@ -111,7 +119,7 @@ namespace Terminal.Tests
 		public void ExportResetImportBringsTheSessionBack()
 		{
 			string file = Path.Combine(home, "exported.config");
-			var form = Ui.NewMainForm();
+			var form = NewMainForm();
 			Ui.Run(() => AddSession(form));
 			Ui.OnModal = Answer(file);
 			Click(form, "exportToolStripMenuItem_Click");
@@ -127,7 +135,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void DetailsShowsTheFileTheSettingsAreReadFromAndTheProgram()
 		{
-			var form = Ui.NewMainForm();
+			var form = NewMainForm();
 			string config = null, program = null;
 			Ui.OnModal = f =>
 			{
@@ -148,12 +156,12 @@ namespace Terminal.Tests
 		[Fact]
 		public void BrokenConfigurationAtStartIsDeletedOnYesAndDefaultsLoad()
 		{
-			var form = Ui.NewMainForm();
+			var form = NewMainForm();
 			Ui.Run(() => { AddSession(form); form.Close(); });
 			string path = UserConfig();
 			File.WriteAllText(path, "<configuration><userSettings>");
 			Ui.OnModal = Answer(null);
-			var again = Ui.NewMainForm();
+			var again = NewMainForm();
 			Ui.OnModal = null;
 			Ui.Run(() =>
 			{
@@ -164,5 +172,31 @@ namespace Terminal.Tests
 			Assert.Contains("<userSettings>", File.ReadAllText(path));
 			Assert.Contains("connect1_name", File.ReadAllText(path));
 		}
+	}
+
+	/// <summary>
+	/// Mono's settings provider keeps user.config under XDG_DATA_HOME (else ~/.local/share) and
+	/// fixes that path at the first load of the process, so the folder is set as the test
+	/// assembly loads, before any test touches the settings, and no test writes the real user's.
+	/// </summary>
+	static class TestHome
+	{
+		[System.Runtime.CompilerServices.ModuleInitializer]
+		internal static void Set()
+		{
+			string home = Path.Combine(Path.GetTempPath(), "terminal-tests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(home);
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+			AppDomain.CurrentDomain.ProcessExit += delegate { try { Directory.Delete(home, true); } catch (IOException) { } };
+		}
+	}
+}
+
+namespace System.Runtime.CompilerServices
+{
+	[AttributeUsage(AttributeTargets.Method)]
+	internal sealed class ModuleInitializerAttribute : Attribute
+	{
 	}
 }

@@ -22,10 +22,11 @@ namespace Terminal.Tests
 		static Ui()
 		{
 			var ready = new ManualResetEvent(false);
+			Control control = null;
 			var thread = new Thread(() =>
 			{
-				marshal = new Control();
-				marshal.CreateControl();
+				control = new Control();
+				control.CreateControl();
 				var timer = new System.Windows.Forms.Timer { Interval = 100 };
 				timer.Tick += delegate { HandleModals(); };
 				timer.Start();
@@ -36,6 +37,7 @@ namespace Terminal.Tests
 			thread.IsBackground = true;
 			thread.Start();
 			ready.WaitOne();
+			marshal = control;
 		}
 
 		private static void HandleModals()
@@ -86,12 +88,17 @@ namespace Terminal.Tests
 			Run(Application.DoEvents);
 		}
 
-		/// <summary>Creates and shows MainForm as Program.Main does, on the UI thread.</summary>
+		/// <summary>
+		/// Creates and shows MainForm as Program.Main does, on the UI thread. The runner's
+		/// arguments are not the program's: the close that the parser's refusal of them asks for
+		/// is taken back.
+		/// </summary>
 		public static MainForm NewMainForm()
 		{
 			return Run(() =>
 			{
 				MainForm form = new MainForm();
+				form.IsClosing2 = false;
 				if (!form.IsDisposed)
 					form.Show();
 				return form;
