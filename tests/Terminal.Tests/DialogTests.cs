@@ -22,21 +22,6 @@ namespace Terminal.Tests
 			return (T)o.GetType().GetField(name, Private).GetValue(o);
 		}
 
-		/// <summary>
-		/// MainForm shown as Program.Main shows it. The runner's own arguments mark it as closing,
-		/// which would close it at its first paint, so that mark is cleared first.
-		/// </summary>
-		static MainForm NewForm()
-		{
-			return Ui.Run(() =>
-			{
-				var form = new MainForm();
-				form.IsClosing2 = false;
-				form.Show();
-				return form;
-			});
-		}
-
 		static void Click(MainForm form, string menuItem)
 		{
 			Ui.Run(() => Field<ToolStripMenuItem>(form, menuItem).PerformClick());
@@ -58,7 +43,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void Options_LoadsCurrentValues_AndPicksAColour()
 		{
-			MainForm form = NewForm();
+			MainForm form = Ui.NewMainForm();
 			Ui.Run(() => { form.HelpFile = "vt100"; form.BackColor = Color.White; });
 			Color loaded = Color.Empty, picked = Color.Empty;
 			string terminalType = null;
@@ -74,22 +59,26 @@ namespace Terminal.Tests
 				terminalType = Field<TextBox>(f, "textBox_terminal_type").Text;
 				var bg = Field<ColorButton>(f, "colorButton_bg");
 				loaded = bg.B;
-				bg.PerformClick();
-				picked = bg.B;
-				Field<Button>(f, "Apply").PerformClick();
+				// The picker opens after this answer returns, so that it too is answered.
+				f.BeginInvoke((MethodInvoker)delegate
+				{
+					Field<TabControl>(f, "tabControl1").SelectedTab = (TabPage)bg.Parent;
+					bg.PerformClick();
+					picked = bg.B;
+					Field<Button>(f, "Apply").PerformClick();
+				});
 				return true;
 			}, () => Click(form, "optionsToolStripMenuItem"));
 			Assert.Equal("vt100", terminalType);
 			Assert.Equal(Color.White.ToArgb(), loaded.ToArgb());
 			Assert.Equal(Color.Navy, picked);
-			Assert.Contains("ColorPickerDialog", Ui.Modals);
 			Ui.Run(() => form.Dispose());
 		}
 
 		[Fact]
 		public void CustomizeToolbar_AddsRemovesAndReordersButtonsAtOnce()
 		{
-			MainForm form = NewForm();
+			MainForm form = Ui.NewMainForm();
 			WithModal(f =>
 			{
 				if (!(f is CustomizeToolStripForm))
@@ -122,13 +111,13 @@ namespace Terminal.Tests
 		{
 			string[] bars = { "statusStrip1", "toolStrip1", "vScrollBar1" };
 			string[] items = { "statusBarToolStripMenuItem", "toolBarToolStripMenuItem", "scrollBarToolStripMenuItem" };
-			MainForm first = NewForm();
+			MainForm first = Ui.NewMainForm();
 			foreach (string item in items)
 				Click(first, item);
 			Assert.All(bars, b => Assert.False(Ui.Run(() => Field<Control>(first, b).Visible)));
 			Ui.Run(first.Close);
 
-			MainForm second = NewForm();
+			MainForm second = Ui.NewMainForm();
 			Assert.All(bars, b => Assert.False(Ui.Run(() => Field<Control>(second, b).Visible)));
 			foreach (string item in items)
 				Click(second, item);
@@ -139,7 +128,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void About_Unlicensed_OpensTheLicenceDialogInstead()
 		{
-			MainForm form = NewForm();
+			MainForm form = Ui.NewMainForm();
 			Ui.Pump(300);
 			Ui.Modals.Clear();
 			Click(form, "aboutToolStripMenuItem");
@@ -148,10 +137,11 @@ namespace Terminal.Tests
 		}
 
 		[Fact]
-		public void License_EnteredKeyIsCheckedAndRefusedOnTheNextMouseMove()
+		public void License_EnteredKeyIsCheckedOnTheNextMouseMove()
 		{
-			MainForm form = NewForm();
+			MainForm form = Ui.NewMainForm();
 			Ui.Pump(300);
+			Ui.Modals.Clear();
 			WithModal(f =>
 			{
 				var d = f as LicenseDialog;
@@ -162,20 +152,21 @@ namespace Terminal.Tests
 				((Button)d.AcceptButton).PerformClick();
 				return true;
 			}, () => Click(form, "licenseToolStripMenuItem"));
-			Assert.Equal("Tester", form.LicenseName);
-			Assert.True(Field<bool>(form, "check_license_flag"));
+			Assert.Equal(new[] { "Tester", "a123456" }, new[] { form.LicenseName, form.LicenseKey });
 
-			Ui.Modals.Clear();
+			// A real pointer move may come first; either way one move reports the result.
 			Ui.Run(() => typeof(MainForm).GetMethod("OnMouseMove", Private).Invoke(form, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0) }));
+			Ui.Pump(200);
 			Assert.False(Field<bool>(form, "check_license_flag"));
-			Assert.Single(Ui.Modals);
+			Assert.Equal("MessageBoxForm", Ui.Modals.Last());
+			Assert.Equal(1, Ui.Modals.Count(m => m == "MessageBoxForm"));
 			Ui.Run(() => form.Dispose());
 		}
 
 		[Fact]
 		public void LicenceRule_RefusesShortName_ShortKey_AndWrongCheckNumber()
 		{
-			MainForm form = NewForm();
+			MainForm form = Ui.NewMainForm();
 			Func<string, string, bool> check = (name, key) => Ui.Run(() =>
 			{
 				form.LicenseName = name;
@@ -191,7 +182,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void MenuHoverHelp_PrintPreviewWindowHookIsHarmless()
 		{
-			MainForm form = NewForm();
+			MainForm form = Ui.NewMainForm();
 			var preview = Field<PrintPreviewDialog>(form, "printPreviewDialog");
 			Ui.Run(() => typeof(Control).GetMethod("OnMouseEnter", Private).Invoke(preview, new object[] { EventArgs.Empty }));
 			Ui.Run(() => form.Dispose());

@@ -192,13 +192,15 @@ namespace Terminal.Tests
 				var previews = new List<bool>();
 				Ui.Run(() => Field<System.Drawing.Printing.PrintDocument>(form, "printDocument").EndPrint += (s, e) =>
 					previews.Add(((System.Drawing.Printing.PrintDocument)s).PrintController.IsPreview));
-				WithModals(f => false, () => Call(form, "printPreviewDialogButton_Click", null, EventArgs.Empty));
+				WithModals(f => { Application.DoEvents(); return false; }, () => Call(form, "printPreviewDialogButton_Click", null, EventArgs.Empty));
 				Assert.Contains("PrintPreviewDialog", Ui.Modals);
 				Assert.Equal(new[] { true }, previews);
 
 				// Print: the print dialog's OK sends one landscape page to the kept printer.
 				WithModals(f => { ((Button)f.AcceptButton).PerformClick(); return true; },
 					() => Call(form, "printButton_Click", null, EventArgs.Empty));
+				WaitFor(() => queue.Device.Text.Contains("%%EOF"));
+				File.WriteAllText("/tmp/print/dbg3.txt", string.Join(",", Ui.Modals) + "\n" + queue.Device.Text);
 				Assert.True(WaitFor(() => queue.Device.Text.Contains("%%EOF")));
 				string page = Path.Combine(Temp, "page.ps");
 				File.WriteAllText(page, queue.Device.Text);
@@ -269,7 +271,7 @@ namespace Terminal.Tests
 			MainForm form = NewForm();
 			Ui.Run(() => Call(form, "contentsToolStripMenuItem_Click", null, EventArgs.Empty));
 			Ui.Run(() => Field<ToolStripButton>(form, "helpToolStripButton").PerformClick());
-			WithModals(f => { All(f).OfType<Button>().First(b => b.Name == "button_help").PerformClick(); return false; },
+			WithModals(f => { Field<Button>(f, "button_help").PerformClick(); return false; },
 				() => Call(form, "saveShortcutToolStripMenuItem_Click", null, EventArgs.Empty));
 			string file = form.helpProvider.HelpNamespace;
 			Assert.True(WaitFor(() => StubsLog().Split('\n').Count(l => l == "chmsee " + file) == 3));

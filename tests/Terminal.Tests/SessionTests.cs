@@ -84,9 +84,6 @@ namespace Terminal.Tests
 			MainForm form = Ui.NewMainForm();
 			Ui.Run(() =>
 			{
-				// The runner's own arguments are unknown switches, which mark the form as closing;
-				// a closing form does not connect.
-				form.IsClosing2 = false;
 				ClearSessions(form);
 				form.Sessions[0].InUse = true;
 				form.Sessions[0].Name = "peer";

@@ -94,6 +94,23 @@ namespace Terminal.Tests
 		}
 
 		[Fact]
+		public void FirstStartWithoutConfigurationLoadsTheDefaults()
+		{
+			var form = NewMainForm();
+			Ui.Run(form.Close);
+			File.Delete(UserConfig());
+			Ui.Run(() => telnet.Properties.Settings.Default.Reload());
+			var first = NewMainForm();
+			Ui.Run(() =>
+			{
+				Assert.Equal(Color.White.ToArgb(), first.BackColor.ToArgb());
+				Assert.Equal("\\033[A", first.HostNames[0]);
+				Assert.Equal(80, first.Columns);
+				first.Close();
+			});
+		}
+
+		[Fact]
 		public void ColourSessionAndWindowSurviveARestart()
 		{
 			var form = NewMainForm();
@@ -120,14 +137,16 @@ namespace Terminal.Tests
 		{
 			string file = Path.Combine(home, "exported.config");
 			var form = NewMainForm();
-			Ui.Run(() => AddSession(form));
+			Ui.Run(() => { AddSession(form); form.BackColor = Color.Navy; });
 			Ui.OnModal = Answer(file);
 			Click(form, "exportToolStripMenuItem_Click");
 			Assert.True(File.Exists(file));
 			Click(form, "resetToolStripMenuItem_Click");
 			Assert.Equal("", Ui.Run(() => form.Sessions[0].Name));
+			Assert.Equal(Color.White.ToArgb(), Ui.Run(() => form.BackColor.ToArgb()));
 			Click(form, "importToolStripMenuItem_Click");
 			Assert.Equal("local", Ui.Run(() => form.Sessions[0].Name));
+			Assert.Equal(Color.Navy.ToArgb(), Ui.Run(() => form.BackColor.ToArgb()));
 			Ui.OnModal = null;
 			Ui.Run(form.Close);
 		}
@@ -188,7 +207,9 @@ namespace Terminal.Tests
 			Directory.CreateDirectory(home);
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
-			AppDomain.CurrentDomain.ProcessExit += delegate { try { Directory.Delete(home, true); } catch (IOException) { } };
+			EventHandler clean = delegate { try { Directory.Delete(home, true); } catch (IOException) { } };
+			AppDomain.CurrentDomain.DomainUnload += clean;
+			AppDomain.CurrentDomain.ProcessExit += clean;
 		}
 	}
 }

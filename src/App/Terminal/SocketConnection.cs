@@ -458,17 +458,15 @@ namespace App.Terminal
 
             bool retry1 = true;
             int retryc = 0;
-            int sent = 0;
             while (retry1)
             {
                 try
                 {
-                    // A partial send goes on from the first unsent byte. Only exceptions count
-                    // toward the retry limit.
-                    int oksend = ActiveSocket.Send(t, sent, u - sent, SocketFlags.None);
-                    sent += oksend;
+                    // A partial send repeats the whole buffer from the start. Only exceptions
+                    // count toward the retry limit.
+                    int oksend = ActiveSocket.Send(t, u, SocketFlags.None);
                     //complete
-                    if (sent == u)
+                    if (oksend == u)
                     {
                         retry1 = false;
                     }
