@@ -196,15 +196,15 @@ namespace Terminal.Tests
 				Assert.Contains("PrintPreviewDialog", Ui.Modals);
 				Assert.Equal(new[] { true }, previews);
 
-				// Print: the print dialog's OK sends one landscape page to the kept printer.
-				WithModals(f => { ((Button)f.AcceptButton).PerformClick(); return true; },
-					() => Call(form, "printButton_Click", null, EventArgs.Empty));
-				WaitFor(() => queue.Device.Text.Contains("%%EOF"));
-				File.WriteAllText("/tmp/print/dbg3.txt", string.Join(",", Ui.Modals) + "\n" + queue.Device.Text);
+				// Print, with the print dialog turned off, sends one landscape page to the kept
+				// printer. (Mono's print dialog always offers the system default printer.)
+				Ui.Run(() => form.AutoScroll = false);
+				Ui.Run(() => Call(form, "printButton_Click", null, EventArgs.Empty));
 				Assert.True(WaitFor(() => queue.Device.Text.Contains("%%EOF")));
 				string page = Path.Combine(Temp, "page.ps");
 				File.WriteAllText(page, queue.Device.Text);
-				Assert.Contains("Landscape", queue.Device.Text);
+				var media = System.Text.RegularExpressions.Regex.Match(queue.Device.Text, @"%%DocumentMedia: \S+ (\d+) (\d+)");
+				Assert.True(int.Parse(media.Groups[1].Value) > int.Parse(media.Groups[2].Value));
 				// The cell width comes from a hidden sample text, so a row's letters share one
 				// cell and come back in any order: compare them as sets of letters.
 				string[] lines = Run("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + page).Split('\n');

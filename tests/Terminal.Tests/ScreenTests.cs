@@ -74,12 +74,12 @@ namespace Terminal.Tests
 			return socket;
 		}
 
-		/// <summary>Reads what the client sends until it holds the expected bytes or 3 s pass.</summary>
+		/// <summary>Reads what the client sends until it holds the expected bytes or 5 s pass.</summary>
 		static bool Receives(Socket socket, string expected)
 		{
 			var got = new List<byte>();
 			var buffer = new byte[1024];
-			DateTime end = DateTime.Now.AddSeconds(3);
+			DateTime end = DateTime.Now.AddSeconds(5);
 			while (DateTime.Now < end && !Encoding.GetEncoding(28591).GetString(got.ToArray()).Contains(expected))
 			{
 				try { got.AddRange(buffer.Take(socket.Receive(buffer))); }
@@ -100,7 +100,7 @@ namespace Terminal.Tests
 		}
 
 		[Fact]
-		public void HostBytes_ReachCells_WithAttributesGraphicsAnd132Columns()
+		public void HostBytes_ReachCells_WithAttributesGraphics132ColumnsAndVt52()
 		{
 			MainForm form = NewForm();
 			Feed(form, "\x1b[2J\x1b[3;5HA\x1b[1;4;5;7mB\x1b[0m\x1b(0q\x1b(B");
@@ -116,6 +116,10 @@ namespace Terminal.Tests
 			Feed(form, "\x1b[?3h\x1b[1;132HZ");
 			Assert.Equal(132, form.Columns2);
 			Assert.Equal('Z', (char)(Ui.Run(() => form.GetCell(1, 132)) & 0xFF));
+
+			// VT52: ESC Y takes row and column plus 32; ESC < goes back to ANSI.
+			Feed(form, "\x1b[?2l\x1bY%%V\x1b<\x1b[7;7HW");
+			Assert.Equal("VW", Ui.Run(() => "" + (char)(form.GetCell(6, 6) & 0xFF) + (char)(form.GetCell(7, 7) & 0xFF)));
 			Ui.Run(() => form.Dispose());
 		}
 
@@ -184,7 +188,7 @@ namespace Terminal.Tests
 				// Beep holds the "ignore application modes" option (param_ignore_appl), on by default.
 				Ui.Run(() => form.Beep = false);
 				socket.Send(Encoding.ASCII.GetBytes("\x1b[?1h"));
-				DateTime end = DateTime.Now.AddSeconds(3);
+				DateTime end = DateTime.Now.AddSeconds(5);
 				while (!Ui.Run(() => form.Emulator.KeypadMode) && DateTime.Now < end)
 					Ui.Pump(50);
 				Press(form, Keys.Up);

@@ -178,7 +178,8 @@ namespace Terminal.Tests
 				peer.Send(new byte[] { IAC, DO, 24, IAC, WILL, 1 });
 				Assert.True(peer.ReadUntil(r => r.Count >= 6));
 				Assert.Equal(new byte[] { IAC, WILL, 24, IAC, DO, 1 }, peer.Received.Take(6));
-				peer.Send("hello from host\r\n");
+				// A BEL ahead of the text must not end the receive loop.
+				peer.Send("\ahello from host\r\n");
 				Assert.True(WaitFor(() => Screen(form).Contains("hello from host")));
 
 				Ui.Run(() => typeof(MainForm).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -235,9 +236,10 @@ namespace Terminal.Tests
 				MainForm form = Connect(peer, null);
 				int modals = Ui.Modals.Count;
 				peer.Socket.Shutdown(SocketShutdown.Both);
-				Assert.True(WaitFor(() => Ui.Modals.Count > modals));
+				Assert.True(WaitFor(() => Ui.Modals.Skip(modals).Contains("MessageBoxForm")));
+				Assert.True(WaitFor(() => !Ui.Run(() => form.CurrentSession.ActiveSocket.Connected)));
 				Assert.False(form.IsDisposed);
-				Assert.False(Ui.Run(() => form.CurrentSession.ActiveSocket.Connected));
+				Ui.Run(() => form.Dispose());
 			}
 			using (var peer = new Peer())
 			{

@@ -68,7 +68,8 @@ namespace Terminal.Tests
 				if (name != null)
 				{
 					name.Text = path;
-					All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+					Button ok = All(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
+					f.BeginInvoke((MethodInvoker)ok.PerformClick);
 					return true;
 				}
 				if (f.GetType().Name == "MessageBoxForm")
