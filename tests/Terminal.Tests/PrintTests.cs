@@ -18,8 +18,8 @@ namespace Terminal.Tests
 	/// <summary>
 	/// Jobs that end in a device or another program: printing (through a CUPS queue made here
 	/// that sends to a listener in the test), the capture log and Read from file (against a
-	/// listener standing in for the host), Mail and Help (the stand-ins in stubs/ record what
-	/// they are handed) and Save shortcut.
+	/// listener standing in for the host), Help (the viewer stand-in in stubs/ records what it
+	/// is handed) and Save shortcut.
 	/// </summary>
 	public class PrintTests
 	{
@@ -93,7 +93,7 @@ namespace Terminal.Tests
 
 		static string Run(string program, string arguments)
 		{
-			var p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+			var p = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
 			string output = p.StandardOutput.ReadToEnd();
 			p.WaitForExit();
 			return output;
@@ -294,8 +294,9 @@ namespace Terminal.Tests
 				{
 					Field<TextBox>(f, "textBox_title").Text = "term.lnk";
 					Field<TextBox>(f, "textBox_description").Text = "a description";
-					Field<Button>(f, "button1").PerformClick();
-					return false;
+					// Clicked after this timer tick, so that the message box it opens is answered too.
+					f.BeginInvoke((MethodInvoker)delegate { Field<Button>(f, "button1").PerformClick(); f.Close(); });
+					return true;
 				}
 				// The overwrite question is answered No.
 				f.DialogResult = DialogResult.No;
