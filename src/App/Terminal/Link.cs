@@ -25,8 +25,15 @@ namespace App.Terminal
 
 		public void Save()
 		{
-			// HasLinkInfo | HasName | HasWorkingDir | HasArguments | IsUnicode
-			const int flags = 0x02 | 0x04 | 0x10 | 0x20 | 0x80;
+			// HasLinkInfo | IsUnicode, and HasName, HasWorkingDir, HasArguments for the strings
+			// that are not empty
+			int flags = 0x02 | 0x80;
+			if (description.Length > 0)
+				flags |= 0x04;
+			if (working_directory.Length > 0)
+				flags |= 0x10;
+			if (parameter.Length > 0)
+				flags |= 0x20;
 			byte[] path = Encoding.Default.GetBytes(file + "\0");
 
 			using (BinaryWriter w = new BinaryWriter(File.Create(shortcut_path)))
@@ -58,7 +65,7 @@ namespace App.Terminal
 				w.Write(path);
 				w.Write((byte)0);				// CommonPathSuffix
 
-				// StringData, in the order the format fixes
+				// StringData, in the order the format fixes; empty ones are left out
 				write_string(w, description);
 				write_string(w, working_directory);
 				write_string(w, parameter);
@@ -68,6 +75,8 @@ namespace App.Terminal
 
 		static void write_string(BinaryWriter w, string s)
 		{
+			if (s.Length == 0)
+				return;
 			w.Write((ushort)s.Length);
 			w.Write(Encoding.Unicode.GetBytes(s));
 		}
