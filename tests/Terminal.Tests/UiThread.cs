@@ -18,6 +18,7 @@ namespace Terminal.Tests
 		public static Func<Form, bool> OnModal;
 		public static readonly List<string> Modals = new List<string>();
 		private static Control marshal;
+		private static readonly HashSet<Form> shown = new HashSet<Form>();
 
 		static Ui()
 		{
@@ -38,12 +39,23 @@ namespace Terminal.Tests
 			thread.Start();
 			ready.WaitOne();
 			marshal = control;
+			// Mono finalizes forms at exit after their fonts, and an owned form's finalizer then
+			// throws on its owner's layout and ends the run: the forms the tests opened are not
+			// finalized.
+			AppDomain.CurrentDomain.ProcessExit += delegate
+			{
+				lock (shown)
+					foreach (Form f in shown)
+						GC.SuppressFinalize(f);
+			};
 		}
 
 		private static void HandleModals()
 		{
 			foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
 			{
+				lock (shown)
+					shown.Add(f);
 				if (!f.Modal || !f.Visible || f.Tag as string == "seen")
 					continue;
 				f.Tag = "seen";
