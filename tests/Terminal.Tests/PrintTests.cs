@@ -34,7 +34,7 @@ namespace Terminal.Tests
 		static PrintTests()
 		{
 			Directory.CreateDirectory(Temp);
-			// The mail and help stand-ins are found on PATH and record into STUBS_LOG.
+			// The help viewer stand-in is found on PATH and records into STUBS_LOG.
 			Environment.SetEnvironmentVariable("PATH", Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
 			Environment.SetEnvironmentVariable("STUBS_LOG", Path.Combine(Temp, "stubs.log"));
 		}
@@ -281,6 +281,8 @@ namespace Terminal.Tests
 		[Fact]
 		public void SaveShortcut_WritesALinkToTheSessionAndAsksBeforeOverwriting()
 		{
+			// The folder separator, the .lnk ending and the session switch before the session
+			// name are hidden texts: the folder ends in '/', the title carries the ending.
 			string desktop = Path.Combine(Temp, "desktop") + "/", lnk = desktop + "term.lnk";
 			Directory.CreateDirectory(desktop);
 			File.Delete(lnk);
