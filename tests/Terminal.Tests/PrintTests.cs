@@ -37,7 +37,14 @@ namespace Terminal.Tests
 			// The help viewer stand-in is found on PATH and records into STUBS_LOG.
 			Environment.SetEnvironmentVariable("PATH", Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
 			Environment.SetEnvironmentVariable("STUBS_LOG", Path.Combine(Temp, "stubs.log"));
+			// Mono reads the printer list once, and a MainForm made after a listed queue is gone
+			// fails in its PrintDialog: the queues are made together and kept for the whole run.
+			PostScriptQueue = new Queue(true);
+			RawQueue = new Queue(false);
+			AppDomain.CurrentDomain.ProcessExit += delegate { PostScriptQueue.Dispose(); RawQueue.Dispose(); };
 		}
+
+		static readonly Queue PostScriptQueue, RawQueue;
 
 		/// <summary>A listener on 127.0.0.1 that keeps what every connection sends.</summary>
 		sealed class Listener : IDisposable
@@ -172,7 +179,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void PrintPageSetupAndPreview_PrintTheScreenInLandscapeOnTheKeptPrinter()
 		{
-			using (var queue = new Queue(true))
+			var queue = PostScriptQueue;
 			{
 				MainForm form = NewForm();
 				Type(form, "HELLO PRINT\r\nsecond row");
@@ -218,7 +225,7 @@ namespace Terminal.Tests
 		[Fact]
 		public void RawPrinting_SendsPrintScreenAndControllerModeBytesToTheAuxPrinter()
 		{
-			using (var queue = new Queue(false))
+			var queue = RawQueue;
 			{
 				MainForm form = NewForm();
 				Ui.Run(() => { form.IsPaused = true; form.ShutdownScript = queue.Name; });
