@@ -1,6 +1,8 @@
 /* Stand-in for the Windows spooler calls (winspool.drv) that PrinterPort makes. A document is
-   piped to CUPS `lp -o raw` for the named printer (the default one when the name is empty), so
-   the raw bytes reach this machine's stand-in printer. Mapped in src/App/Terminal/App.config. */
+   piped to CUPS `lp -o raw` for the named printer, so the raw bytes reach this machine's
+   stand-in printer; a name that CUPS does not know is not opened, as with the spooler.
+   Mapped in src/App/Terminal/App.config. */
+#include <fcntl.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -15,10 +17,22 @@ struct printer {
 
 int OpenPrinterA(const char *name, struct printer **handle, void *defaults)
 {
-	struct printer *p = calloc(1, sizeof *p);
+	struct printer *p;
+	int status = 1;
+	pid_t pid = name ? fork() : -1;
 	(void)defaults;
-	if (name)
-		strncpy(p->name, name, sizeof p->name - 1);
+	if (pid == 0) {
+		dup2(open("/dev/null", O_WRONLY), 1);
+		dup2(1, 2);
+		execlp("lpstat", "lpstat", "-p", name, (char *)0);
+		_exit(127);
+	}
+	if (pid > 0)
+		waitpid(pid, &status, 0);
+	if (status != 0)
+		return 0;
+	p = calloc(1, sizeof *p);
+	strncpy(p->name, name, sizeof p->name - 1);
 	p->fd = -1;
 	*handle = p;
 	return 1;
@@ -35,10 +49,7 @@ int StartDocPrinterA(struct printer *p, int level, void *docinfo)
 		dup2(fds[0], 0);
 		close(fds[0]);
 		close(fds[1]);
-		if (p->name[0])
-			execlp("lp", "lp", "-s", "-o", "raw", "-d", p->name, (char *)0);
-		else
-			execlp("lp", "lp", "-s", "-o", "raw", (char *)0);
+		execlp("lp", "lp", "-s", "-o", "raw", "-d", p->name, (char *)0);
 		_exit(127);
 	}
 	close(fds[0]);

@@ -180,11 +180,15 @@ namespace Terminal.Tests
 		}
 
 		[Fact]
-		public void MenuHoverHelp_PrintPreviewWindowHookIsHarmless()
+		public void MenuHoverHelp_MenuItemsSetTheStatusText_ThePrintPreviewWindowLeavesIt()
 		{
 			MainForm form = Ui.NewMainForm();
 			var preview = Field<PrintPreviewDialog>(form, "printPreviewDialog");
+			Ui.Run(() => form.StatusMessage.Text = "kept");
 			Ui.Run(() => typeof(Control).GetMethod("OnMouseEnter", Private).Invoke(preview, new object[] { EventArgs.Empty }));
+			Assert.Equal("kept", form.StatusMessage.Text);
+			Ui.Run(() => typeof(ToolStripItem).GetMethod("OnMouseEnter", Private).Invoke(Field<ToolStripMenuItem>(form, "aboutToolStripMenuItem"), new object[] { EventArgs.Empty }));
+			Assert.NotEqual("kept", form.StatusMessage.Text);
 			Ui.Run(() => form.Dispose());
 		}
 	}
