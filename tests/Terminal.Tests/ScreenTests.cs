@@ -14,8 +14,8 @@ namespace Terminal.Tests
 	/// <summary>
 	/// The screen and the keyboard: bytes from the host through MainForm.ReceiveData into the
 	/// cells, keys through MessageFilter and OnKeyDown to the host, selection to the clipboard.
-	/// The form gets a window handle but is not shown: its paint sizes the font by measuring a
-	/// hidden text, which reads blank here.
+	/// The form gets a window handle and is shown only where keys are typed on the display: its
+	/// paint sizes the font by measuring a hidden text, which reads blank here.
 	/// </summary>
 	public class ScreenTests
 	{
@@ -176,13 +176,14 @@ namespace Terminal.Tests
 		}
 
 		[Fact]
-		public void Keys_SendCursorSequences_AndRemappedF5AtOnce()
+		public void Keys_SendCursorSequences_AndRemappedF5TypedAfterTheDialogCloses()
 		{
 			var host = new TcpListener(IPAddress.Loopback, 0);
 			MainForm form = NewForm();
 			try
 			{
 				Socket socket = Connect(form, host);
+				Ui.Run(() => form.Show());
 				Press(form, Keys.Up);
 				Assert.True(Receives(socket, "\x1b[A"));
 				// Beep holds the "ignore application modes" option (param_ignore_appl), on by default.
@@ -214,8 +215,12 @@ namespace Terminal.Tests
 					Ui.OnModal = null;
 				}
 				Assert.Equal("\\150\\151", telnet.Properties.Settings.Default.key_f5);
-				Press(form, Keys.F5);
-				Assert.True(Receives(socket, "hi"));
+				// Typed on the display after the dialog closed, so the keys reach the window that
+				// holds the keyboard: F5, keypad 1 (one character) and x.
+				System.Drawing.Rectangle bounds = Ui.Run(() => form.Bounds);
+				string keys = "mousemove " + (bounds.X + bounds.Width / 2) + " " + (bounds.Y + bounds.Height / 2) + " key F5 KP_1 x";
+				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", keys) { UseShellExecute = false }).WaitForExit();
+				Assert.True(Receives(socket, "hi1x"));
 				socket.Close();
 			}
 			finally

@@ -475,6 +475,17 @@ namespace App.Terminal
 			this.Invalidate();
 		}
 
+		/// <summary>
+		/// A modal dialog disables this form while it is open. Mono may hand the keyboard to the
+		/// closing dialog and then to no window, so it is taken back when the form is enabled again.
+		/// </summary>
+		protected override void OnEnabledChanged(System.EventArgs e) 
+		{
+			base.OnEnabledChanged(e);
+			if (this.Enabled)
+				this.Focus();
+		}
+
 		public void Redraw() 
 		{
 			this.Invalidate();

@@ -4,11 +4,13 @@ namespace App.Terminal
 {
 	/// <summary>
 	/// Keeps each key-down message's lParam in MainForm.ConnectionTimeout, where OnKeyDown2 and
-	/// OnKeyPress read the extended-key (0x1000000) and keypad (0x400000) bits. Never swallows.
+	/// OnKeyPress read the extended-key (0x1000000) and keypad (0x400000) bits. It swallows only
+	/// the second character Mono posts for one key-down.
 	/// </summary>
 	public class MessageFilter : IMessageFilter
 	{
 		private MainForm m_form;
+		private Message last_char;
 
 		public MessageFilter(MainForm form)
 		{
@@ -28,6 +30,14 @@ namespace App.Terminal
 					lp = 0x1000000;
 				}
 				m_form.ConnectionTimeout = lp;
+				last_char = new Message();
+			}
+			else if (m.Msg == 0x102)
+			{
+				// Mono posts a keypad digit's character twice for one key-down.
+				bool again = m.WParam == last_char.WParam && m.LParam == last_char.LParam;
+				last_char = m;
+				return again;
 			}
 			return false;
 		}
