@@ -216,11 +216,20 @@ namespace Terminal.Tests
 				}
 				Assert.Equal("\\150\\151", telnet.Properties.Settings.Default.key_f5);
 				// Typed on the display after the dialog closed, so the keys reach the window that
-				// holds the keyboard: F5, keypad 1 (one character) and x.
+				// holds the keyboard.
 				System.Drawing.Rectangle bounds = Ui.Run(() => form.Bounds);
-				string keys = "mousemove " + (bounds.X + bounds.Width / 2) + " " + (bounds.Y + bounds.Height / 2) + " key F5 KP_1 x";
+				string keys = "mousemove " + (bounds.X + bounds.Width / 2) + " " + (bounds.Y + bounds.Height / 2) + " key F5 x";
 				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", keys) { UseShellExecute = false }).WaitForExit();
-				Assert.True(Receives(socket, "hi1x"));
+				Assert.True(Receives(socket, "hix"));
+
+				// Mono posts a keypad digit's character twice for one key-down: the second is dropped.
+				Ui.Run(() =>
+				{
+					var filter = Field<MessageFilter>(form, "msgFliter");
+					Message down = Message.Create(form.Handle, 0x100, (IntPtr)(int)Keys.NumPad1, (IntPtr)0x41570001);
+					Message digit = Message.Create(form.Handle, 0x102, (IntPtr)'1', (IntPtr)0x41570001);
+					Assert.Equal(new[] { false, false, true }, new[] { filter.PreFilterMessage(ref down), filter.PreFilterMessage(ref digit), filter.PreFilterMessage(ref digit) });
+				});
 				socket.Close();
 			}
 			finally
