@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -217,9 +219,9 @@ namespace Terminal.Tests
 				Assert.Equal("\\150\\151", telnet.Properties.Settings.Default.key_f5);
 				// Typed on the display after the dialog closed, so the keys reach the window that
 				// holds the keyboard.
-				System.Drawing.Rectangle bounds = Ui.Run(() => form.Bounds);
+				Rectangle bounds = Ui.Run(() => form.Bounds);
 				string keys = "mousemove " + (bounds.X + bounds.Width / 2) + " " + (bounds.Y + bounds.Height / 2) + " key F5 x";
-				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", keys) { UseShellExecute = false }).WaitForExit();
+				Process.Start(new ProcessStartInfo("xdotool", keys) { UseShellExecute = false }).WaitForExit();
 				Assert.True(Receives(socket, "hix"));
 
 				// Mono posts a keypad digit's character twice for one key-down: the second is dropped.
