@@ -223,7 +223,7 @@ namespace Terminal.Tests
 		}
 
 		[Fact]
-		public void RawPrinting_SendsPrintScreenAndControllerModeBytesToTheAuxPrinter()
+		public void AuxPrinting_SendsPrintScreenAndControllerModeBytesToTheAuxPrinter()
 		{
 			var queue = RawQueue;
 			{
@@ -234,6 +234,10 @@ namespace Terminal.Tests
 				Assert.True(WaitFor(() => queue.Device.Text.Contains("ON SCREEN")));
 				Type(form, "\x1b[5iTO PRINTER\r\n\x1b[4iafter");
 				Assert.True(WaitFor(() => queue.Device.Text.EndsWith("TO PRINTER\r\n")));
+				// Without raw printing, controller mode prints line by line.
+				Ui.Run(() => form.IsPaused = false);
+				Type(form, "\x1b[5iLINE ONE\r\nLINE TWO\r\n\x1b[4i");
+				Assert.True(WaitFor(() => queue.Device.Text.EndsWith("LINE ONE\r\nLINE TWO\r\n")));
 				Ui.Run(() => form.Dispose());
 			}
 		}

@@ -272,9 +272,10 @@ namespace Terminal.Tests
 				Assert.True(peer.ReadUntil(r => r.Count >= expected.Count));
 				Assert.Equal(expected, peer.Received);
 
-				// IAC IAC is one data byte 0xFF; after IAC DM the next byte is data again.
+				// IAC IAC is one data byte 0xFF; after IAC DM, NOP or GA the next byte is data again.
 				Assert.Equal(new[] { true, false, false }, feed(new byte[] { IAC, IAC, (byte)'a' }));
 				Assert.Equal(new[] { true, true, false }, feed(new byte[] { IAC, DM, (byte)'b' }));
+				Assert.Equal(new[] { true, true, false, true, true, false }, feed(new byte[] { IAC, 241, (byte)'c', IAC, 249, (byte)'d' }));
 				Ui.Run(() => form.Dispose());
 			}
 		}

@@ -148,6 +148,55 @@ namespace Terminal.Tests
 			Assert.True((bool)Call(ssh256, "sha1_verify", args));
 		}
 
+		/// <summary>
+		/// Channel data through MainForm.SendData as the transport hands on each packet, its first
+		/// 8 bytes already decrypted (TransformHeader): shown with a right MAC; with a wrong one
+		/// the session closes instead.
+		/// </summary>
+		[Fact]
+		public void ChannelDataWithAWrongMacIsNotShownAndClosesTheSession()
+		{
+			byte[] key = Hex(AesKey), counter = Hex(AesCounter), macKey = Enumerable.Repeat((byte)0x0b, 20).ToArray();
+			var encrypt = new BlockChainCipher();
+			encrypt.ResetEncryptIv(ref key);
+			encrypt.InitEncryptor(ref counter);
+			MainForm form = Ui.NewMainForm();
+			SshSession ssh = form.ScreenBuffer;
+			var aes = (BlockChainCipher)typeof(SshSession).GetField("aes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ssh);
+			aes.ResetDecryptIv(ref key);
+			aes.InitDecryptor(ref counter);
+			Call(ssh, "sha1_sckey", macKey);
+			ssh.cipherActive = true;
+
+			uint sequence = 0;
+			Func<string, bool, byte[]> packet = (text, tamper) =>
+			{
+				byte[] data = Encoding.ASCII.GetBytes(text);
+				int length = 1 + 9 + data.Length, padding = 4 + (16 - (4 + length + 4) % 16) % 16;
+				var plain = new byte[4 + length + padding];
+				BitConverter.GetBytes(length + padding).Reverse().ToArray().CopyTo(plain, 0);
+				plain[4] = (byte)padding;
+				plain[5] = 94;
+				BitConverter.GetBytes(data.Length).Reverse().ToArray().CopyTo(plain, 10);
+				data.CopyTo(plain, 14);
+				byte[] mac = new HMACSHA1(macKey).ComputeHash(BitConverter.GetBytes(sequence++).Reverse().Concat(plain).ToArray());
+				if (tamper)
+					mac[0] ^= 1;
+				encrypt.Encrypt(ref plain, plain.Length);
+				byte[] wire = plain.Concat(mac).ToArray();
+				ssh.TransformHeader(ref wire);
+				return wire;
+			};
+			Func<string> row = () => new string(Enumerable.Range(1, 80).Select(c => (char)(form.GetCell(1, c) & 0xFF)).ToArray());
+
+			Ui.Run(() => { byte[] p = packet("GOOD DATA", false); form.SendData(p, p.Length); });
+			Assert.StartsWith("GOOD DATA", Ui.Run(row));
+			Ui.Run(() => { byte[] p = packet(" BAD DATA", true); form.SendData(p, p.Length); });
+			Assert.DoesNotContain("BAD", Ui.Run(row));
+			Assert.False(ssh.cipherActive);
+			Ui.Run(() => form.Dispose());
+		}
+
 		[Fact]
 		public void KeyExchangeAfterSha256OneFeedsVersionLinesToSha1Hash()
 		{

@@ -458,15 +458,16 @@ namespace App.Terminal
 
             bool retry1 = true;
             int retryc = 0;
+            int sent = 0;
             while (retry1)
             {
                 try
                 {
-                    // A partial send repeats the whole buffer from the start. Only exceptions
+                    // A partial send goes on from the first byte not yet sent. Only exceptions
                     // count toward the retry limit.
-                    int oksend = ActiveSocket.Send(t, u, SocketFlags.None);
+                    sent += ActiveSocket.Send(t, sent, u - sent, SocketFlags.None);
                     //complete
-                    if (oksend == u)
+                    if (sent == u)
                     {
                         retry1 = false;
                     }

@@ -484,6 +484,8 @@ namespace App.Terminal
                 {
 
                     System.Windows.Forms.MessageBox.Show(global::Resources.StringDecoder.GetString1430() + pktin.length.ToString() + global::Resources.StringDecoder.GetString157() + ing_mac_sequence.ToString());
+                    this.m_form.CloseSession();
+                    return;
                 }
             }
 
@@ -871,7 +873,7 @@ namespace App.Terminal
             }
 
             BigNumber new_exp = new BigNumber(ssh2_pkt_getstring());
-            this.ssh2_pkt_getstring();
+            byte[] signature = this.ssh2_pkt_getstring();
 
             
 
@@ -918,6 +920,11 @@ namespace App.Terminal
             this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1461() + new_exp.ToHexString());
             this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1462());
 
+            if (!this.verify_host_signature(temp, signature))
+            {
+                this.m_form.CloseSession();
+                return;
+            }
 
             this.s_wrpkt_start_ssh2(SSH2_MSG_NEWKEYS, 1);
             this.s_wrpkt_ssh2();
@@ -925,6 +932,34 @@ namespace App.Terminal
  
             this.wait_ssh2_msg_newkeys = true;
 
+        }
+
+        // The host key blob holds the key type, e and n; the signature blob the type and the
+        // RSA signature of the exchange hash, made with SHA-256 when rsa-sha2-256 was offered.
+        private bool verify_host_signature(byte[] hostkey, byte[] signature)
+        {
+            try
+            {
+                int index = 0;
+                byte[] part = this.getstring(ref hostkey, ref index);
+                index += part.Length;
+                byte[] exponent = this.getstring(ref hostkey, ref index);
+                index += exponent.Length;
+                byte[] modulus = this.getstring(ref hostkey, ref index);
+                index = 0;
+                part = this.getstring(ref signature, ref index);
+                index += part.Length;
+                part = this.getstring(ref signature, ref index);
+
+                var rsa = new System.Security.Cryptography.RSACryptoServiceProvider();
+                rsa.ImportParameters(new System.Security.Cryptography.RSAParameters { Exponent = new BigNumber(exponent).GetBytes(), Modulus = new BigNumber(modulus).GetBytes() });
+                byte[] hash = this.exchange_hash.Take(this.has_sha256 ? 32 : 20).ToArray();
+                return rsa.VerifyData(hash, this.has_rsa_sha_256 ? (object)System.Security.Cryptography.SHA256.Create() : System.Security.Cryptography.SHA1.Create(), part);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private byte [] getstring(ref byte [] data, ref int index)

@@ -386,8 +386,8 @@ namespace App.Terminal
                 }
                 else
                 {
-                    // Command bytes outside 250..254, such as 241 (NOP), also end up here. They
-                    // dispatch using the previously stored verb.
+                    // Command bytes outside 250..254, such as 241 (NOP), also end up here. The
+                    // verb is used once, so they find none and are ignored.
                     iac_mode = false;
 
                     switch (iac_manner)
@@ -409,6 +409,7 @@ namespace App.Terminal
                         default:
                             break;
                     }
+                    iac_manner = 0;
                 }
 
                 return true;

@@ -31,16 +31,12 @@ namespace App.Terminal
         static extern bool MessageBeep(UInt32 beepType);
 
         /// <summary>
-        /// Buffers print bytes and sends them to PrinterPort in batches. Nothing is buffered unless
-        /// m_form.IsPaused is true, and in that case the result is true. The result is the value
+        /// Buffers print bytes and sends them to PrinterPort in batches. The result is the value
         /// returned by the last PrinterPort.Write, or true when no write happened.
         /// </summary>
         public bool WriteAuxBuffer(byte[] t, int u)
         {
             var v = true;
-
-            if (!m_form.IsPaused)
-                return v;
 
             // Strict '<' means appending never fills the buffer to exactly AUX_SIZE. A chunk that
             // would reach 4096 forces a flush first.
@@ -188,6 +184,9 @@ namespace App.Terminal
             cur0xcor = 1;
             cur0ycor = 1;
             cur1xcor = 1;
+            cur1ycor = 1;
+            save_xcor = 1;
+            save_ycor = 1;
 
             print_control = false;
 
@@ -386,11 +385,13 @@ namespace App.Terminal
                 else
                     switch (t)
                     {
-                        // Line feed sends the collected line without the LF byte itself, then
-                        // blanks the buffer for the next line.
+                        // Line feed sends the collected line ended by CR LF, then blanks the
+                        // buffer for the next line.
                         case 10:
                             {
-                                WriteAuxBuffer(ppbuf, p_xcor);
+                                ppbuf[p_xcor] = 13;
+                                ppbuf[p_xcor + 1] = 10;
+                                WriteAuxBuffer(ppbuf, p_xcor + 2);
 
                                 p_xcor = 0;
                                 for (var v = 0; v < ppbuf.Length; v++)
@@ -792,7 +793,7 @@ namespace App.Terminal
             origin = false;
 
             g0 = 0;
-            g1 = 1;
+            g1 = 0;
             chrmode = 0;
             g0last = true;
             AutoRepeat = true;
@@ -2260,13 +2261,10 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Sends what is buffered, but only when IsPaused is true, because the buffer fills only
-        /// then. It empties the buffer afterwards.
+        /// Sends what is buffered and empties the buffer afterwards.
         /// </summary>
         private void printflush()
         {
-            if (m_form.IsPaused == false)
-                return;
             if (aux_pp > 0)
                 PrinterPort.Write(m_form.ShutdownScript, aux_buf, aux_pp);
             aux_pp = 0;
