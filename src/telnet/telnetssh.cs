@@ -373,7 +373,11 @@ namespace telnet
 
 				if (cipher2)
 					if (!sha1_verify(ref pktin.data, (int)pktin.length, ing_mac_sequence))
+					{
 						System.Windows.Forms.MessageBox.Show("wrong mac ingoing " + pktin.length + " " + ing_mac_sequence);
+						m_form.ssh_close(); // A packet that fails its MAC is not processed
+						return;
+					}
 
 				ing_mac_sequence = ing_mac_sequence + 1;
 
@@ -706,7 +710,7 @@ namespace telnet
 
 				var f_put = new BigInteger(temp);
 
-				ssh2_pkt_getstring();
+				byte[] sigdata = ssh2_pkt_getstring();
 				_k = f_put.modPow(_x, DH_PRIME);
 				m_form.savedata_string("SSH_KEXDH_REPLY TEST 1");
 				sha_string(ref exhash, ref hostkeydata, 0, hostkeydata.Length);
@@ -718,7 +722,7 @@ namespace telnet
 				m_form.savedata_string("_e = " + _e.ToHexString());
 				m_form.savedata_string("_f = " + f_put.ToHexString());
 				m_form.savedata("exchange hash ", exchange_hash, 0, 20);
-				bool valid_key = dss_newkey(hostkeydata, hostkeydata.Length);
+				bool valid_key = dss_newkey(hostkeydata, hostkeydata.Length) && dss_verifysig(hostkeydata, sigdata, exchange_hash);
 				if (!valid_key)
 				{
 					System.Windows.Forms.MessageBox.Show("Server signature is not correct");
@@ -749,6 +753,7 @@ namespace telnet
 						{
 							p[i] = data[i + index];
 						}
+						index = (int)(index + len);
 					}
 				}
 				return p;
@@ -790,6 +795,56 @@ namespace telnet
 				}
 
 				return true;
+			}
+
+			// The host signs the exchange hash H with its ssh-dss key (p, q, g, y): DSA over SHA-1 of H,
+			// sent as the string "ssh-dss" and a string of 40 bytes, r then s.
+			private bool dss_verifysig(byte[] key, byte[] sig, byte[] hash)
+			{
+				int index = 0, sigindex = 0;
+
+				if (sig == null)
+					return false;
+				getstring(ref key, ref index); // "ssh-dss", checked by dss_newkey
+				byte[] p = getstring(ref key, ref index), q = getstring(ref key, ref index);
+				byte[] g = getstring(ref key, ref index), y = getstring(ref key, ref index);
+				byte[] sigtype = getstring(ref sig, ref sigindex), rs = getstring(ref sig, ref sigindex);
+				if (p == null || q == null || g == null || y == null || sigtype == null || rs == null
+					|| Encoding.ASCII.GetString(sigtype) != "ssh-dss" || rs.Length != 40)
+					return false;
+
+				DSAParameters dsa = new DSAParameters();
+				dsa.P = dss_unsigned(p, p[0] == 0 ? p.Length - 1 : p.Length);
+				dsa.Q = dss_unsigned(q, 20);
+				dsa.G = dss_unsigned(g, dsa.P.Length);
+				dsa.Y = dss_unsigned(y, dsa.P.Length);
+				if (dsa.Q == null || dsa.G == null || dsa.Y == null)
+					return false;
+				try
+				{
+					using (DSACryptoServiceProvider dss = new DSACryptoServiceProvider())
+					{
+						dss.ImportParameters(dsa);
+						return dss.VerifyData(hash, rs);
+					}
+				}
+				catch (CryptographicException)
+				{
+					return false;
+				}
+			}
+
+			// An mpint without its sign byte, left-padded with zeros to size bytes; null if it is longer.
+			private static byte[] dss_unsigned(byte[] mp, int size)
+			{
+				int skip = 0;
+				while (skip < mp.Length && mp[skip] == 0)
+					skip++;
+				if (mp.Length - skip > size)
+					return null;
+				byte[] b = new byte[size];
+				Array.Copy(mp, skip, b, size - (mp.Length - skip), mp.Length - skip);
+				return b;
 			}
 
 
