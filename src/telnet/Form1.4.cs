@@ -940,7 +940,7 @@ namespace telnet
             vScrollBar1.Maximum = 200;
             // WinForms caps a scroll bar's Value at Maximum - LargeChange + 1. Adding LargeChange
             // to Maximum keeps the upper end of the 0..200 range reachable by the user.
-            vScrollBar1.LargeChange = vScrollBar1.Maximum / KEEP_ALIVE_INTERVAL;
+            vScrollBar1.LargeChange = vt_height;
             vScrollBar1.SmallChange = vScrollBar1.Maximum / MAX_SESSIONS;
             vScrollBar1.Maximum += (vScrollBar1.LargeChange);
 

@@ -68,6 +68,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 				if (all_change_flag) {
 					SolidBrush sb = new SolidBrush(color_bg);
 					e.Graphics.FillRectangle(sb, area);
+					sb.Dispose();
 					for (int y = 1; y <= vt_height; y++) {
 						d_status [y] = true;
 						for (int x = 1; x < vt_width; x++) {
@@ -82,6 +83,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 				if (this.recalc_flag) {
 					SolidBrush sb = new SolidBrush(color_bg);
 					e.Graphics.FillRectangle(sb, area);
+					sb.Dispose();
 				}
 				this.window_width = this.ClientRectangle.Width;
 				this.window_height = this.ClientRectangle.Height;
@@ -247,9 +249,9 @@ public partial class Form1 : System.Windows.Forms.Form {
 							if (double_mode_flag) {
 								Rectangle rec = new Rectangle ((x - 1) * y_add, top_line + (y - 1) * charheight, x_cnt * y_add, charheight);
 								if ((col_attr & DISPLAY_REVERSE) == DISPLAY_REVERSE) {
-									g.FillRectangle (new SolidBrush (forecolor), rec);
+									using (SolidBrush brs = new SolidBrush (forecolor)) g.FillRectangle (brs, rec);
 								} else {
-									g.FillRectangle (new SolidBrush (backcolor), rec);
+									using (SolidBrush brs = new SolidBrush (backcolor)) g.FillRectangle (brs, rec);
 								}
 								if ((col_attr & DISPLAY_REVERSE) == DISPLAY_REVERSE) {
 									Color tmp;
@@ -265,11 +267,12 @@ public partial class Form1 : System.Windows.Forms.Form {
 									forecolor = tmp;
 									Rectangle rec = new Rectangle ((x - 1) * y_add, top_line + (y - 1) * charheight, x_cnt * y_add, charheight);
 
-									g.FillRectangle (new SolidBrush (forecolor), rec);
+									using (SolidBrush brs = new SolidBrush (forecolor)) g.FillRectangle (brs, rec);
 								} else {
 									SolidBrush brs = new SolidBrush (backcolor);
 									Rectangle rec = new Rectangle ((x - 1) * y_add, top_line + (y - 1) * charheight, x_cnt * y_add, charheight);
 									g.FillRectangle (brs, rec);
+									brs.Dispose ();
 								}
 							}
 							if ((col_attr & DISPLAY_GRAFIK) == DISPLAY_GRAFIK && code [x] >= 95 && code [x] < 127) {
@@ -413,6 +416,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 												} else if (param_cursor_type == 2) {
 													do_a_line (g, color_cursor, (x - 1) * charwidth, top_line + (y) * charheight - chardescent, (x + 1) * charwidth, top_line + (y) * charheight - chardescent);
 												}
+												brs.Dispose ();
 											}
 										}
 									}
@@ -469,7 +473,10 @@ public partial class Form1 : System.Windows.Forms.Form {
 
 	private void fileToolStripMenuItem1_Click(object sender, System.EventArgs e)
 	{
-		// The Connect submenu is rebuilt every time the File menu opens.
+		// The Connect submenu is rebuilt every time the File menu opens. The Connect item's own
+		// Click handlers are removed first, so each opening leaves at most one attached.
+		this.connectToolStripMenuItem.Click -= new System.EventHandler(this.menu_new_edit_Click);
+		this.connectToolStripMenuItem.Click -= new System.EventHandler(this.connect_name_Click);
 		if (command_flag_R && command_string_H != null) {
 			this.connectToolStripMenuItem.DropDownItems.Clear();
 			this.connectToolStripMenuItem.Click += new System.EventHandler(this.menu_new_edit_Click);
@@ -829,7 +836,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 
 	private bool double_line_screen() {
 		// Checks column 0 of each screen row, through get_y, for bit 0x8000.
-		for (int y = 0; y < vt_height; y++) {
+		for (int y = 1; y <= vt_height; y++) {
 			if ((vram [get_y (y), 0] & 0x8000) == 0x8000) {
 				return true;
 			}
