@@ -192,6 +192,7 @@ public class settingsdialog : System.Windows.Forms.Form
 			SizeF a1 = g.MeasureString("WWWWQFFFF stor123®©½" , f);
 			SizeF a2 = g.MeasureString("lllllllli..llllllxxx" , f);
 			if (a1.Width != a2.Width) {
+				f.Dispose();
 				continue;
 			}
 
@@ -226,6 +227,7 @@ public class settingsdialog : System.Windows.Forms.Form
 					ok = false;
 				}
 			}
+			f.Dispose();
 			if (ok) {
 				font_list_names.Items.Add(ff.Name);
 				p_font_list_names.Items.Add(ff.Name);
@@ -398,10 +400,13 @@ public class settingsdialog : System.Windows.Forms.Form
 
 	private void pfont_Click(object sender, EventArgs e)
 	{
-		// The current size text is saved before the list is cleared, so it can be reselected if
-		// the new font offers it. Otherwise the selection becomes -1.
+		// The current size text, if any, is saved before the list is cleared, so it can be
+		// reselected if the new font offers it. Otherwise the selection becomes -1.
+		if (p_font_list_names.SelectedIndex == -1) {
+			return;
+		}
 		string f_name = (string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
-		string f_size = (string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
+		string f_size = p_listBox_sizes.SelectedIndex == -1 ? "" : (string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
 		p_listBox_sizes.Items.Clear();
 		load_p_font_sizes(f_name);
 		p_listBox_sizes.SelectedIndex = p_listBox_sizes.FindStringExact(f_size);
@@ -457,10 +462,13 @@ public class settingsdialog : System.Windows.Forms.Form
 			{
 				fs |= FontStyle.Italic;
 			}
-			f_name = (string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
-			string f_size = (string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
-			int ff_size = m_form.my_convert_string(f_size);
-			m_form.font_print = new Font(f_name, ff_size, fs, GraphicsUnit.Pixel, (byte) m_form.scriptno);
+			// Without a selected print font and size, the print font stays as it was.
+			if (p_font_list_names.SelectedIndex != -1 && p_listBox_sizes.SelectedIndex != -1) {
+				f_name = (string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
+				string f_size = (string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
+				int ff_size = m_form.my_convert_string(f_size);
+				m_form.font_print = new Font(f_name, ff_size, fs, GraphicsUnit.Pixel, (byte) m_form.scriptno);
+			}
 			m_form.param_raw_print = p_checkBox_raw.Checked;
 
 			m_form.color_bg = colorButton_bg.ButtonColor;
@@ -618,7 +626,15 @@ public class settingsdialog : System.Windows.Forms.Form
 
 			// Sizes of 0 or less from my_convert_string leave the preview font as it was.
 			if (ff_size > 0) {
-				textBox_preview_printer.Font = new Font(f_name, ff_size, fs, GraphicsUnit.Pixel, (byte)m_form.scriptno);
+				Font f = new Font(f_name, ff_size, fs, GraphicsUnit.Pixel, (byte)m_form.scriptno);
+				Font old = textBox_preview_printer.Font;
+				textBox_preview_printer.Font = f;
+				// The box keeps an equal font it already has. The font it does not show is
+				// disposed, unless it is the dialog's own font shown before the first preview.
+				f = (textBox_preview_printer.Font == f) ? old : f;
+				if (f != this.Font) {
+					f.Dispose();
+				}
 			}
 		}
 	}
@@ -634,7 +650,14 @@ public class settingsdialog : System.Windows.Forms.Form
 
 			// The preview uses a fixed 18 pixels so the face is easy to judge. It is not the
 			// applied screen size.
-			textBox_preview.Font = new Font(f_name, 18, fs, GraphicsUnit.Pixel, (byte)m_form.scriptno);
+			Font f = new Font(f_name, 18, fs, GraphicsUnit.Pixel, (byte)m_form.scriptno);
+			Font old = textBox_preview.Font;
+			textBox_preview.Font = f;
+			// As in update_preview_printer, only a font the box no longer shows is disposed.
+			f = (textBox_preview.Font == f) ? old : f;
+			if (f != this.Font) {
+				f.Dispose();
+			}
 		}
 	}
 
@@ -1123,6 +1146,7 @@ public class settingsdialog : System.Windows.Forms.Form
             this.p_font_list_names.Name = "p_font_list_names";
             this.p_font_list_names.Size = new System.Drawing.Size(120, 95);
             this.p_font_list_names.TabIndex = 0;
+            this.p_font_list_names.Click += new System.EventHandler(this.pfont_Click);
             this.p_font_list_names.Click += new System.EventHandler(this.update_preview_printer);
             // 
             // listBox_encoding

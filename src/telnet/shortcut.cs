@@ -172,7 +172,7 @@ namespace telnet
 	        String parameters = "";
 
 	        if( checkBox_use_session.Checked == true && comboBox_sessionnames.Text.Length > 0 ) {
-		        parameters = "/C " + comboBox_sessionnames.Text + " ";
+		        parameters = "/C \"" + comboBox_sessionnames.Text + "\" ";
 	        } else {
 		        if( textBox_ip.Text.Length > 0 ) {
 			        parameters = parameters + "/H \"" + textBox_ip.Text + "\" ";
