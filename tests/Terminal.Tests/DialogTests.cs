@@ -76,6 +76,37 @@ namespace Terminal.Tests
 		}
 
 		[Fact]
+		public void Options_ApplyWithNoPrinterSizeSelected_AppliesTheOtherSettings()
+		{
+			MainForm form = Ui.NewMainForm();
+			Ui.Run(() => form.LoginPrompt = "");
+			Font printFont = form.DoubleWidthFont;
+			Exception error = null;
+			WithModal(f =>
+			{
+				if (!(f is OptionsDialog))
+					return false;
+				// The dialog lists the fixed-pitch fonts it finds by measuring hidden texts, which
+				// read blank here; the font the window uses is listed as it would be. Its printer
+				// sizes were not loaded, so none is selected.
+				foreach (string list in new[] { "font_list_names", "p_font_list_names" })
+				{
+					Field<ListBox>(f, list).Items.Add(form.CellFont.Name);
+					Field<ListBox>(f, list).SelectedIndex = 0;
+				}
+				Assert.Equal(-1, Field<ListBox>(f, "p_listBox_sizes").SelectedIndex);
+				Field<TextBox>(f, "search1").Text = "login:";
+				try { Field<Button>(f, "Apply").PerformClick(); }
+				catch (Exception e) { error = e; f.Close(); }
+				return true;
+			}, () => Click(form, "optionsToolStripMenuItem"));
+			Assert.Null(error);
+			Assert.Equal("login:", form.LoginPrompt);
+			Assert.Same(printFont, form.DoubleWidthFont);
+			Ui.Run(() => form.Dispose());
+		}
+
+		[Fact]
 		public void CustomizeToolbar_AddsRemovesAndReordersButtonsAtOnce()
 		{
 			MainForm form = Ui.NewMainForm();

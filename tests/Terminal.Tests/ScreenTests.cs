@@ -15,7 +15,8 @@ namespace Terminal.Tests
 {
 	/// <summary>
 	/// The screen and the keyboard: bytes from the host through MainForm.ReceiveData into the
-	/// cells, keys through MessageFilter and OnKeyDown to the host, selection to the clipboard.
+	/// cells and the paint, keys through MessageFilter and OnKeyDown to the host, selection to the
+	/// clipboard.
 	/// The form gets a window handle and is shown only where keys are typed on the display: its
 	/// paint sizes the font by measuring a hidden text, which reads blank here.
 	/// </summary>
@@ -90,12 +91,13 @@ namespace Terminal.Tests
 			return Encoding.GetEncoding(28591).GetString(got.ToArray()).Contains(expected);
 		}
 
-		/// <summary>A key as Mono delivers it: a key-down message with lParam 0, then OnKeyDown.</summary>
-		static void Press(MainForm form, Keys key)
+		/// <summary>A key as Mono delivers it: a key-down message with lParam 0 (or the one Windows
+		/// gives), then OnKeyDown.</summary>
+		static void Press(MainForm form, Keys key, int lParam = 0)
 		{
 			Ui.Run(() =>
 			{
-				Message m = Message.Create(form.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
+				Message m = Message.Create(form.Handle, 0x100, (IntPtr)(int)key, (IntPtr)lParam);
 				Assert.False(Field<MessageFilter>(form, "msgFliter").PreFilterMessage(ref m));
 				Call(form, "OnKeyDown", new KeyEventArgs(key));
 			});
@@ -239,6 +241,59 @@ namespace Terminal.Tests
 				host.Stop();
 				Ui.Run(() => form.Dispose());
 			}
+		}
+
+		[Fact]
+		public void Keys_KeypadKeysWithoutAMapping_SendTheirOwnCharacters()
+		{
+			var host = new TcpListener(IPAddress.Loopback, 0);
+			MainForm form = NewForm();
+			try
+			{
+				Socket socket = Connect(form, host);
+				// Slot 106 holds keypad +, slot 102 keypad 8, which Windows sends as Up without the
+				// extended-key bit in lParam.
+				Ui.Run(() => { form.HostNames[106] = null; form.HostNames[102] = null; });
+				Press(form, Keys.Add);
+				Assert.True(Receives(socket, "+"));
+				Press(form, Keys.Up, 0x480001);
+				Assert.True(Receives(socket, "8"));
+				socket.Close();
+			}
+			finally
+			{
+				host.Stop();
+				Ui.Run(() => form.Dispose());
+			}
+		}
+
+		[Fact]
+		public void Paint_ReverseVideoOnADoubleWidthRow_DrawsTheLetterOnTheTextColour()
+		{
+			MainForm form = NewForm();
+			Feed(form, "\x1b[2J\x1b[1;1H\x1b#6\x1b[7mA\x1b[0m");
+			var bitmap = Ui.Run(() =>
+			{
+				// The cell and font sizes come from measuring a hidden text; give them here, for
+				// the window size the paint finds, so that it does not measure again.
+				var sizes = new Dictionary<string, int> { { "charwidth", 8 }, { "charheight", 16 }, { "window_width", form.ClientRectangle.Width }, { "window_height", form.ClientRectangle.Height } };
+				foreach (var size in sizes)
+					typeof(MainForm).GetField(size.Key, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, size.Value);
+				form.FontSize = 14;
+				form.IsClosing2 = false;
+				var b = new Bitmap(form.ClientSize.Width, form.ClientSize.Height);
+				using (Graphics g = Graphics.FromImage(b))
+					Call(form, "OnPaint", new PaintEventArgs(g, new Rectangle(Point.Empty, b.Size)));
+				return b;
+			});
+			int top = Ui.Run(() => new ToolStrip[] { Field<ToolStrip>(form, "toolStrip1"), Field<MenuStrip>(form, "menuStrip1") }.Where(t => t.Visible).Sum(t => t.Height));
+			int[] colours = Ui.Run(() => new[] { form.ForeColor.ToArgb(), form.BackColor.ToArgb() });
+			// The first cell of the row is 16 px wide: mostly the text colour, the letter in the
+			// background colour.
+			var pixels = Enumerable.Range(0, 16).SelectMany(x => Enumerable.Range(top, 16).Select(y => bitmap.GetPixel(x, y).ToArgb())).ToList();
+			Assert.True(pixels.Count(c => c == colours[0]) > 128);
+			Assert.Contains(colours[1], pixels);
+			Ui.Run(() => form.Dispose());
 		}
 
 		[Fact]

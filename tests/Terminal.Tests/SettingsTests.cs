@@ -134,6 +134,38 @@ namespace Terminal.Tests
 		}
 
 		[Fact]
+		public void SessionPasswordIsNotWrittenAsTyped_AndSurvivesARestart()
+		{
+			var form = NewMainForm();
+			Ui.Run(() =>
+			{
+				AddSession(form);
+				form.Sessions[0].Password = "pass1234";
+				form.Close();
+			});
+			Assert.DoesNotContain("pass1234", File.ReadAllText(UserConfig()));
+			var again = NewMainForm();
+			Ui.Run(() =>
+			{
+				Assert.Equal("pass1234", again.Sessions[0].Password);
+				again.Close();
+			});
+
+			// A password kept in plain text by an earlier version still reads back.
+			Ui.Run(() =>
+			{
+				telnet.Properties.Settings.Default.connect1_password = "pass1234";
+				telnet.Properties.Settings.Default.Save();
+			});
+			var earlier = NewMainForm();
+			Ui.Run(() =>
+			{
+				Assert.Equal("pass1234", earlier.Sessions[0].Password);
+				earlier.Close();
+			});
+		}
+
+		[Fact]
 		public void ExportResetImportBringsTheSessionBack()
 		{
 			string file = Path.Combine(home, "exported.config");

@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
+using System.Security.Cryptography;
 using Properties = telnet.Properties;
 
 namespace App.Terminal
@@ -155,27 +156,27 @@ namespace App.Terminal
 			Properties.Settings.Default.connect18_user = Sessions[17].UserName;
 			Properties.Settings.Default.connect19_user = Sessions[18].UserName;
 			Properties.Settings.Default.connect20_user = Sessions[19].UserName;
-			// Passwords use the same offset of one.
-			Properties.Settings.Default.connect1_password = Sessions[0].Password;
-			Properties.Settings.Default.connect2_password = Sessions[1].Password;
-			Properties.Settings.Default.connect3_password = Sessions[2].Password;
-			Properties.Settings.Default.connect4_password = Sessions[3].Password;
-			Properties.Settings.Default.connect5_password = Sessions[4].Password;
-			Properties.Settings.Default.connect6_password = Sessions[5].Password;
-			Properties.Settings.Default.connect7_password = Sessions[6].Password;
-			Properties.Settings.Default.connect8_password = Sessions[7].Password;
-			Properties.Settings.Default.connect9_password = Sessions[8].Password;
-			Properties.Settings.Default.connect10_password = Sessions[9].Password;
-			Properties.Settings.Default.connect11_password = Sessions[10].Password;
-			Properties.Settings.Default.connect12_password = Sessions[11].Password;
-			Properties.Settings.Default.connect13_password = Sessions[12].Password;
-			Properties.Settings.Default.connect14_password = Sessions[13].Password;
-			Properties.Settings.Default.connect15_password = Sessions[14].Password;
-			Properties.Settings.Default.connect16_password = Sessions[15].Password;
-			Properties.Settings.Default.connect17_password = Sessions[16].Password;
-			Properties.Settings.Default.connect18_password = Sessions[17].Password;
-			Properties.Settings.Default.connect19_password = Sessions[18].Password;
-			Properties.Settings.Default.connect20_password = Sessions[19].Password;
+			// Passwords use the same offset of one; each is stored protected (protect_password).
+			Properties.Settings.Default.connect1_password = protect_password(Sessions[0].Password);
+			Properties.Settings.Default.connect2_password = protect_password(Sessions[1].Password);
+			Properties.Settings.Default.connect3_password = protect_password(Sessions[2].Password);
+			Properties.Settings.Default.connect4_password = protect_password(Sessions[3].Password);
+			Properties.Settings.Default.connect5_password = protect_password(Sessions[4].Password);
+			Properties.Settings.Default.connect6_password = protect_password(Sessions[5].Password);
+			Properties.Settings.Default.connect7_password = protect_password(Sessions[6].Password);
+			Properties.Settings.Default.connect8_password = protect_password(Sessions[7].Password);
+			Properties.Settings.Default.connect9_password = protect_password(Sessions[8].Password);
+			Properties.Settings.Default.connect10_password = protect_password(Sessions[9].Password);
+			Properties.Settings.Default.connect11_password = protect_password(Sessions[10].Password);
+			Properties.Settings.Default.connect12_password = protect_password(Sessions[11].Password);
+			Properties.Settings.Default.connect13_password = protect_password(Sessions[12].Password);
+			Properties.Settings.Default.connect14_password = protect_password(Sessions[13].Password);
+			Properties.Settings.Default.connect15_password = protect_password(Sessions[14].Password);
+			Properties.Settings.Default.connect16_password = protect_password(Sessions[15].Password);
+			Properties.Settings.Default.connect17_password = protect_password(Sessions[16].Password);
+			Properties.Settings.Default.connect18_password = protect_password(Sessions[17].Password);
+			Properties.Settings.Default.connect19_password = protect_password(Sessions[18].Password);
+			Properties.Settings.Default.connect20_password = protect_password(Sessions[19].Password);
 			// From here each slot is written as one block of ten fields: in-use flag, name,
 			// address, port, SSH2 flag, SSH type, exit-on-end, confirm-exit, keep-alive and
 			// default-host. Every block follows the same field order, so a new per-session field
@@ -513,6 +514,39 @@ namespace App.Terminal
 			// The registry write above has already happened either way.
 			if (!command_flag_S)
 				Properties.Settings.Default.Save();
+		}
+
+		/// <summary>
+		/// A session password as the user settings keep it: encrypted for the current user and
+		/// written as base64. An empty password stays empty.
+		/// </summary>
+		static string protect_password(string password)
+		{
+			if (string.IsNullOrEmpty(password))
+				return password;
+			return System.Convert.ToBase64String(ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+		}
+
+		/// <summary>
+		/// Reverses protect_password. A value it did not write, such as a password saved in plain
+		/// text by an earlier version, is returned as it is.
+		/// </summary>
+		static string unprotect_password(string stored)
+		{
+			if (string.IsNullOrEmpty(stored))
+				return stored;
+			try
+			{
+				return System.Text.Encoding.UTF8.GetString(ProtectedData.Unprotect(System.Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+			}
+			catch (System.FormatException)
+			{
+				return stored;
+			}
+			catch (CryptographicException)
+			{
+				return stored;
+			}
 		}
 
 	}

@@ -198,27 +198,27 @@ namespace App.Terminal
             Sessions[17].UserName = telnet.Properties.Settings.Default.connect18_user;
             Sessions[18].UserName = telnet.Properties.Settings.Default.connect19_user;
             Sessions[19].UserName = telnet.Properties.Settings.Default.connect20_user;
-            // Passwords are copied into the profile exactly as they are kept in the user settings.
-            Sessions[0].Password = telnet.Properties.Settings.Default.connect1_password;
-            Sessions[1].Password = telnet.Properties.Settings.Default.connect2_password;
-            Sessions[2].Password = telnet.Properties.Settings.Default.connect3_password;
-            Sessions[3].Password = telnet.Properties.Settings.Default.connect4_password;
-            Sessions[4].Password = telnet.Properties.Settings.Default.connect5_password;
-            Sessions[5].Password = telnet.Properties.Settings.Default.connect6_password;
-            Sessions[6].Password = telnet.Properties.Settings.Default.connect7_password;
-            Sessions[7].Password = telnet.Properties.Settings.Default.connect8_password;
-            Sessions[8].Password = telnet.Properties.Settings.Default.connect9_password;
-            Sessions[9].Password = telnet.Properties.Settings.Default.connect10_password;
-            Sessions[KEEP_ALIVE_INTERVAL].Password = telnet.Properties.Settings.Default.connect11_password;
-            Sessions[11].Password = telnet.Properties.Settings.Default.connect12_password;
-            Sessions[12].Password = telnet.Properties.Settings.Default.connect13_password;
-            Sessions[13].Password = telnet.Properties.Settings.Default.connect14_password;
-            Sessions[14].Password = telnet.Properties.Settings.Default.connect15_password;
-            Sessions[15].Password = telnet.Properties.Settings.Default.connect16_password;
-            Sessions[16].Password = telnet.Properties.Settings.Default.connect17_password;
-            Sessions[17].Password = telnet.Properties.Settings.Default.connect18_password;
-            Sessions[18].Password = telnet.Properties.Settings.Default.connect19_password;
-            Sessions[19].Password = telnet.Properties.Settings.Default.connect20_password;
+            // Passwords are kept protected in the user settings; unprotect_password gives them back.
+            Sessions[0].Password = unprotect_password(telnet.Properties.Settings.Default.connect1_password);
+            Sessions[1].Password = unprotect_password(telnet.Properties.Settings.Default.connect2_password);
+            Sessions[2].Password = unprotect_password(telnet.Properties.Settings.Default.connect3_password);
+            Sessions[3].Password = unprotect_password(telnet.Properties.Settings.Default.connect4_password);
+            Sessions[4].Password = unprotect_password(telnet.Properties.Settings.Default.connect5_password);
+            Sessions[5].Password = unprotect_password(telnet.Properties.Settings.Default.connect6_password);
+            Sessions[6].Password = unprotect_password(telnet.Properties.Settings.Default.connect7_password);
+            Sessions[7].Password = unprotect_password(telnet.Properties.Settings.Default.connect8_password);
+            Sessions[8].Password = unprotect_password(telnet.Properties.Settings.Default.connect9_password);
+            Sessions[9].Password = unprotect_password(telnet.Properties.Settings.Default.connect10_password);
+            Sessions[KEEP_ALIVE_INTERVAL].Password = unprotect_password(telnet.Properties.Settings.Default.connect11_password);
+            Sessions[11].Password = unprotect_password(telnet.Properties.Settings.Default.connect12_password);
+            Sessions[12].Password = unprotect_password(telnet.Properties.Settings.Default.connect13_password);
+            Sessions[13].Password = unprotect_password(telnet.Properties.Settings.Default.connect14_password);
+            Sessions[14].Password = unprotect_password(telnet.Properties.Settings.Default.connect15_password);
+            Sessions[15].Password = unprotect_password(telnet.Properties.Settings.Default.connect16_password);
+            Sessions[16].Password = unprotect_password(telnet.Properties.Settings.Default.connect17_password);
+            Sessions[17].Password = unprotect_password(telnet.Properties.Settings.Default.connect18_password);
+            Sessions[18].Password = unprotect_password(telnet.Properties.Settings.Default.connect19_password);
+            Sessions[19].Password = unprotect_password(telnet.Properties.Settings.Default.connect20_password);
             // Each profile's remaining fields come as a group of ten. InUse is set first, but
             // every field is still loaded even when a slot is marked unused.
             Sessions[0].InUse = telnet.Properties.Settings.Default.connect1_inuse;

@@ -256,7 +256,7 @@ namespace App.Terminal
 				int dy = p1.Y;
 				int dx = p1.X;
 				// The margin settings are in inches and are multiplied by the printer DPI.
-				int startX = (int)(marginBoundsF.X + dpiY * MarginLeft);
+				int startX = (int)(marginBoundsF.X + g.DpiX * MarginLeft);
 				int startY = (int)(marginBoundsF.Y + dpiY * MarginTop);
 				// The printed page will not include non-printable margins. We've
 				// got to take those into account by translating from the visible
@@ -344,9 +344,7 @@ namespace App.Terminal
 
 			PointF[] points = new PointF[2];
 			points[0] = new PointF(bounds.X*dpiX/100,bounds.Y*dpiY/100);
-			// The height is also scaled by DpiX. The result matches DpiY only when both
-			// resolutions are equal.
-			points[1] = new PointF(bounds.Width*dpiX/100,bounds.Height*dpiX/100);
+			points[1] = new PointF(bounds.Width*dpiX/100,bounds.Height*dpiY/100);
 
 			g.TransformPoints(CoordinateSpace.Page,CoordinateSpace.Device,points);
 
@@ -634,6 +632,7 @@ namespace App.Terminal
 		{
 			SolidBrush db = new SolidBrush (BackColor);
 			g.FillRectangle(db, this.ClientRectangle);
+			db.Dispose();
 
 			using (Graphics dg = this.CreateGraphics())
 			{
@@ -659,7 +658,7 @@ namespace App.Terminal
 
                 if (vScrollBar1.Visible)
                 {
-					wx -= toolStrip1.Size.Height;
+					wx -= 16;
 				}
 
 				
@@ -754,6 +753,7 @@ namespace App.Terminal
 			Pen Wco = new Pen(co, 1f);
 
 			g.DrawLine(Wco, x1, y1, x2, y2);
+			Wco.Dispose();
 		}
 
 		private void xcor_paint(object sender, PaintEventArgs e)

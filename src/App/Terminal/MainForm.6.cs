@@ -88,6 +88,7 @@ namespace App.Terminal
 					{
 						SolidBrush brush = new SolidBrush(BackColor);
 						e.Graphics.FillRectangle(brush, cliprect);
+						brush.Dispose();
 						for (int i = 1; i <= Height; i++)
 						{
 							d_status[i] = true;
@@ -108,6 +109,7 @@ namespace App.Terminal
 					{
 						SolidBrush brush2 = new SolidBrush(BackColor);
 						e.Graphics.FillRectangle(brush2, cliprect);
+						brush2.Dispose();
 					}
 					window_width = ClientRectangle.Width;
 					window_height = ClientRectangle.Height;
@@ -176,7 +178,7 @@ namespace App.Terminal
 								// The HDC is released right after use, because GDI+ drawing on
 								// this Graphics is blocked while the HDC is held.
 								IntPtr hdc = graphics.GetHdc();
-								SetTextCharacterExtra((int)hdc, extra_width * 2);
+								SetTextCharacterExtra(hdc, extra_width * 2);
 								graphics.ReleaseHdc(hdc);
 								cellWidth = charwidth * 2;
 								if (IsDoubleHeightTop(line) || IsDoubleHeightBottom(line))
@@ -191,7 +193,7 @@ namespace App.Terminal
 							else
 							{
 								IntPtr hdc2 = graphics.GetHdc();
-								SetTextCharacterExtra((int)hdc2, extra_width);
+								SetTextCharacterExtra(hdc2, extra_width);
 								graphics.ReleaseHdc(hdc2);
 								singleWidth = true;
 								lineLength = Columns2;
@@ -309,11 +311,15 @@ namespace App.Terminal
 									Rectangle rect = new Rectangle((col - 1) * cellWidth, up_value + (line - 1) * charheight, runLength * cellWidth, charheight);
 									if ((attr & DISPLAY_REVERSE) == DISPLAY_REVERSE)
 									{
-										graphics.FillRectangle(new SolidBrush(fore_color), rect);
+										SolidBrush brush5 = new SolidBrush(fore_color);
+										graphics.FillRectangle(brush5, rect);
+										brush5.Dispose();
 									}
 									else
 									{
-										graphics.FillRectangle(new SolidBrush(color), rect);
+										SolidBrush brush6 = new SolidBrush(color);
+										graphics.FillRectangle(brush6, rect);
+										brush6.Dispose();
 									}
 									if ((attr & DISPLAY_REVERSE) == DISPLAY_REVERSE)
 									{
@@ -328,13 +334,16 @@ namespace App.Terminal
 									color = fore_color;
 									fore_color = swap2;
 									Rectangle rect2 = new Rectangle((col - 1) * cellWidth, up_value + (line - 1) * charheight, runLength * cellWidth, charheight);
-									graphics.FillRectangle(new SolidBrush(fore_color), rect2);
+									SolidBrush brush7 = new SolidBrush(color);
+									graphics.FillRectangle(brush7, rect2);
+									brush7.Dispose();
 								}
 								else
 								{
 									SolidBrush brush3 = new SolidBrush(color);
 									Rectangle rect3 = new Rectangle((col - 1) * cellWidth, up_value + (line - 1) * charheight, runLength * cellWidth, charheight);
 									graphics.FillRectangle(brush3, rect3);
+									brush3.Dispose();
 								}
 								// Only codes 95 to 126 in the graphics character set are
 								// line-drawing glyphs; other codes fall through and are drawn as
@@ -483,7 +492,7 @@ namespace App.Terminal
 										// drawn here instead.
 										if (line == Height && IsDoubleHeightTop(line))
 										{
-											using (Font font3 = new Font(CellFont.Name, FontSize * 2))
+											using (Font font3 = new Font(CellFont.Name, FontSize * 2, GraphicsUnit.Pixel))
 											{
 												string text4 = ((char)chars[col]).ToString() ?? StringDecoder.GetString77();
 												TextRenderer.DrawText(graphics, text4, font3, new Point((col - 1) * cellWidth, up_value + (line - 2) * charheight), fore_color);
@@ -516,6 +525,7 @@ namespace App.Terminal
 												{
 													do_a_line(graphics, OkColor, (col - 1) * charwidth, up_value + line * charheight - chardescent, (col + 1) * charwidth, up_value + line * charheight - chardescent);
 												}
+												brush4.Dispose();
 											}
 										}
 										string text5 = Emulator.DecodeText(chars, col, runLength);
@@ -589,6 +599,7 @@ namespace App.Terminal
 				connectToolStripMenuItem.DropDownItems.Clear();
 				connectToolStripMenuItem.DropDownItems.Clear();
 				connectToolStripMenuItem.Click -= new EventHandler(menu_new_edit_Click);
+				connectToolStripMenuItem.Click -= new EventHandler(connect_name_Click);
 				connectToolStripMenuItem.Click += new EventHandler(menu_new_edit_Click);
 				return;
 			}
@@ -1123,7 +1134,7 @@ namespace App.Terminal
 		/// </summary>
 		private bool double_line_screen()
 		{
-			for (int i = 0; i < Height; i++)
+			for (int i = 1; i <= Height; i++)
 			{
 				if ((vram[ToPhysicalRow(i), 0] & 0x8000L) == 32768)
 				{
@@ -1156,7 +1167,7 @@ namespace App.Terminal
 				}
 				mouse_start_x = x;
 				mouse_start_y = ycor;
-				for (x = xcor; x < Columns2 - 1 && (GetCell(ycor, x) & 0xFFL) > 32; x++)
+				for (x = xcor; x < Columns2 && (GetCell(ycor, x) & 0xFFL) > 32; x++)
 				{
 				}
 				if ((GetCell(ycor, x) & 0xFFL) <= 32)

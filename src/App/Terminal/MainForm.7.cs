@@ -548,7 +548,7 @@ namespace App.Terminal
                             make_key(0x78);
                             return;
                         }
-                        else if (HostNames[102].Length > 0)
+                        else if (HostNames[102] != null && HostNames[102].Length > 0)
                         {
                             ind = 102;
                         }
@@ -576,7 +576,7 @@ namespace App.Terminal
                             make_key(0x72);
                             return;
                         }
-                        else if (HostNames[96].Length > 0)
+                        else if (HostNames[96] != null && HostNames[96].Length > 0)
                         {
                             ind = 96;
                         }
@@ -604,7 +604,7 @@ namespace App.Terminal
                             make_key(0x76);
                             return;
                         }
-                        else if (HostNames[100].Length > 0)
+                        else if (HostNames[100] != null && HostNames[100].Length > 0)
                         {
                             ind = 100;
                         }
@@ -632,7 +632,7 @@ namespace App.Terminal
                             make_key(0x74);
                             return;
                         }
-                        else if (HostNames[98].Length > 0)
+                        else if (HostNames[98] != null && HostNames[98].Length > 0)
                         {
                             ind = 98;
                         }
@@ -680,7 +680,7 @@ namespace App.Terminal
                             make_key(0x77);
                             return;
                         }
-                        else if (HostNames[101].Length > 0)
+                        else if (HostNames[101] != null && HostNames[101].Length > 0)
                         {
                             ind = 101;
                         }
@@ -705,7 +705,7 @@ namespace App.Terminal
                             make_key(0x71);
                             return;
                         }
-                        else if (HostNames[95].Length > 0)
+                        else if (HostNames[95] != null && HostNames[95].Length > 0)
                         {
                             ind = 95;
                         }
@@ -730,7 +730,7 @@ namespace App.Terminal
                             make_key(0x79);
                             return;
                         }
-                        else if (HostNames[103].Length > 0)
+                        else if (HostNames[103] != null && HostNames[103].Length > 0)
                         {
                             ind = 103;
                         }
@@ -755,7 +755,7 @@ namespace App.Terminal
                             make_key(0x73);
                             return;
                         }
-                        else if (HostNames[97].Length > 0)
+                        else if (HostNames[97] != null && HostNames[97].Length > 0)
                         {
                             ind = 97;
                         }
@@ -778,7 +778,7 @@ namespace App.Terminal
                         make_key(0x75);
                         return;
                     }
-                    else if (HostNames[99].Length > 0)
+                    else if (HostNames[99] != null && HostNames[99].Length > 0)
                     {
                         ind = 99;
                     }
@@ -798,7 +798,7 @@ namespace App.Terminal
                         make_key(0x6c);
                         return;
                     }
-                    else if (HostNames[106].Length > 0)
+                    else if (HostNames[106] != null && HostNames[106].Length > 0)
                     {
                         ind = 106;
                     }
@@ -817,7 +817,7 @@ namespace App.Terminal
                         make_key(0x6d);
                         return;
                     }
-                    else if (HostNames[107].Length > 0)
+                    else if (HostNames[107] != null && HostNames[107].Length > 0)
                     {
                         ind = 107;
                     }
@@ -831,7 +831,7 @@ namespace App.Terminal
 
                 case Keys.Multiply:
                     ignore_next = true;
-                    if (HostNames[108].Length > 0)
+                    if (HostNames[108] != null && HostNames[108].Length > 0)
                     {
                         ind = 108;
                     }
@@ -844,7 +844,7 @@ namespace App.Terminal
                     break;
                 case Keys.Divide:
                     ignore_next = true;
-                    if (HostNames[109].Length > 0)
+                    if (HostNames[109] != null && HostNames[109].Length > 0)
                     {
                         ind = 109;
                     }
@@ -859,7 +859,7 @@ namespace App.Terminal
                 case Keys.Tab:
                     if (!is_shift)
                     {
-                       if (HostNames[110].Length > 0)
+                       if (HostNames[110] != null && HostNames[110].Length > 0)
                        {
                           ind = 110;
                        }
@@ -870,7 +870,7 @@ namespace App.Terminal
                           return ;
                        }
                     }
-                    else if (HostNames[111].Length > 0)
+                    else if (HostNames[111] != null && HostNames[111].Length > 0)
                     {
                         ind = 111;
                     }
@@ -1208,6 +1208,7 @@ namespace App.Terminal
                     byte[] buf = new byte[DISPLAY_INCREASED];
                     System.IO.Stream fs;
                     if ((fs = openFileDialog1.OpenFile()) != null)
+                    using (fs)
                     {
                         bool m = true;
                         // Sends the file in chunks of DISPLAY_INCREASED bytes until Read returns

@@ -14,11 +14,10 @@ namespace App.Terminal
 	{
 		/// <summary>
 		/// Imported from gdi32. It takes a device context handle and the extra spacing to add
-		/// between characters, and returns the previous spacing. Both are passed as int, not
-		/// IntPtr.
+		/// between characters, and returns the previous spacing.
 		/// </summary>
 		[DllImport("gdi32", EntryPoint = "SetTextCharacterExtra")]
-		public static extern int SetTextCharacterExtra(int p0, int p1);
+		public static extern int SetTextCharacterExtra(IntPtr p0, int p1);
 		private const bool JANDEBUG = true;
 		private string command_string_X;
 		private string command_string_Z;

@@ -129,6 +129,7 @@ namespace App.Terminal
 								p_font_list_names.Items.Add(fm.Name);
 							}
 						}
+						f.Dispose();
 					}
 				}
 			}
@@ -264,10 +265,11 @@ namespace App.Terminal
 
 		private void pfont_Click(object sender, EventArgs e)
 		{
-			// Both a font and a size must be selected. The size text is kept so it can be
-			// reselected after reloading; if the new font lacks it, nothing is selected.
+			// A font must be selected. The size text is kept so it can be reselected after
+			// reloading; if no size was selected or the new font lacks it, nothing is selected.
+			if (p_font_list_names.SelectedIndex==-1) return;
 			string fname=(string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
-			string ssize=(string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
+			string ssize=p_listBox_sizes.SelectedIndex!=-1 ? (string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex] : null;
 			p_listBox_sizes.Items.Clear();
 			load_p_font_sizes(fname);
 			p_listBox_sizes.SelectedIndex=p_listBox_sizes.FindStringExact(ssize);
@@ -312,11 +314,14 @@ namespace App.Terminal
 				m_form.AutoScroll=checkBox_dialog.Checked;
 				if (p_checkBox_bold.Checked) fs|=FontStyle.Bold;
 				if (p_checkBox_italic.Checked) fs|=FontStyle.Italic;
-				fname=(string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
-				// A printer size must be selected here.
-				string ssize=(string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
-				int sze=m_form.ParseInt(ssize);
-				m_form.DoubleWidthFont = new Font(fname, sze, fs, GraphicsUnit.Pixel, (byte)m_form.GdiCharSet);
+				// Without a printer font and size selected, the printer font is kept.
+				if (p_font_list_names.SelectedIndex!=-1 && p_listBox_sizes.SelectedIndex!=-1)
+				{
+					fname=(string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
+					string ssize=(string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
+					int sze=m_form.ParseInt(ssize);
+					m_form.DoubleWidthFont = new Font(fname, sze, fs, GraphicsUnit.Pixel, (byte)m_form.GdiCharSet);
+				}
 
 				m_form.IsPaused=p_checkBox_raw.Checked;
 				m_form.BackColor=colorButton_bg.B;
@@ -971,6 +976,7 @@ namespace App.Terminal
 			this.p_font_list_names.Name = Resources.StringDecoder.GetString768();
 			this.p_font_list_names.Size = new System.Drawing.Size(120, 95);
 			this.p_font_list_names.TabIndex = 0;
+			this.p_font_list_names.Click += new System.EventHandler(this.pfont_Click);
 			this.p_font_list_names.Click += new System.EventHandler(this.update_preview_printer);
 			// 
 			// listBox_encoding

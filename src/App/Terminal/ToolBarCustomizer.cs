@@ -133,6 +133,7 @@ namespace App.Terminal
 					}
 				}
 			}
+			customizeToolStripForm.Dispose();
 			return result;
 		}
 
