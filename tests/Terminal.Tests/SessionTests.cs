@@ -93,6 +93,8 @@ namespace Terminal.Tests
 				form.Connect(false);
 			});
 			peer.Accept();
+			// The client's end may learn of the connection after the listener does.
+			Assert.True(WaitFor(() => form.CurrentSession.ActiveSocket.Connected));
 			return form;
 		}
 
