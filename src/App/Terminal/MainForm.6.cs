@@ -614,6 +614,8 @@ namespace App.Terminal
 			// With two or more sessions, each named session gets its own submenu entry; entries
 			// with an empty name are left out.
 			connectToolStripMenuItem.DropDownItems.Clear();
+			connectToolStripMenuItem.Click -= new EventHandler(menu_new_edit_Click);
+			connectToolStripMenuItem.Click -= new EventHandler(connect_name_Click);
 			for (int i = 0; i < 20; i++)
 			{
 				if (Sessions[i].InUse && Sessions[i].Name.Length > 0)
