@@ -486,7 +486,7 @@ namespace App.Terminal
 			// Maximum is therefore raised by LargeChange so the full 0 to 200 range stays
 			// reachable. With Maximum 200, SmallChange is 200 / 20 = 10. For example, if
 			// LargeChange came out as 10, Maximum becomes 210 and the top reachable value is 201.
-			this.vScrollBar1.LargeChange = this.vScrollBar1.Maximum / KEEP_ALIVE_INTERVAL;
+			this.vScrollBar1.LargeChange = this.Height;
 			this.vScrollBar1.SmallChange = this.vScrollBar1.Maximum / 20;
 			this.vScrollBar1.Maximum += this.vScrollBar1.LargeChange;
 			bad_license = Resources.StringDecoder.GetString428();
