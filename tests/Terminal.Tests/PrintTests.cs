@@ -236,8 +236,8 @@ namespace Terminal.Tests
 				Assert.True(WaitFor(() => queue.Device.Text.EndsWith("TO PRINTER\r\n")));
 				// Without raw printing, controller mode prints line by line.
 				Ui.Run(() => form.IsPaused = false);
-				Type(form, "\x1b[5iLINE ONE\r\nLINE TWO\r\n\x1b[4i");
-				Assert.True(WaitFor(() => queue.Device.Text.EndsWith("LINE ONE\r\nLINE TWO\r\n")));
+				Type(form, "\x1b[5iLINE ONE\r\nLINE\tTWO\r\n\x1b[4i");
+				Assert.True(WaitFor(() => queue.Device.Text.EndsWith("LINE ONE\r\nLINE    TWO\r\n")));
 				Ui.Run(() => form.Dispose());
 			}
 		}

@@ -405,10 +405,8 @@ namespace App.Terminal
                         // Tabs in the printer line use the same stop table as the screen but move
                         // p_xcor, which counts from 0.
                         case 9:
-                            while (p_xcor < m_form.Columns2 && tab_tabel[++p_xcor] != 0)
+                            while (p_xcor < m_form.Columns2 - 1 && tab_tabel[++p_xcor + 1] != 0)
                             { /* skip loop */}
-                            if (tab_tabel[p_xcor] != 0)
-                                p_xcor--;
                             break;
                         // Form feed sends any partial line and then flushes the whole aux buffer.
                         case 12:
