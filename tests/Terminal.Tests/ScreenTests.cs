@@ -234,30 +234,14 @@ namespace Terminal.Tests
 					Message digit = Message.Create(form.Handle, 0x102, (IntPtr)'1', (IntPtr)0x41570001);
 					Assert.Equal(new[] { false, false, true }, new[] { filter.PreFilterMessage(ref down), filter.PreFilterMessage(ref digit), filter.PreFilterMessage(ref digit) });
 				});
-				socket.Close();
-			}
-			finally
-			{
-				host.Stop();
-				Ui.Run(() => form.Dispose());
-			}
-		}
 
-		[Fact]
-		public void Keys_KeypadKeysWithoutAMapping_SendTheirOwnCharacters()
-		{
-			var host = new TcpListener(IPAddress.Loopback, 0);
-			MainForm form = NewForm();
-			try
-			{
-				Socket socket = Connect(form, host);
-				// Slot 106 holds keypad +, slot 102 keypad 8, which Windows sends as Up without the
-				// extended-key bit in lParam.
-				Ui.Run(() => { form.HostNames[106] = null; form.HostNames[102] = null; });
+				// With application modes ignored, keypad keys whose slot holds no mapping send their
+				// own character: slot 106 is keypad +, slot 102 keypad 8, which Windows sends as Up
+				// without the extended-key bit.
+				Ui.Run(() => { form.Beep = true; form.HostNames[106] = null; form.HostNames[102] = null; });
 				Press(form, Keys.Add);
-				Assert.True(Receives(socket, "+"));
 				Press(form, Keys.Up, 0x480001);
-				Assert.True(Receives(socket, "8"));
+				Assert.True(Receives(socket, "+8"));
 				socket.Close();
 			}
 			finally
