@@ -122,7 +122,7 @@ namespace telnet.tcp {
             return true;
         }
 
-        public void OnRecievedData(IAsyncResult ar) {
+        public void OnReceivedData(IAsyncResult ar) {
             try {
                 // init our socket
                 int i;
@@ -135,7 +135,7 @@ namespace telnet.tcp {
                     return;
                 }
 
-                // recieve data
+                // receive data
                 int bytesread = sock.EndReceive(ar);
 
                 // Raw bytes are written before any Telnet or SSH handling. On any file error the
@@ -339,18 +339,18 @@ namespace telnet.tcp {
         }
 
         public void more_data_from_net() {
-            // setup an event of recieved data 
-            SetupRecieveCallback(m_sock);
+            // setup an event of received data 
+            SetupReceiveCallback(m_sock);
         }
 
         /// <summary>
         /// Any failure to arm the receive is taken as a lost session. The flag makes sure the
         /// message is shown once per connect.
         /// </summary>
-        public void SetupRecieveCallback(Socket sock) {
+        public void SetupReceiveCallback(Socket sock) {
             if (sock != null && sock.Connected) {
                 try {
-                    AsyncCallback eor = new AsyncCallback(OnRecievedData);
+                    AsyncCallback eor = new AsyncCallback(OnReceivedData);
                     sock.BeginReceive(data_ing_raw, 0, data_ing_raw.Length, SocketFlags.None, eor, sock);
                 } catch (Exception) {
                     if (!m_form.lost_session_message_shown) {
@@ -386,7 +386,7 @@ namespace telnet.tcp {
             try {
                 if (sock.Connected) {
                     // connected, so setup socket read..
-                    SetupRecieveCallback(sock);
+                    SetupReceiveCallback(sock);
                 }
                 else {
                     // else, we are not connected
