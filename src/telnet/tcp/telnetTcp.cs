@@ -21,10 +21,10 @@ namespace telnet.tcp {
         byte[] ssh_buffer_ing;
         uint ssh_buffer_ing_p = 0;
         byte[] data_ing_raw = new byte[MYBUF];
-        bool a4_byte_ciper_done = false;
+        bool length_deciphered = false;
       
         public telnettcp(Form1 form) {
-            m_form = form;  // get this opject setup
+            m_form = form;  // get this object setup
             ssh_buffer_ing = new byte[MAX_SSH_LENGTH];
         }
 
@@ -65,7 +65,7 @@ namespace telnet.tcp {
             // nothing from an earlier session carries over.
             m_netop = new netop(m_form);
             ssh_buffer_ing_p = 0;
-            a4_byte_ciper_done = false;
+            length_deciphered = false;
 
             try {
                 if (m_sock != null && m_sock.Connected) {
@@ -212,25 +212,25 @@ namespace telnet.tcp {
 
                         // deal with the fragmentation problem
                         bool parse_more_ssh_data = true;
-                        uint a7_ssh_size = 0;
+                        uint packet_length = 0;
                         while (parse_more_ssh_data) {
                             // reset the flag
                             parse_more_ssh_data = false;
 
                             // With cipher2 on, the length field is encrypted. The first 8 bytes
-                            // are deciphered once per packet to read it, and a4_byte_ciper_done
+                            // are deciphered once per packet to read it, and length_deciphered
                             // stops a second decipher while more data is awaited.
-                            if (m_form.myssh.cipher2 && !a4_byte_ciper_done) {
+                            if (m_form.myssh.cipher2 && !length_deciphered) {
                                 // We got at least 8 bytes
                                 if (ssh_buffer_ing_p >= 8) {
                                     // Decipher first 8 bytes of buffer
                                     m_form.myssh.get_first_8_bytes_with_cipher(ref ssh_buffer_ing);
 
                                     // Get length from the stuff we deciphered earlier
-                                    a7_ssh_size = m_form.myssh.get32(ssh_buffer_ing, 0);
+                                    packet_length = m_form.myssh.get32(ssh_buffer_ing, 0);
 
                                     // tell it
-                                    a4_byte_ciper_done = true;
+                                    length_deciphered = true;
                                 } else {
                                     more_data_from_net();
                                     return;
@@ -238,18 +238,18 @@ namespace telnet.tcp {
                             }
                             else {
                                 // Get packet length from decoded buffer
-                                a7_ssh_size = m_form.myssh.get32(ssh_buffer_ing, 0);
+                                packet_length = m_form.myssh.get32(ssh_buffer_ing, 0);
                             }
 
                             // malformed length. bail out for now.
-                            if (a7_ssh_size < 0 || a7_ssh_size > MAX_SSH_LENGTH) {
+                            if (packet_length < 0 || packet_length > MAX_SSH_LENGTH) {
                                 ssh_buffer_ing_p = 0;
                                 more_data_from_net();
                                 return;
                             }
 
                             // add 4, for the 4 byte header
-                            uint new_size = a7_ssh_size + 4;
+                            uint new_size = packet_length + 4;
 
                             // make room for mac
                             if (m_form.myssh.cipher2) {
@@ -263,7 +263,7 @@ namespace telnet.tcp {
                             }
 
                             // tell it
-                            a4_byte_ciper_done = false;
+                            length_deciphered = false;
 
                             // these bytes are the actual ssh packet
                             m_form.Invoke(m_form.m_ssh_data, ssh_buffer_ing, ((int) new_size));
