@@ -723,7 +723,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 			// Bytes are sent one at a time, and sending stops at the first byte that fails.
 			for (int i = 0; i < code.Length; i++) {
 				tmp [0] = code [i];
-				if (tmp [0] == KEEP_ALIVE_INTERVAL) {
+				if (tmp [0] == 10) {
 				} else if (!send_to_net (tmp, 1)) {
 					break;
 				}

@@ -574,11 +574,11 @@ namespace telnet
          /// <summary>
          /// Twenty entries, matching P_MAX_SESSIONS. /H always uses index 19.
          /// </summary>
-         public  connect_t[] connect_ary = new connect_t[20];
+         public  connect_t[] connect_ary = new connect_t[MAX_SESSIONS];
 
          
          // public tolbar typedef
-        private string[] toolbar_ary = new string[30];
+        private string[] toolbar_ary = new string[MAX_TOOLBAR_ITEMS];
 
        
         // public parameters
@@ -941,7 +941,7 @@ namespace telnet
             // WinForms caps a scroll bar's Value at Maximum - LargeChange + 1. Adding LargeChange
             // to Maximum keeps the upper end of the 0..200 range reachable by the user.
             vScrollBar1.LargeChange = vt_height;
-            vScrollBar1.SmallChange = vScrollBar1.Maximum / MAX_SESSIONS;
+            vScrollBar1.SmallChange = vScrollBar1.Maximum / 20;
             vScrollBar1.Maximum += (vScrollBar1.LargeChange);
 
             bad_license = "Wrong license key. Please check the spelling";
