@@ -179,7 +179,7 @@ namespace telnet
 
 			public void reset_cipher()
 			{
-				outg_mac_sequence = (ulong)0;
+				outg_mac_sequence = 0;
 
 				ssh_sess_state = ssh_state.MY_SSH_STATE_INIT;
 				cipher2 = false;
@@ -207,8 +207,8 @@ namespace telnet
 				for (i = 0; i < size && i < hostver.Length && hostver[i] != 13 && hostver[i] != 10; i++) ;
 				sha_string(ref exhashbase, ref hostver, 0, i);
 
-				ing_mac_sequence = (ulong)0;
-				outg_mac_sequence = (ulong)0;
+				ing_mac_sequence = 0;
+				outg_mac_sequence = 0;
 
 				first_key_exchange = true;
 				reset_cipher();
@@ -237,7 +237,7 @@ namespace telnet
 
 			private int add_a_int32(byte[] ary, int index, int i)
 			{
-				put32(ary, index, (int)i);
+				put32(ary, index, i);
 				return (index + 4);
 			}
 
@@ -259,8 +259,7 @@ namespace telnet
 
 			private byte random_byte()
 			{
-				var res = (byte)(RandomClass.Next(1, 255));
-				return res;
+				return (byte)RandomClass.Next(1, 255);
 			}
 
 			private void s_wrpkt_ssh2()
@@ -327,8 +326,8 @@ namespace telnet
 				m_form.savedata("PC ASCII data", dat, 0, len);
 				s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_DATA, len + 1 + 4 + 4);
 
-				int at = add_a_int32(pktout.data, pktout.body_p + 1, (int)ssh2_server_channel);
-				put32(pktout.data, (int)at, (int)len);
+				int at = add_a_int32(pktout.data, pktout.body_p + 1, ssh2_server_channel);
+				put32(pktout.data, at, len);
 				at += 4;
 
 				for (int i = 0; i < len; i++)
@@ -359,7 +358,7 @@ namespace telnet
 					m_form.savedata("FROM UNIX ", pktin.data, 8, datalen - 28);
 				}
 
-				len = (uint)get32(data, 0); // Length - Length of the rest after the length
+				len = get32(data, 0); // Length - Length of the rest after the length
 				_ = (uint)data[4]; // Padding - Length of the random padding appended at the end.
 				pktin.length = (long)(len + 4);
 				if (pktin.length >= 65535)
@@ -477,16 +476,16 @@ namespace telnet
 						host_window = (int)get32(pktin.data, 14);
 						s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_REQUEST, 2);
 
-						idx = add_a_int32(pktout.data, pktout.body_p + 1, (int)ssh2_server_channel);
+						idx = add_a_int32(pktout.data, pktout.body_p + 1, ssh2_server_channel);
 						idx = add_a_string(pktout.data, idx, "pty-req"); // Terminal type request
 						pktout.data[idx] = 1; // bool reply 
 						idx++;
 
 						idx = add_a_string(pktout.data, idx, m_form.param_termtype);
-						idx = add_a_int32(pktout.data, idx, (int)80); // colums width
-						idx = add_a_int32(pktout.data, idx, (int)24); // line height
-						idx = add_a_int32(pktout.data, idx, (int)0); // width in pixels
-						idx = add_a_int32(pktout.data, idx, (int)0); // height in pixels
+						idx = add_a_int32(pktout.data, idx, 80); // colums width
+						idx = add_a_int32(pktout.data, idx, 24); // line height
+						idx = add_a_int32(pktout.data, idx, 0); // width in pixels
+						idx = add_a_int32(pktout.data, idx, 0); // height in pixels
 						idx = add_a_string(pktout.data, idx, "\x00"); // encoded terminal modes
 
 						s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_REQUEST, idx - pktout.body_p);
@@ -510,7 +509,7 @@ namespace telnet
 							ssh2_wait_channel_success = false;
 							s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_REQUEST, 2);
 
-							idx = add_a_int32(pktout.data, pktout.body_p + 1, (int)ssh2_server_channel);
+							idx = add_a_int32(pktout.data, pktout.body_p + 1, ssh2_server_channel);
 							idx = add_a_string(pktout.data, idx, "shell");
 							pktout.data[idx] = 1; // bool reply 
 							idx++;
@@ -686,11 +685,10 @@ namespace telnet
 			{
 				var l = (int)get32(pktin.data, pktin_read);
 				if (l < 0) return null;
-				var o = l;
 				pktin_read += 4;
 				var t = new byte[l];
 				for (var i = 0; i < l; i++) t[i] = pktin.data[i + pktin_read];
-				pktin_read += o;
+				pktin_read += l;
 				return t;
 			}
 
@@ -745,7 +743,7 @@ namespace telnet
 				if (data.Length > index + 4)
 				{
 					len = get32(data, index);
-					index = (int)(index + 4);
+					index = index + 4;
 					if (len >= 1 && len <= 32768)
 					{
 						p = new byte[len];
@@ -764,7 +762,7 @@ namespace telnet
 				for (int i = 0; i < d1.Length; i++)
 				{
 					if (d1[i] != d2[i])
-						return (int)(d2[i] - d1[i]);
+						return d2[i] - d1[i];
 				}
 				return 0;
 			}
@@ -774,7 +772,7 @@ namespace telnet
 				for (int i = 0; i < len; i++)
 				{
 					if (d1[o1 + i] != d2[o2 + i])
-						return (int)(d2[o2 + i] - d1[o1 + i]);
+						return d2[o2 + i] - d1[o1 + i];
 				}
 				return 0;
 			}
@@ -858,7 +856,7 @@ namespace telnet
 				// Add 16 bytes of random data
 				for (i = 0; i < 16; i++)
 				{
-					pktout.data[i + at] = (byte)random_byte();
+					pktout.data[i + at] = random_byte();
 				}
 				at = at + 16;
 
@@ -914,7 +912,7 @@ namespace telnet
 
 				byte[] data = _e.getBytes();
 
-				if (((int)data[0] & (int)0x80) == 0x80)
+				if ((data[0] & 0x80) == 0x80)
 				{
 					byte[] temp = new byte[data.Length + 1];
 					temp[0] = 0;
@@ -925,13 +923,13 @@ namespace telnet
 					data = temp;
 				}
 
-				put32(pktout.data, pktout.body_p + 1, (int)(data.Length));
+				put32(pktout.data, pktout.body_p + 1, data.Length);
 				for (i = 0; i < data.Length; i++)
 				{
 					pktout.data[pktout.body_p + 1 + 4 + i] = data[i];
 				}
 
-				s_wrpkt_start_ssh2(SSH_MSG_KEXDH_INIT, (int)(data.Length + 1 + 4));
+				s_wrpkt_start_ssh2(SSH_MSG_KEXDH_INIT, data.Length + 1 + 4);
 
 				s_wrpkt_ssh2();
 			}
@@ -1128,10 +1126,10 @@ namespace telnet
 
 				for (i = 0; i < pad; i++)
 				{
-					c[i] = (byte)0;
+					c[i] = 0;
 				}
 
-				c[0] = (byte)0x80;
+				c[0] = 0x80;
 				SHA_Bytes(ref s, ref c, 0, pad);
 
 				c[0] = (byte)((bits_high >> 24) & 0xFF);
@@ -1288,7 +1286,6 @@ namespace telnet
 
 			private void sha_mpint(ref SHA_State s, BigInteger big)
 			{
-				byte[] bytes = big.getBytes();
 				byte[] u = ssh2_mpint_fmt(big);
 				SHA_Bytes(ref s, ref u, 0, u.Length);
 			}
