@@ -564,7 +564,7 @@ namespace telnet
 				ssh2_pkt_getstring();
 				ssh2_pkt_getstring();
 				ssh2_pkt_getstring();
-				int echo0 = (int)get32(pktin.data, pktin_read); // number of prompts
+				int prompt_count = (int)get32(pktin.data, pktin_read); // number of prompts
 				pktin_read += 4;
 
 				s_wrpkt_start_ssh2(SSH2_MSG_USERAUTH_INFO_RESPONSE, 0);
@@ -581,9 +581,9 @@ namespace telnet
 				husk_ssh_password = "";
 
 				idx = pktout.body_p + 1;
-				put32(pktout.data, idx, echo0); // number of responses
+				put32(pktout.data, idx, prompt_count); // number of responses
 				idx += 4;
-				if (echo0 > 0) 
+				if (prompt_count > 0) 
 				{
 					idx = add_a_string(pktout.data, idx, xpasswd);
 				}
@@ -1229,12 +1229,12 @@ namespace telnet
 			private bool sha1_verify(ref byte[] blk, int len, ulong seq)
 			{
 				byte[] correct = new byte[20];
-				int len2;
+				int diff;
 
 				sha1_do_hmac(sha1_sc_mac_s1, sha1_sc_mac_s2,
 						  ref blk, len, seq, ref correct, 0);
-				len2 = telnetssh.memcmp(correct, 0, blk, len, 20);
-				if (len2 == 0)
+				diff = telnetssh.memcmp(correct, 0, blk, len, 20);
+				if (diff == 0)
 					return true;
 
 				return false;
@@ -1242,10 +1242,10 @@ namespace telnet
 
 			private void sha_string(ref telnetssh.SHA_State s, ref byte[] str, int index, int len)
 			{
-				byte[] mie = new byte[4];
+				byte[] length_bytes = new byte[4];
 
-				put32(mie, 0, len);
-				SHA_Bytes(ref s, ref mie, 0, 4);
+				put32(length_bytes, 0, len);
+				SHA_Bytes(ref s, ref length_bytes, 0, 4);
 				SHA_Bytes(ref s, ref str, index, len);
 			}
 
