@@ -538,7 +538,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 		if ((mytcp != null) && (mytcp.m_sock != null) && mytcp.m_sock.Connected) {
 			online_flag = true;
 		}
-		bool more;
+		bool clipboard_has_text;
 		statusBarToolStripMenuItem.Checked = this.statusStrip1.Visible;
 		toolBarToolStripMenuItem.Checked = toolStrip1.Visible;
 		scrollBarToolStripMenuItem.Checked = vScrollBar1.Visible;
@@ -558,12 +558,12 @@ public partial class Form1 : System.Windows.Forms.Form {
 			if (!connectToolStripButton.Enabled) connectToolStripButton.Enabled = true;
 		}
 		// Clipboard access can throw while another process holds it; that is treated as no text.
-		more = false;
+		clipboard_has_text = false;
 		try {
-			more = Clipboard.ContainsText ();
+			clipboard_has_text = Clipboard.ContainsText ();
 		} catch (Exception e) {
 		}
-		if (online_flag && more != false) {
+		if (online_flag && clipboard_has_text) {
 			if (!pasteToolStripMenuItem.Enabled) pasteToolStripMenuItem.Enabled = true;
 
 			if (!pasteToolStripButton.Enabled) pasteToolStripButton.Enabled = true;

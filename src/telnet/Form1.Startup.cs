@@ -778,9 +778,9 @@ namespace telnet
             }
 
             string helppath;
-            string a = System.Reflection.Assembly.GetExecutingAssembly().Location;
+            string exe_path = System.Reflection.Assembly.GetExecutingAssembly().Location;
             // The help file is looked up in the same folder as the executing assembly.
-            int index = a.LastIndexOf('\\');
+            int index = exe_path.LastIndexOf('\\');
             if (index == 0)
             {
                 helppath = "mtelnet.chm";
@@ -788,7 +788,7 @@ namespace telnet
             else
             {
                 
-                helppath = a.Remove(index) + "\\mtelnet.chm";
+                helppath = exe_path.Remove(index) + "\\mtelnet.chm";
 
             }
 

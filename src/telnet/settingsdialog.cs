@@ -584,12 +584,12 @@ public class settingsdialog : System.Windows.Forms.Form
 
 	private void colorButton_Click(object sender, EventArgs e)
 	{
-		ColorButton doh = (ColorButton)sender;
+		ColorButton button = (ColorButton)sender;
 			
 		
 		// The palette opens just below the clicked button. Control coordinates are converted to
 		// screen coordinates for that.
-		Point p = new Point(doh.Left, doh.Top + doh.Height);
+		Point p = new Point(button.Left, button.Top + button.Height);
 		p = this.PointToScreen(p);
 			
 		ColorPaletteDialog cp = new ColorPaletteDialog(p.X, p.Y);
@@ -599,7 +599,7 @@ public class settingsdialog : System.Windows.Forms.Form
 		if(cp.DialogResult == DialogResult.OK)
 		{
 			Color newColor = cp.Color;
-			doh.ButtonColor = newColor;
+			button.ButtonColor = newColor;
 		}
 			
 		this.Invalidate();
