@@ -612,16 +612,16 @@ namespace telnet
         bool[] d_super = new bool[32];
         bool blink_mode = true;
         bool my_in_focus = true;
-        int charwidth = (int)1;
-        int charheight = (int)1;
-        int chardescent = (int)1;
+        int charwidth = 1;
+        int charheight = 1;
+        int chardescent = 1;
         
         
         public int scriptno = 1;
        
        
-        public float p_top_margin = (float)1;
-        public float p_left_margin = (float)1;
+        public float p_top_margin = 1;
+        public float p_left_margin = 1;
         
         public Boolean p_showprintdialog = true;
         public string p_printername = "";
@@ -921,7 +921,6 @@ namespace telnet
             show_license_bad_flag = false;
             show_license_ok_flag = false;
 
-            string dir = Directory.GetCurrentDirectory();
             
             m_disconnect = new do_disconnect(Ondisconnect);
             m_show_message = new show_message(Onshowmessage);

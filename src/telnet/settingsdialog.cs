@@ -215,8 +215,7 @@ public class settingsdialog : System.Windows.Forms.Form
 			for (j=0; j<255 && ok != false; j++) {
 				Size c0 = new Size(Int32.MaxValue, Int32.MaxValue);
 				name[0] = 32;
-				byte a = getascii(j);
-				name[1] = a;
+				name[1] = getascii(j);
 				
 				string tst = m_form.xvt.ByteArrayToStr(name, 0, 2);
 				all += tst;

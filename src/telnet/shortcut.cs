@@ -65,7 +65,7 @@ namespace telnet
 	        if( ctlat == null ) {
 		        return;
 	        }
-	        String ss = (String)toolTip.GetToolTip( ctlat );
+	        String ss = toolTip.GetToolTip( ctlat );
 
 	        // Controls without a tooltip, including the form itself, fall through to the default
 	        // help handling.
