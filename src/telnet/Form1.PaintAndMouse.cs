@@ -121,12 +121,12 @@ public partial class Form1 : System.Windows.Forms.Form {
 			Font font = new Font(font_screen.Name, font_size, bit, GraphicsUnit.Pixel, (byte)scriptno); 
 
 			try {
-			bool double_mode_flag = false;
+			bool single_width_flag = false;
 			bool two_line_flag = false;
 			int width;
 			bool up_flag = false;
 			bool block_access_flag = this.xvt.get_cursor_on ();
-			int y_add = 0;
+			int cell_width = 0;
 			for (int y = 1; y <= vt_height; y++) {
 				// up_flag forces the row after a double-height top half to be redrawn, because its
 				// text is drawn over both rows.
@@ -135,7 +135,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 					two_line_flag = false;
 					up_flag = false;
 					if (get_double_width(y)) {
-						double_mode_flag = false;
+						single_width_flag = false;
 						width = vt_width / 2;
 						IntPtr hdc;
 						// GetHdc locks the Graphics until ReleaseHdc, so the spacing is set and
@@ -145,7 +145,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 						// vt_width 80 gives 40 cells of 2*charwidth pixels.
 						SetTextCharacterExtraA (hdc.ToInt32 (), extra_width * 2);
 						g.ReleaseHdc (hdc);
-						y_add = charwidth * 2;
+						cell_width = charwidth * 2;
 						//doubleheight
 						if (get_double_height_top(y) || get_double_height_bottom(y)) {
 							two_line_flag = true;
@@ -158,9 +158,9 @@ public partial class Form1 : System.Windows.Forms.Form {
 						hdc = g.GetHdc ();
 						SetTextCharacterExtraA (hdc.ToInt32 (), extra_width);
 						g.ReleaseHdc (hdc);
-						double_mode_flag = true;
+						single_width_flag = true;
 						width = vt_width;
-						y_add = charwidth;
+						cell_width = charwidth;
 					}
 					int xy1 = get_y (y);
 					// Cells are indexed from 1, so width must stay below the buffer length of 200.
@@ -181,7 +181,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 							// On normal-width rows, neighbouring dirty cells with the same
 							// attribute byte are merged into one DrawText call. Merging stops at
 							// the first clean cell or a different attribute.
-							if (double_mode_flag) {
+							if (single_width_flag) {
 								if ((col_attr & DISPLAY_GRAFIK) != DISPLAY_GRAFIK) {
 									// The run never extends into the last column, so that cell is
 									// always drawn on its own. Example: with width 80, x2 stops at
@@ -246,8 +246,8 @@ public partial class Form1 : System.Windows.Forms.Form {
 									forecolor = color_bold;
 								}
 							}
-							if (double_mode_flag) {
-								Rectangle rec = new Rectangle ((x - 1) * y_add, top_line + (y - 1) * charheight, x_cnt * y_add, charheight);
+							if (single_width_flag) {
+								Rectangle rec = new Rectangle ((x - 1) * cell_width, top_line + (y - 1) * charheight, x_cnt * cell_width, charheight);
 								if ((col_attr & DISPLAY_REVERSE) == DISPLAY_REVERSE) {
 									using (SolidBrush brs = new SolidBrush (forecolor)) g.FillRectangle (brs, rec);
 								} else {
@@ -265,12 +265,12 @@ public partial class Form1 : System.Windows.Forms.Form {
 									tmp = backcolor;
 									backcolor = forecolor;
 									forecolor = tmp;
-									Rectangle rec = new Rectangle ((x - 1) * y_add, top_line + (y - 1) * charheight, x_cnt * y_add, charheight);
+									Rectangle rec = new Rectangle ((x - 1) * cell_width, top_line + (y - 1) * charheight, x_cnt * cell_width, charheight);
 
 									using (SolidBrush brs = new SolidBrush (forecolor)) g.FillRectangle (brs, rec);
 								} else {
 									SolidBrush brs = new SolidBrush (backcolor);
-									Rectangle rec = new Rectangle ((x - 1) * y_add, top_line + (y - 1) * charheight, x_cnt * y_add, charheight);
+									Rectangle rec = new Rectangle ((x - 1) * cell_width, top_line + (y - 1) * charheight, x_cnt * cell_width, charheight);
 									g.FillRectangle (brs, rec);
 									brs.Dispose ();
 								}
@@ -278,16 +278,16 @@ public partial class Form1 : System.Windows.Forms.Form {
 							if ((col_attr & DISPLAY_GRAFIK) == DISPLAY_GRAFIK && code [x] >= 95 && code [x] < 127) {
 								int last_x1, ch_x1, first_x2, last_y1, ch_y1, first_y2;
 								if (!two_line_flag) {
-									last_x1 = ((x - 1) * y_add);
-									ch_x1 = last_x1 + y_add / 2;
-									first_x2 = x * y_add;
+									last_x1 = ((x - 1) * cell_width);
+									ch_x1 = last_x1 + cell_width / 2;
+									first_x2 = x * cell_width;
 									last_y1 = (y - 1) * charheight;
 									ch_y1 = last_y1 + charheight / 2;
 									first_y2 = y * charheight;
 								} else {
-									last_x1 = ((x - 1) * y_add);
-									ch_x1 = last_x1 + y_add / 2;
-									first_x2 = x * y_add;
+									last_x1 = ((x - 1) * cell_width);
+									ch_x1 = last_x1 + cell_width / 2;
+									first_x2 = x * cell_width;
 									// For double-height rows the cell spans two text rows, so line
 									// graphics are drawn from row y-1 down to the bottom of row y.
 									last_y1 = (y - 2) * charheight;
@@ -313,7 +313,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 									do_a_line (g, forecolor, ch_x1, top_line + last_y1, ch_x1, top_line + first_y2);
 									break;
 								case 97:	
-									for (int i = 0; i < y_add; i++) {
+									for (int i = 0; i < cell_width; i++) {
 										do_a_line (g, forecolor, last_x1 + i, top_line + last_y1, last_x1 + i, top_line + first_y2);
 									}
 									break;
@@ -358,14 +358,14 @@ public partial class Form1 : System.Windows.Forms.Form {
 										break;
 									}
 									String pound = "£";
-									TextRenderer.DrawText (g, pound, font, new Point ((x - 1) * y_add, top_line + (y - 1) * charheight), forecolor);
+									TextRenderer.DrawText (g, pound, font, new Point ((x - 1) * cell_width, top_line + (y - 1) * charheight), forecolor);
 									break;
 								case 126:
 									if (two_line_flag) {
 										break;
 									}
 									String point = ".";
-									TextRenderer.DrawText (g, point, font, new Point ((x - 1) * y_add, top_line + (y - 1) * charheight), forecolor);
+									TextRenderer.DrawText (g, point, font, new Point ((x - 1) * cell_width, top_line + (y - 1) * charheight), forecolor);
 									break;
 								default:
 									break;
@@ -381,14 +381,14 @@ public partial class Form1 : System.Windows.Forms.Form {
 										// Bottom half of a double-height pair: one double-size
 										// glyph is drawn starting one row up, at (y-2)*charheight,
 										// so it covers both rows.
-										TextRenderer.DrawText (g, str2, font2, new Point ((x - 1) * y_add, top_line + (y - 2) * charheight), forecolor);
+										TextRenderer.DrawText (g, str2, font2, new Point ((x - 1) * cell_width, top_line + (y - 2) * charheight), forecolor);
 										font2.Dispose ();
 									}
 									//two up
 									if (y == vt_height && get_double_height_top (y)) {
 										Font font2 = new Font (font_screen.Name, font_size * 2);
 										String str2 = "" + (char)code [x];
-										TextRenderer.DrawText (g, str2, font2, new Point ((x - 1) * y_add, top_line + (y - 2) * charheight), forecolor);
+										TextRenderer.DrawText (g, str2, font2, new Point ((x - 1) * cell_width, top_line + (y - 2) * charheight), forecolor);
 										font2.Dispose ();
 									}
 
@@ -421,7 +421,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 										}
 									}
 									String str = xvt.ByteArrayToStr (code, x, x_cnt);
-									Point h = new Point ((x - 1) * y_add, top_line + (y - 1) * charheight);
+									Point h = new Point ((x - 1) * cell_width, top_line + (y - 1) * charheight);
 									TextRenderer.DrawText (g, str, font, h, forecolor, tflag);
 									if ((col_attr & DISPLAY_UNDERSCORE) == DISPLAY_UNDERSCORE) {
 										// No underline is drawn under a line cursor or under an
