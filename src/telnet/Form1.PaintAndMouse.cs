@@ -276,23 +276,23 @@ public partial class Form1 : System.Windows.Forms.Form {
 								}
 							}
 							if ((col_attr & DISPLAY_GRAFIK) == DISPLAY_GRAFIK && code [x] >= 95 && code [x] < 127) {
-								int last_x1, ch_x1, first_x2, last_y1, ch_y1, first_y2;
+								int left, center, right, top, middle, bottom;
 								if (!two_line_flag) {
-									last_x1 = ((x - 1) * cell_width);
-									ch_x1 = last_x1 + cell_width / 2;
-									first_x2 = x * cell_width;
-									last_y1 = (y - 1) * charheight;
-									ch_y1 = last_y1 + charheight / 2;
-									first_y2 = y * charheight;
+									left = ((x - 1) * cell_width);
+									center = left + cell_width / 2;
+									right = x * cell_width;
+									top = (y - 1) * charheight;
+									middle = top + charheight / 2;
+									bottom = y * charheight;
 								} else {
-									last_x1 = ((x - 1) * cell_width);
-									ch_x1 = last_x1 + cell_width / 2;
-									first_x2 = x * cell_width;
+									left = ((x - 1) * cell_width);
+									center = left + cell_width / 2;
+									right = x * cell_width;
 									// For double-height rows the cell spans two text rows, so line
 									// graphics are drawn from row y-1 down to the bottom of row y.
-									last_y1 = (y - 2) * charheight;
-									ch_y1 = (y - 1) * charheight;
-									first_y2 = y * charheight;
+									top = (y - 2) * charheight;
+									middle = (y - 1) * charheight;
+									bottom = y * charheight;
 								}
 
 								if (!two_line_flag || (get_double_height_bottom (y) && y > 2)) {
@@ -301,57 +301,57 @@ public partial class Form1 : System.Windows.Forms.Form {
 								case 112:
 								case 113:
 								case 114:
-									do_a_line (g, forecolor, last_x1, top_line + ch_y1, first_x2, top_line + ch_y1);
+									do_a_line (g, forecolor, left, top_line + middle, right, top_line + middle);
 									break;
 								case 111: // scan1 -
-									do_a_line (g, forecolor, last_x1, top_line + last_y1, first_x2, top_line + last_y1);
+									do_a_line (g, forecolor, left, top_line + top, right, top_line + top);
 									break;
 								case 115: // scan9 _
-									do_a_line (g, forecolor, last_x1, top_line + first_y2 - 2, first_x2, top_line + first_y2 - 2);
+									do_a_line (g, forecolor, left, top_line + bottom - 2, right, top_line + bottom - 2);
 									break;
 								case 120://VRT vert |
-									do_a_line (g, forecolor, ch_x1, top_line + last_y1, ch_x1, top_line + first_y2);
+									do_a_line (g, forecolor, center, top_line + top, center, top_line + bottom);
 									break;
 								case 97:	
 									for (int i = 0; i < cell_width; i++) {
-										do_a_line (g, forecolor, last_x1 + i, top_line + last_y1, last_x1 + i, top_line + first_y2);
+										do_a_line (g, forecolor, left + i, top_line + top, left + i, top_line + bottom);
 									}
 									break;
 								case 110: // +
-									do_a_line (g, forecolor, last_x1, top_line + ch_y1, first_x2, top_line + ch_y1);
-									do_a_line (g, forecolor, ch_x1, top_line + last_y1, ch_x1, top_line + first_y2);
+									do_a_line (g, forecolor, left, top_line + middle, right, top_line + middle);
+									do_a_line (g, forecolor, center, top_line + top, center, top_line + bottom);
 									break;
 								case 116:
-									do_a_line (g, forecolor, ch_x1, top_line + last_y1, ch_x1, top_line + first_y2);
-									do_a_line (g, forecolor, ch_x1, top_line + ch_y1, first_x2, top_line + ch_y1);
+									do_a_line (g, forecolor, center, top_line + top, center, top_line + bottom);
+									do_a_line (g, forecolor, center, top_line + middle, right, top_line + middle);
 									break;
 								case 117:
-									do_a_line (g, forecolor, ch_x1, top_line + last_y1, ch_x1, top_line + first_y2);
-									do_a_line (g, forecolor, last_x1, top_line + ch_y1, ch_x1, top_line + ch_y1);
+									do_a_line (g, forecolor, center, top_line + top, center, top_line + bottom);
+									do_a_line (g, forecolor, left, top_line + middle, center, top_line + middle);
 									break;
 								case 118:
-									do_a_line (g, forecolor, last_x1, top_line + ch_y1, first_x2, top_line + ch_y1);
-									do_a_line (g, forecolor, ch_x1, top_line + last_y1, ch_x1, top_line + ch_y1);
+									do_a_line (g, forecolor, left, top_line + middle, right, top_line + middle);
+									do_a_line (g, forecolor, center, top_line + top, center, top_line + middle);
 									break;
 								case 119:
-									do_a_line (g, forecolor, last_x1, top_line + ch_y1, first_x2, top_line + ch_y1);
-									do_a_line (g, forecolor, ch_x1, top_line + ch_y1, ch_x1, top_line + first_y2);
+									do_a_line (g, forecolor, left, top_line + middle, right, top_line + middle);
+									do_a_line (g, forecolor, center, top_line + middle, center, top_line + bottom);
 									break;
 								case 106:
-									do_a_line (g, forecolor, last_x1, top_line + ch_y1, ch_x1, top_line + ch_y1);
-									do_a_line (g, forecolor, ch_x1, top_line + last_y1, ch_x1, top_line + ch_y1);
+									do_a_line (g, forecolor, left, top_line + middle, center, top_line + middle);
+									do_a_line (g, forecolor, center, top_line + top, center, top_line + middle);
 									break;
 								case 107:
-									do_a_line (g, forecolor, last_x1, top_line + ch_y1, ch_x1, top_line + ch_y1);
-									do_a_line (g, forecolor, ch_x1, top_line + ch_y1, ch_x1, top_line + first_y2);
+									do_a_line (g, forecolor, left, top_line + middle, center, top_line + middle);
+									do_a_line (g, forecolor, center, top_line + middle, center, top_line + bottom);
 									break;
 								case 108:
-									do_a_line (g, forecolor, ch_x1, top_line + ch_y1, first_x2, top_line + ch_y1);
-									do_a_line (g, forecolor, ch_x1, top_line + ch_y1, ch_x1, top_line + first_y2);
+									do_a_line (g, forecolor, center, top_line + middle, right, top_line + middle);
+									do_a_line (g, forecolor, center, top_line + middle, center, top_line + bottom);
 									break;
 								case 109: // m
-									do_a_line (g, forecolor, ch_x1, top_line + last_y1, ch_x1, top_line + ch_y1);
-									do_a_line (g, forecolor, ch_x1, top_line + ch_y1, first_x2, top_line + ch_y1);
+									do_a_line (g, forecolor, center, top_line + top, center, top_line + middle);
+									do_a_line (g, forecolor, center, top_line + middle, right, top_line + middle);
 									break;
 								case 125:
 									if (two_line_flag) {
