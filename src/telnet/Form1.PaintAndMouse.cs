@@ -125,7 +125,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 			bool two_line_flag = false;
 			int width;
 			bool up_flag = false;
-			bool block_access_flag = this.xvt.get_cursor_on ();
+			bool cursor_on = this.xvt.get_cursor_on ();
 			int cell_width = 0;
 			for (int y = 1; y <= vt_height; y++) {
 				// up_flag forces the row after a double-height top half to be redrawn, because its
@@ -162,11 +162,11 @@ public partial class Form1 : System.Windows.Forms.Form {
 						width = vt_width;
 						cell_width = charwidth;
 					}
-					int xy1 = get_y (y);
+					int vram_row = get_y (y);
 					// Cells are indexed from 1, so width must stay below the buffer length of 200.
 					byte[] code = new byte[200];
 					for (int i = 1; i <= width; i++) {
-						code [i] = (byte)(vram [xy1,i] & 0xff);
+						code [i] = (byte)(vram [vram_row,i] & 0xff);
 					}
 					int x = 1;
 					while (x <= width) {
@@ -177,7 +177,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 							Color backcolor;
 							vram_rewrite_flag[y, x] = 0;
 							int x_cnt = 1;
-							int col_attr = (int)vram [xy1, x] & 0xff00;
+							int col_attr = (int)vram [vram_row, x] & 0xff00;
 							// On normal-width rows, neighbouring dirty cells with the same
 							// attribute byte are merged into one DrawText call. Merging stops at
 							// the first clean cell or a different attribute.
@@ -188,7 +188,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 									// 79.
 									for (int x2 = x + 1; x2 < width; x2++) {
 										if (vram_rewrite_flag [y, x2] > 0) {
-											if (col_attr == ((int)vram [xy1,x2] & 0xff00)) {
+											if (col_attr == ((int)vram [vram_row,x2] & 0xff00)) {
 												x_cnt++;
 												vram_rewrite_flag [y, x2] = 0;
 											} else {
@@ -396,7 +396,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 									// The cursor is drawn before the text so the character stays
 									// visible on top of it.
 									if ((col_attr & DISPLAY_CURSOR) == DISPLAY_CURSOR) {
-										if (block_access_flag) {
+										if (cursor_on) {
 											// A blinking cursor is shown only in the on phase;
 											// with param_blink_cursor off it is always shown while
 											// get_cursor_on is true.
