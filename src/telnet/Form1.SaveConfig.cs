@@ -448,7 +448,7 @@ namespace telnet
             telnet.Properties.Settings.Default.key_keypaddiv = key_array[109];
             telnet.Properties.Settings.Default.key_tab = key_array[110];
             telnet.Properties.Settings.Default.key_shift_tab = key_array[111];
-            telnet.Properties.Settings.Default.key_numlock = key_array[112];
+            telnet.Properties.Settings.Default.key_numlock = key_array[LASTKEY];
             do_save_toolbar();
             if (!command_flag_S) { telnet.Properties.Settings.Default.Save(); }
         }
