@@ -158,7 +158,7 @@ namespace telnet.tcp {
                     // check if its ssh2
                     if (m_form.connect_ary[m_form.my_session].is_ssh2) {
                         // parse the ssh header
-                        if (m_form.myssh.ssh_sess_state == telnet.ssh.telnetssh.ssh_state.MY_SSH_STATE_CLOSED) {
+                        if (m_form.myssh.ssh_sess_state == telnet.ssh.telnetssh.ssh_state.MY_SSH_STATE_INIT) {
                             // Build our version string
                             byte[] reply = m_form.xvt.StrToByteArray("SSH-2.0-1.0.00\n");
 
