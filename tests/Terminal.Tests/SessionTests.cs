@@ -176,7 +176,7 @@ namespace Terminal.Tests
 		{
 			using (var peer = new Peer())
 			{
-				MainForm form = Connect(peer, f => { f.Sessions[0].ConfirmExit = true; f.HelpFile = "vt100"; });
+				MainForm form = Connect(peer, f => { f.Sessions[0].ConfirmExit = true; f.TerminalType = "vt100"; });
 				peer.Send(new byte[] { IAC, DO, 24, IAC, WILL, 1 });
 				Assert.True(peer.ReadUntil(r => r.Count >= 6));
 				Assert.Equal(new byte[] { IAC, WILL, 24, IAC, DO, 1 }, peer.Received.Take(6));
@@ -260,7 +260,7 @@ namespace Terminal.Tests
 		{
 			using (var peer = new Peer())
 			{
-				MainForm form = Connect(peer, f => f.HelpFile = "vt100");
+				MainForm form = Connect(peer, f => f.TerminalType = "vt100");
 				var telnet = new TelnetHandler(form);
 				Func<byte[], bool[]> feed = bytes => bytes.Select(b => telnet.ProcessInputByte(b)).ToArray();
 

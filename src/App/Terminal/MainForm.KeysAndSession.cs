@@ -1169,10 +1169,10 @@ namespace App.Terminal
         /// </summary>
         void saveToFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (TerminalType.Length > 0)
+            if (CaptureFileName.Length > 0)
             {
-                MessageBox.Show(this, Resources.StringDecoder.EQ() + TerminalType);
-                TerminalType = Resources.StringDecoder.GetString77();
+                MessageBox.Show(this, Resources.StringDecoder.EQ() + CaptureFileName);
+                CaptureFileName = Resources.StringDecoder.GetString77();
 
                 return;
             }
@@ -1186,7 +1186,7 @@ namespace App.Terminal
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                TerminalType = saveFileDialog1.FileName;
+                CaptureFileName = saveFileDialog1.FileName;
             }
             return;
         }

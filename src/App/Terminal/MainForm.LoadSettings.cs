@@ -59,7 +59,7 @@ namespace App.Terminal
             autoWrap = telnet.Properties.Settings.Default.param_bell;
             Beep = telnet.Properties.Settings.Default.param_ignore_appl;
             IsRemoteEcho = telnet.Properties.Settings.Default.usenumlock;
-            HelpFile = telnet.Properties.Settings.Default.param_termtype;
+            TerminalType = telnet.Properties.Settings.Default.param_termtype;
             FontName = telnet.Properties.Settings.Default.param_myid;
             ForceRedraw = telnet.Properties.Settings.Default.param_blink_cursor;
             ColumnCount = telnet.Properties.Settings.Default.param_cursor_type;

@@ -269,13 +269,13 @@ namespace App.Terminal
 		/// Thirty entries, matching the slot cases in save_toolbar.
 		/// </summary>
 		private string[] toolbar_ary = new string[30];
-		public string TerminalType = Resources.StringDecoder.GetString77();
+		public string CaptureFileName = Resources.StringDecoder.GetString77();
 		public int Columns = 80;
 		public bool autoWrap = true;
 		public string LicenseName = Resources.StringDecoder.GetString77();
 		public string LicenseKey = Resources.StringDecoder.GetString77();
 		public bool Beep = true;
-		public string HelpFile = Resources.StringDecoder.GetString301();
+		public string TerminalType = Resources.StringDecoder.GetString301();
 		public string FontName = Resources.StringDecoder.GetString302();
 		public string keyEventName = Resources.StringDecoder.GetString303();
 		public bool ForceRedraw = true;

@@ -165,7 +165,7 @@ namespace App.Terminal
 			checkBox_swap_del.Checked=m_form.IsLogging;
 			checkBox_bell.Checked=m_form.autoWrap;
 			checkBox_ignore_appl_mode.Checked=m_form.Beep;
-			textBox_terminal_type.Text=m_form.HelpFile;
+			textBox_terminal_type.Text=m_form.TerminalType;
 			textBox_enq.Text=m_form.FontName;
 			checkBox_cursor_blink.Checked=m_form.ForceRedraw;
 			checkBox_mouse_wheel.Checked=m_form.ShowScrollBar;
@@ -356,7 +356,7 @@ namespace App.Terminal
 				m_form.IsLogging=checkBox_swap_del.Checked;
 				m_form.autoWrap=checkBox_bell.Checked;
 				m_form.Beep=checkBox_ignore_appl_mode.Checked;
-				m_form.HelpFile=textBox_terminal_type.Text;
+				m_form.TerminalType=textBox_terminal_type.Text;
 				m_form.FontName=textBox_enq.Text;
 				m_form.ForceRedraw=checkBox_cursor_blink.Checked;
 				m_form.ShowScrollBar=checkBox_mouse_wheel.Checked;

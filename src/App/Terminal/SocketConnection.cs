@@ -203,16 +203,16 @@ namespace App.Terminal
                 //数が取得されます
                 int je = sock.EndReceive(t);
 
-                // A non-empty TerminalType is used as the log file path. Only non-SSH sessions are
+                // A non-empty CaptureFileName is used as the log file path. Only non-SSH sessions are
                 // logged, and any failure writing it replaces the path.
-                if (m_form.TerminalType.Length > 0)
+                if (m_form.CaptureFileName.Length > 0)
                 {
                     if (m_form.Sessions[m_form.ActiveSlotIndex].UseSsh2 == false)
                     {
                         //保存ファイルを記録中…
                         try
                         {
-                            using (FileStream fs = new FileStream(m_form.TerminalType, FileMode.Append))
+                            using (FileStream fs = new FileStream(m_form.CaptureFileName, FileMode.Append))
                             {
                                 for (int i = 0; i < je; i++)
                                 {
@@ -223,7 +223,7 @@ namespace App.Terminal
                         }
                         catch (Exception)
                         {
-                            m_form.TerminalType = Resources.StringDecoder.GetString77();
+                            m_form.CaptureFileName = Resources.StringDecoder.GetString77();
                         }
                     }
                 }

@@ -572,7 +572,7 @@ namespace App.Terminal
                             num = this.add_a_string(this.pktout.buffer, num, global::Resources.StringDecoder.GetString1441());
                             this.pktout.buffer[num] = 1; num++;
 
-                            num = this.add_a_string(this.pktout.buffer, num, m_form.HelpFile);
+                            num = this.add_a_string(this.pktout.buffer, num, m_form.TerminalType);
                             num = this.add_a_int32(this.pktout.buffer, num, 80);
                             num = this.add_a_int32(this.pktout.buffer, num, 24);
                             num = this.add_a_int32(this.pktout.buffer, num, 0);
@@ -652,11 +652,11 @@ namespace App.Terminal
                         this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1449(),this.pktin.buffer, start, len);
 
 
-                        if (m_form.TerminalType.Length > 0)
+                        if (m_form.CaptureFileName.Length > 0)
                         {
                             try
                             {
-                                using (System.IO.FileStream fs = new System.IO.FileStream(m_form.TerminalType, System.IO.FileMode.Append))
+                                using (System.IO.FileStream fs = new System.IO.FileStream(m_form.CaptureFileName, System.IO.FileMode.Append))
                                 {
 
                                     for (int i = 0; i < len; i++)
@@ -668,7 +668,7 @@ namespace App.Terminal
                             }
                             catch (Exception ex)
                             {
-                                m_form.TerminalType = global::Resources.StringDecoder.GetString77();
+                                m_form.CaptureFileName = global::Resources.StringDecoder.GetString77();
                             }
                         }
  

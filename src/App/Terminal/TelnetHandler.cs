@@ -249,7 +249,7 @@ namespace App.Terminal
                     // Each char is cast straight to a byte, so only single-byte characters
                     // survive. For "vt100" (length 5) the reply is 4 + 5 + 2 = 11 bytes: IAC SB 24
                     // 0 'v' 't' '1' '0' '0' IAC SE.
-                    int tln = m_form.HelpFile.Length;
+                    int tln = m_form.TerminalType.Length;
                     var str_send = new byte[4 + tln + 2];
                     str_send[0] = (byte)IAC;
                     str_send[1] = (byte)SB;
@@ -258,7 +258,7 @@ namespace App.Terminal
 
                     for (int i = 0; i < tln; i++)
                     {
-                        str_send[4 + i] = (byte)(m_form.HelpFile[i]);
+                        str_send[4 + i] = (byte)(m_form.TerminalType[i]);
                     }
                     str_send[4 + tln + 0] = (byte)IAC;
                     str_send[4 + tln + 1] = (byte)SE;
@@ -266,7 +266,7 @@ namespace App.Terminal
 
                     if (negotiate_display)
                     {
-                        vtwrite(Resources.StringDecoder.GetString1462() + m_form.HelpFile + Resources.StringDecoder.GetString1463());
+                        vtwrite(Resources.StringDecoder.GetString1462() + m_form.TerminalType + Resources.StringDecoder.GetString1463());
                     }
                 }
             }
