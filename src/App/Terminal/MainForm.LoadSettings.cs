@@ -60,7 +60,7 @@ namespace App.Terminal
             Beep = telnet.Properties.Settings.Default.param_ignore_appl;
             IsRemoteEcho = telnet.Properties.Settings.Default.usenumlock;
             TerminalType = telnet.Properties.Settings.Default.param_termtype;
-            FontName = telnet.Properties.Settings.Default.param_myid;
+            Answerback = telnet.Properties.Settings.Default.param_myid;
             ForceRedraw = telnet.Properties.Settings.Default.param_blink_cursor;
             ColumnCount = telnet.Properties.Settings.Default.param_cursor_type;
             IsAutoWrap = telnet.Properties.Settings.Default.param_local_echo;

@@ -82,7 +82,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_ignore_appl = Beep;
 			Properties.Settings.Default.usenumlock = IsRemoteEcho;
 			Properties.Settings.Default.param_termtype = TerminalType;
-			Properties.Settings.Default.param_myid = FontName;
+			Properties.Settings.Default.param_myid = Answerback;
 			Properties.Settings.Default.param_blink_cursor = ForceRedraw;
 			Properties.Settings.Default.param_cursor_type = ColumnCount;
 			Properties.Settings.Default.param_local_echo = IsAutoWrap;

@@ -276,7 +276,7 @@ namespace App.Terminal
 		public string LicenseKey = Resources.StringDecoder.GetString77();
 		public bool Beep = true;
 		public string TerminalType = Resources.StringDecoder.GetString301();
-		public string FontName = Resources.StringDecoder.GetString302();
+		public string Answerback = Resources.StringDecoder.GetString302();
 		public string keyEventName = Resources.StringDecoder.GetString303();
 		public bool ForceRedraw = true;
 		public bool ShowScrollBar = true;

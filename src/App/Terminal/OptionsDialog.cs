@@ -166,7 +166,7 @@ namespace App.Terminal
 			checkBox_bell.Checked=m_form.autoWrap;
 			checkBox_ignore_appl_mode.Checked=m_form.Beep;
 			textBox_terminal_type.Text=m_form.TerminalType;
-			textBox_enq.Text=m_form.FontName;
+			textBox_enq.Text=m_form.Answerback;
 			checkBox_cursor_blink.Checked=m_form.ForceRedraw;
 			checkBox_mouse_wheel.Checked=m_form.ShowScrollBar;
 
@@ -357,7 +357,7 @@ namespace App.Terminal
 				m_form.autoWrap=checkBox_bell.Checked;
 				m_form.Beep=checkBox_ignore_appl_mode.Checked;
 				m_form.TerminalType=textBox_terminal_type.Text;
-				m_form.FontName=textBox_enq.Text;
+				m_form.Answerback=textBox_enq.Text;
 				m_form.ForceRedraw=checkBox_cursor_blink.Checked;
 				m_form.ShowScrollBar=checkBox_mouse_wheel.Checked;
 

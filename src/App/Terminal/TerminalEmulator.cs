@@ -646,13 +646,13 @@ namespace App.Terminal
 
             switch (ch)
             {
-                // ENQ answer: each character of m_form.FontName is truncated to its low 8 bits,
+                // ENQ answer: each character of m_form.Answerback is truncated to its low 8 bits,
                 // followed by a 0 terminator.
                 case 5:
-                    response_data = new byte[m_form.FontName.Length + 1];
-                    for (var t = 0; t < m_form.FontName.Length; t++)
-                        response_data[t] = (byte)m_form.FontName[t];
-                    response_data[m_form.FontName.Length] = 0;
+                    response_data = new byte[m_form.Answerback.Length + 1];
+                    for (var t = 0; t < m_form.Answerback.Length; t++)
+                        response_data[t] = (byte)m_form.Answerback[t];
+                    response_data[m_form.Answerback.Length] = 0;
                     response = true;
                     break;
                 case 8:
