@@ -228,7 +228,7 @@ namespace Terminal.Tests
 			var queue = RawQueue;
 			{
 				MainForm form = NewForm();
-				Ui.Run(() => { form.IsPaused = true; form.ShutdownScript = queue.Name; });
+				Ui.Run(() => { form.IsPaused = true; form.AuxPrinterName = queue.Name; });
 				Type(form, "ON SCREEN");
 				Type(form, "\x1b[0i");
 				Assert.True(WaitFor(() => queue.Device.Text.Contains("ON SCREEN")));

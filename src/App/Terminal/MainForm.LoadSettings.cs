@@ -88,7 +88,7 @@ namespace App.Terminal
           this.AutoScroll = telnet.Properties.Settings.Default.p_showprintdialog;
             keyEventName = telnet.Properties.Settings.Default.keyevent;
             PrinterName = telnet.Properties.Settings.Default.p_printername;
-            ShutdownScript = telnet.Properties.Settings.Default.p_auxprinter;
+            AuxPrinterName = telnet.Properties.Settings.Default.p_auxprinter;
             // The name is loaded before the key so the registry fallback below can overwrite both
             // together.
             LicenseName = telnet.Properties.Settings.Default.company;

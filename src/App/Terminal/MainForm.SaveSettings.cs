@@ -105,7 +105,7 @@ namespace App.Terminal
 			Properties.Settings.Default.p_landscape = IsCustomFont;
 			Properties.Settings.Default.p_showprintdialog = AutoScroll;
 			Properties.Settings.Default.p_printername = PrinterName;
-			Properties.Settings.Default.p_auxprinter = ShutdownScript;
+			Properties.Settings.Default.p_auxprinter = AuxPrinterName;
 			Properties.Settings.Default.param_toolStrip1 = param_toolStrip1;
 			Properties.Settings.Default.param_vScrollBar1 = param_vScrollBar1;
 			Properties.Settings.Default.param_statusStrip1 = param_statusStrip1;

@@ -306,7 +306,7 @@ namespace App.Terminal
 		public float MarginLeft = 1;
 		public bool AutoScroll = true;
 		public string PrinterName = Resources.StringDecoder.GetString77();
-		public string ShutdownScript = Resources.StringDecoder.GetString77();
+		public string AuxPrinterName = Resources.StringDecoder.GetString77();
 	//NVT Screen WORK
 		bool[] d_status = new bool[281];
 		long[,] vram = new long[281,133];

@@ -79,7 +79,7 @@ namespace App.Terminal
 				string sPrinterName = PrinterSettings.InstalledPrinters[i];
 				comboBox_aux.Items.Add(sPrinterName);
 			}
-			comboBox_aux.SelectedIndex=comboBox_aux.FindStringExact(m_form.ShutdownScript);
+			comboBox_aux.SelectedIndex=comboBox_aux.FindStringExact(m_form.AuxPrinterName);
 			
 
 			Graphics g=CreateGraphics();
@@ -290,12 +290,12 @@ namespace App.Terminal
 				else m_form.ReconnectAttempts = 0;
 			}
 			m_form.FixedWidthMode=checkBox_fixed.Checked;
-			m_form.ShutdownScript=comboBox_aux.Text;
+			m_form.AuxPrinterName=comboBox_aux.Text;
 			// This check must come before IsPaused is assigned below. Raw printing without a
 			// printer name is then turned off before it is stored.
 			if (p_checkBox_raw.Checked) 
 			{
-				if (m_form.ShutdownScript==null || m_form.ShutdownScript.Length==0) 
+				if (m_form.AuxPrinterName==null || m_form.AuxPrinterName.Length==0) 
 				{
 					p_checkBox_raw.Checked=false;
 					MessageBox.Show(Resources.StringDecoder.GetString702());

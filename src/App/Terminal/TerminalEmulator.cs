@@ -52,14 +52,14 @@ namespace App.Terminal
                 // Pending bytes are written before the new chunk so output order is kept.
                 if (aux_pp > 0)
                 {
-                    v = PrinterPort.Write(m_form.ShutdownScript, aux_buf, aux_pp);
+                    v = PrinterPort.Write(m_form.AuxPrinterName, aux_buf, aux_pp);
                     aux_pp = 0;
                 }
 
                 // A chunk larger than the whole buffer bypasses it. A chunk of exactly AUX_SIZE
                 // bytes still fits after the flush and is stored.
                 if (u > AUX_SIZE)
-                    v = PrinterPort.Write(m_form.ShutdownScript, t, u);
+                    v = PrinterPort.Write(m_form.AuxPrinterName, t, u);
                 else
                 {
                     for (var x = 0; x < u; x++)
@@ -2264,7 +2264,7 @@ namespace App.Terminal
         private void printflush()
         {
             if (aux_pp > 0)
-                PrinterPort.Write(m_form.ShutdownScript, aux_buf, aux_pp);
+                PrinterPort.Write(m_form.AuxPrinterName, aux_buf, aux_pp);
             aux_pp = 0;
         }
 
