@@ -52,7 +52,7 @@ namespace App.Terminal
             // Each field takes the setting on the right as it stands. The field and setting names
             // do not always match, so match by the code rather than the names when moving or
             // renaming either side.
-            ReconnectAttempts = telnet.Properties.Settings.Default.param_encoding;
+            CodePage = telnet.Properties.Settings.Default.param_encoding;
             Columns = telnet.Properties.Settings.Default.term_size;
             FixedWidthMode = telnet.Properties.Settings.Default.param_fixed_width;
             IsLogging = telnet.Properties.Settings.Default.param_swap_del;

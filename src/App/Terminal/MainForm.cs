@@ -22,7 +22,7 @@ namespace App.Terminal
 		private string command_string_X;
 		private string command_string_Z;
 
-		public int ReconnectAttempts;
+		public int CodePage;
 		public bool IsClosing;
 		public bool FixedWidthMode;
 		private int connect_time_counter;

@@ -61,7 +61,7 @@ namespace App.Terminal
 		{
 			load_encoding_names();
 			// 0 means the default encoding, so the list is disabled and left unselected.
-			if (m_form.ReconnectAttempts == 0)
+			if (m_form.CodePage == 0)
 			{
 				checkBox_default_encoding.Checked=true;
 				listBox_encoding.Enabled=false;
@@ -71,7 +71,7 @@ namespace App.Terminal
 				int ee;
 				// Linear search for the stored code page. Its position in encoding_id is also its
 				// row in listBox_encoding; if the code page is not found, no row is selected.
-				for(ee=0;ee<400 && m_form.ReconnectAttempts!=encoding_id[ee];ee++) {}
+				for(ee=0;ee<400 && m_form.CodePage!=encoding_id[ee];ee++) {}
 				if (ee<400) listBox_encoding.SelectedIndex=ee;
 			}
 			for (int i = 0; i < PrinterSettings.InstalledPrinters.Count; i++) 
@@ -281,13 +281,13 @@ namespace App.Terminal
 			if (checkBox_default_encoding.Checked)
 			{
 				// 0 stands for the default encoding. On load it ticks the default checkbox.
-				m_form.ReconnectAttempts = 0;
+				m_form.CodePage = 0;
 			}
 			else
 			{
 				int enc=listBox_encoding.SelectedIndex;
-				if (enc>=0 && enc<400) m_form.ReconnectAttempts = encoding_id[enc];
-				else m_form.ReconnectAttempts = 0;
+				if (enc>=0 && enc<400) m_form.CodePage = encoding_id[enc];
+				else m_form.CodePage = 0;
 			}
 			m_form.FixedWidthMode=checkBox_fixed.Checked;
 			m_form.AuxPrinterName=comboBox_aux.Text;

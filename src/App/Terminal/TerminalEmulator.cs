@@ -109,7 +109,7 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Encodes with the code page in m_form.ReconnectAttempts. If that fails, it uses code page
+        /// Encodes with the code page in m_form.CodePage. If that fails, it uses code page
         /// 0, the system default ANSI page. If that also fails, the result is the single byte 63
         /// ('?'), so callers never get null.
         /// </summary>
@@ -117,7 +117,7 @@ namespace App.Terminal
         {
             try
             {
-                return System.Text.Encoding.GetEncoding(m_form.ReconnectAttempts).GetBytes(t);
+                return System.Text.Encoding.GetEncoding(m_form.CodePage).GetBytes(t);
             }
             catch (System.Exception e)
             {
@@ -140,7 +140,7 @@ namespace App.Terminal
         {
             try
             {
-                return System.Text.Encoding.GetEncoding(m_form.ReconnectAttempts).GetString(t, u, v);
+                return System.Text.Encoding.GetEncoding(m_form.CodePage).GetString(t, u, v);
             }
             catch (System.Exception e)
             {
