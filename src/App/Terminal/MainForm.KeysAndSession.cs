@@ -12,7 +12,7 @@ namespace App.Terminal
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs t)
         {
-            int u = ConnectionTimeout;
+            int u = LastKeyLParam;
             // Numeric-keypad operators set ignore_next in OnKeyDown2 after sending their own
             // bytes. The KeyPress that follows is swallowed here so the character is not sent
             // twice.
@@ -26,7 +26,7 @@ namespace App.Terminal
                 char w = t.KeyChar;
                 if (IsLogging & Beep)
                 {
-                    // Bit 0x400000 of ConnectionTimeout swaps ',' and '.' when both IsLogging and
+                    // Bit 0x400000 of LastKeyLParam swaps ',' and '.' when both IsLogging and
                     // Beep are set.
                     bool ind_shift = (u & 0x400000) == 0x400000;
                     if (w == ',' & ind_shift)
@@ -357,14 +357,14 @@ namespace App.Terminal
         /// <summary>
         /// Central key translator, shared by real key presses, toolbar buttons and auto-login. ind
         /// selects a HostNames mapping slot, which is sent at the end. Branches that send their own
-        /// bytes return early. Bit 0x1000000 of ConnectionTimeout chooses between the
+        /// bytes return early. Bit 0x1000000 of LastKeyLParam chooses between the
         /// navigation/cursor slots (84–89, 0–3) and the keypad slots (94–111).
         /// </summary>
         void OnKeyDown2(Keys KeyCode, bool is_ctrl, bool is_shift)
         {
             // Scratch buffer for one- and two-byte sends. It must hold at least 2 bytes for CR LF.
             byte[] ka = new byte[MAX_TOOLBAR_ITEMS];
-            bool use_app_cursor = (ConnectionTimeout & 0x1000000)==0x1000000;
+            bool use_app_cursor = (LastKeyLParam & 0x1000000)==0x1000000;
             int ind = -1;
 
             if (is_ctrl)

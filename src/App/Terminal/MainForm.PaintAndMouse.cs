@@ -935,7 +935,7 @@ namespace App.Terminal
 			{
 				return;
 			}
-			ConnectionTimeout = 0;
+			LastKeyLParam = 0;
 			if (Sessions[ActiveSlotIndex].UseSsh2)
 			{
 				if (text.Length > 0)

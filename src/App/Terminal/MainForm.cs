@@ -81,7 +81,7 @@ namespace App.Terminal
 		private int last_bar_value;
 		public TerminalEmulator Emulator;
 		private MessageFilter msgFliter;
-		public int ConnectionTimeout;
+		public int LastKeyLParam;
 		private string ok_license;
 		private string bad_license;
 		public bool IsPaused;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace App.Terminal
 {
 	/// <summary>
-	/// Keeps each key-down message's lParam in MainForm.ConnectionTimeout, where OnKeyDown2 and
+	/// Keeps each key-down message's lParam in MainForm.LastKeyLParam, where OnKeyDown2 and
 	/// OnKeyPress read the extended-key (0x1000000) and keypad (0x400000) bits. It swallows only
 	/// the second character Mono posts for one key-down.
 	/// </summary>
@@ -29,7 +29,7 @@ namespace App.Terminal
 				{
 					lp = 0x1000000;
 				}
-				m_form.ConnectionTimeout = lp;
+				m_form.LastKeyLParam = lp;
 				last_char = new Message();
 			}
 			else if (m.Msg == 0x102)
