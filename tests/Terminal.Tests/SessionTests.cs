@@ -217,7 +217,7 @@ namespace Terminal.Tests
 					f.Sessions[0].UserName = "tuser";
 					f.Sessions[0].Password = "pw";
 					f.LoginPrompt = "login:";
-					f.Encoding = "Password:";
+					f.PasswordPrompt = "Password:";
 				});
 				peer.Send("host login: ");
 				Assert.True(peer.ReadUntil(r => r.Contains(13)));

@@ -1144,7 +1144,7 @@ namespace App.Terminal
                             conv_and_send(Sessions[ActiveSlotIndex].UserName);
                             OnKeyDown2(Keys.Enter, false, false);
                         }
-                        if (this.AwaitingPassword && s.Contains(Encoding))
+                        if (this.AwaitingPassword && s.Contains(PasswordPrompt))
                         {
                             this.AwaitingPassword = false;
                             conv_and_send(Sessions[ActiveSlotIndex].Password);
@@ -1736,7 +1736,7 @@ namespace App.Terminal
                     {
                         AwaitingLogin = true;
                     }
-                    if (Sessions[ActiveSlotIndex].Password != null && Sessions[ActiveSlotIndex].Password.Length > 0 && Encoding != null && Encoding.Length > 0)
+                    if (Sessions[ActiveSlotIndex].Password != null && Sessions[ActiveSlotIndex].Password.Length > 0 && PasswordPrompt != null && PasswordPrompt.Length > 0)
                     {
                         AwaitingPassword = true;
                     }

@@ -70,7 +70,7 @@ namespace App.Terminal
           this.Echo = telnet.Properties.Settings.Default.param_autowrap;
           this.IsReverseVideo = telnet.Properties.Settings.Default.param_new_line_mode;
             LoginPrompt = telnet.Properties.Settings.Default.param_search1;
-            Encoding = telnet.Properties.Settings.Default.param_search2;
+            PasswordPrompt = telnet.Properties.Settings.Default.param_search2;
             BackColor = telnet.Properties.Settings.Default.color_bg;
             ForeColor = telnet.Properties.Settings.Default.color_fg;
             ErrorColor = telnet.Properties.Settings.Default.color_bold;

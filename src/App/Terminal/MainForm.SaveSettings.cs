@@ -92,7 +92,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_autowrap = Echo;
 			Properties.Settings.Default.param_new_line_mode = IsReverseVideo;
 			Properties.Settings.Default.param_search1 = LoginPrompt;
-			Properties.Settings.Default.param_search2 = Encoding;
+			Properties.Settings.Default.param_search2 = PasswordPrompt;
 			Properties.Settings.Default.color_bg = BackColor;
 			Properties.Settings.Default.color_fg = ForeColor;
 			Properties.Settings.Default.color_bold = ErrorColor;

@@ -283,7 +283,7 @@ namespace App.Terminal
 		public bool AutoReconnect = true;
 		public bool Echo = true;
 		public string LoginPrompt = Resources.StringDecoder.GetString304();
-		public string Encoding = Resources.StringDecoder.GetString305();
+		public string PasswordPrompt = Resources.StringDecoder.GetString305();
 		public int Columns2 = 80;
 		public int Height = 24;
 		private bool param_toolStrip1=true;

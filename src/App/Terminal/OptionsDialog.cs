@@ -159,7 +159,7 @@ namespace App.Terminal
 			colorButton_cursor.B=m_form.OkColor;
 			colorButton_bold.B=m_form.ErrorColor;
 			search1.Text=m_form.LoginPrompt;
-			search2.Text=m_form.Encoding;
+			search2.Text=m_form.PasswordPrompt;
 			if (m_form.Columns!=80)
 				checkBox_132_mode.Checked=true;
 			checkBox_swap_del.Checked=m_form.IsLogging;
@@ -329,7 +329,7 @@ namespace App.Terminal
 				m_form.OkColor=colorButton_cursor.B;
 				m_form.ErrorColor=colorButton_bold.B;
 				m_form.LoginPrompt=search1.Text;
-				m_form.Encoding=search2.Text;
+				m_form.PasswordPrompt=search2.Text;
 				try 
 				{
 					// Text that cannot be parsed, including empty text, gives a margin of 0.
