@@ -39,9 +39,9 @@ namespace App.Terminal
         /// </summary>
         private bool a4_byte_ciper_done;
 
-        public SocketConnection(MainForm t)
+        public SocketConnection(MainForm form)
         {
-            m_form = t;
+            m_form = form;
             ssh_buffer_ing = new Byte[MAX_SSH_LENGTH];
         }
 
@@ -77,7 +77,7 @@ namespace App.Terminal
             m_form.Text = Resources.StringDecoder.GetString1467();
         }
 
-        public bool Connect(string t, int u)
+        public bool Connect(string host, int port)
         {
             m_form.IsDirty = false;
             // A fresh handler per connection, so option state from the previous host does not
@@ -114,12 +114,12 @@ namespace App.Terminal
                 // 例外発生時は通信不能
                 return false;
             }
-            if (t != null)
-                t = t.Trim();
+            if (host != null)
+                host = host.Trim();
 
             try
             {
-                IPAddress[] iph = Dns.GetHostAddresses(t);
+                IPAddress[] iph = Dns.GetHostAddresses(host);
                 IPAddress ips4 = null;
                 IPAddress ipsv6 = null;
 
@@ -150,7 +150,7 @@ namespace App.Terminal
                                      SocketType.Stream,
                                      ProtocolType.Tcp);
 
-                    IPEndPoint iepSvr = new IPEndPoint(ips4, u);
+                    IPEndPoint iepSvr = new IPEndPoint(ips4, port);
 
                     // BeginConnect returns at once. The outcome arrives in OnConnected on a pool
                     // thread, so a true result only means the attempt started.
@@ -165,7 +165,7 @@ namespace App.Terminal
                                SocketType.Stream,
                                ProtocolType.Tcp);
 
-                    IPEndPoint iepSvr = new IPEndPoint(ipsv6, u);
+                    IPEndPoint iepSvr = new IPEndPoint(ipsv6, port);
 
                     ActiveSocket.Blocking = false;
 
@@ -189,19 +189,19 @@ namespace App.Terminal
         /// One receive completion. Every path that keeps the session alive has to call StartReceive
         /// again, or reading stops.
         /// </summary>
-        public void OnReceive(IAsyncResult t)
+        public void OnReceive(IAsyncResult ar)
         {
             try
             {
                 // 現在のソケットオブジェクト
-                Socket sock = (Socket)t.AsyncState;
+                Socket sock = (Socket)ar.AsyncState;
 
                 if (!sock.Connected)
                 {
                     return;
                 }
                 //数が取得されます
-                int je = sock.EndReceive(t);
+                int bytesread = sock.EndReceive(ar);
 
                 // A non-empty CaptureFileName is used as the log file path. Only non-SSH sessions are
                 // logged, and any failure writing it replaces the path.
@@ -214,7 +214,7 @@ namespace App.Terminal
                         {
                             using (FileStream fs = new FileStream(m_form.CaptureFileName, FileMode.Append))
                             {
-                                for (int i = 0; i < je; i++)
+                                for (int i = 0; i < bytesread; i++)
                                 {
                                     fs.WriteByte(data_ing_raw[i]);
                                 }
@@ -228,7 +228,7 @@ namespace App.Terminal
                     }
                 }
 
-                if (je > 0)
+                if (bytesread > 0)
                 {
                     Byte[] txbuf = new Byte[MYBUF];
                     int txptr = 0;
@@ -242,25 +242,25 @@ namespace App.Terminal
                             // CRLF.
                             if (m_form.ScreenBuffer.phase == 0)
                             {
-                                Byte[] txbuf2 = m_form.Emulator.EncodeText(Resources.StringDecoder.GetString1468());
-                                m_form.ScreenBuffer.BeginKeyExchange(txbuf2, data_ing_raw, je);
-                                m_form.CurrentSession.SendData(txbuf2, txbuf2.Length);
+                                Byte[] reply = m_form.Emulator.EncodeText(Resources.StringDecoder.GetString1468());
+                                m_form.ScreenBuffer.BeginKeyExchange(reply, data_ing_raw, bytesread);
+                                m_form.CurrentSession.SendData(reply, reply.Length);
                                 m_form.ScreenBuffer.phase = SshSession.SessionPhase.Active;
                                 int i = 0;
-                                for (; i < je; i++)
+                                for (; i < bytesread; i++)
                                 {
-                                    if (i < data_ing_raw.Length && (data_ing_raw[i] == (int)'\r' || data_ing_raw[i] == (int)'\n'))
+                                    if (i < data_ing_raw.Length && (data_ing_raw[i] == '\r' || data_ing_raw[i] == '\n'))
                                         break;
                                 }
                                 // Fewer than 21 bytes past the line end is treated as too little
                                 // data, and the rest of this chunk is dropped.
-                                if (je > i + 20)
+                                if (bytesread > i + 20)
                                 {
-                                    for (int j = 0; j < je - (i + 2); j++)
+                                    for (int j = 0; j < bytesread - (i + 2); j++)
                                     {
                                         data_ing_raw[j] = data_ing_raw[i + 2 + j];
                                     }
-                                    je -= (i + 2);
+                                    bytesread -= (i + 2);
                                 }
                                 else //データ足りない。
                                 {
@@ -270,16 +270,16 @@ namespace App.Terminal
                             }
                             // An overflow throws away the partial packet instead of writing past
                             // the 65535-byte buffer.
-                            if (ssh_buffer_ing_p + je > MAX_SSH_LENGTH)
+                            if (ssh_buffer_ing_p + bytesread > MAX_SSH_LENGTH)
                             {
                                 ssh_buffer_ing_p = 0;
                                 m_form.Invoke(m_form.Keymap, Resources.StringDecoder.GetString1469());
                             }
-                            for (int j = 0; j < je; j++)
+                            for (int j = 0; j < bytesread; j++)
                             {
                                 ssh_buffer_ing[ssh_buffer_ing_p + j] = data_ing_raw[j];
                             }
-                            ssh_buffer_ing_p += (uint)je;
+                            ssh_buffer_ing_p += (uint)bytesread;
 
                             // The 4-byte length prefix is needed before anything else can be read.
                             if (ssh_buffer_ing_p < 4)
@@ -287,11 +287,11 @@ namespace App.Terminal
                                 StartReceive();
                                 return;
                             }
-                            bool Tailsarching = true;
-                            uint Tbvalue = 0;
-                            while (Tailsarching)
+                            bool parse_more_ssh_data = true;
+                            uint packet_length = 0;
+                            while (parse_more_ssh_data)
                             {
-                                Tailsarching = false;
+                                parse_more_ssh_data = false;
                                 // With encryption on, the length is hidden inside the first block.
                                 // It is transformed once, needing 8 bytes, before the length can
                                 // be read.
@@ -300,7 +300,7 @@ namespace App.Terminal
                                     if (ssh_buffer_ing_p >= 8)
                                     {
                                         m_form.ScreenBuffer.TransformHeader(ref ssh_buffer_ing);
-                                        Tbvalue = m_form.ScreenBuffer.ReadUInt32(ssh_buffer_ing, 0);
+                                        packet_length = m_form.ScreenBuffer.ReadUInt32(ssh_buffer_ing, 0);
                                         a4_byte_ciper_done = true;
                                     }
                                     else
@@ -311,11 +311,11 @@ namespace App.Terminal
                                 }
                                 else
                                 {
-                                    Tbvalue = m_form.ScreenBuffer.ReadUInt32(ssh_buffer_ing, 0);
+                                    packet_length = m_form.ScreenBuffer.ReadUInt32(ssh_buffer_ing, 0);
                                 }
                                 // Lengths over 65535 cannot fit the buffer. The stream is resynced
                                 // by discarding everything held.
-                                if (Tbvalue < 0 || Tbvalue > (int)UInt16.MaxValue)
+                                if (packet_length < 0 || packet_length > MAX_SSH_LENGTH)
                                 {
                                     ssh_buffer_ing_p = 0;
                                     StartReceive();
@@ -323,7 +323,7 @@ namespace App.Terminal
                                 }
                                 // Full packet = 4-byte length + body + MAC. A length of 100 with
                                 // SHA-256 MAC gives 100 + 4 + 32 = 136 bytes.
-                                uint size = Tbvalue + 4;
+                                uint size = packet_length + 4;
                                 uint HMAClen = 20;
                                 if (m_form.ScreenBuffer.useSha256Mac) HMAClen = 32;
 
@@ -348,7 +348,7 @@ namespace App.Terminal
                                     ssh_buffer_ing_p -= size;
                                     if (size > 0)
                                     {
-                                        Tailsarching = true;    //しっぽ探し開始
+                                        parse_more_ssh_data = true;    //しっぽ探し開始
                                     }
                                     if (ssh_buffer_ing_p < 0)
                                     {
@@ -373,18 +373,18 @@ namespace App.Terminal
                     {
                         // Telnet path: control bytes are consumed by the handler and the rest are
                         // collected for display.
-                        for (int i = 0; i < je; i++)
+                        for (int i = 0; i < bytesread; i++)
                         {
-                            Byte workh = data_ing_raw[i];
+                            Byte b = data_ing_raw[i];
 
-                            if (!Telnet.ProcessInputByte(workh))
+                            if (!Telnet.ProcessInputByte(b))
                             {
-                                txbuf[txptr++] = workh;
+                                txbuf[txptr++] = b;
                             }
                         }
                         if (txptr > 0)
                         {
-                            // txptr can reach at most je, which is at most MYBUF, so this branch
+                            // txptr can reach at most bytesread, which is at most MYBUF, so this branch
                             // does not fire.
                             if (txptr > MYBUF)
                             {
@@ -420,16 +420,16 @@ namespace App.Terminal
             BeginReceive(ActiveSocket);
         }
 
-        public void BeginReceive(Socket t)
+        public void BeginReceive(Socket sock)
         {
-            if (t != null && t.Connected)
+            if (sock != null && sock.Connected)
             {
                 try
                 {
                     AsyncCallback callback = new AsyncCallback(this.OnReceive);
-                    t.BeginReceive(data_ing_raw, 0, data_ing_raw.Length,
+                    sock.BeginReceive(data_ing_raw, 0, data_ing_raw.Length,
                                      SocketFlags.None,
-                                     callback, t);
+                                     callback, sock);
                 }
                 catch (Exception)
                 {
@@ -445,10 +445,10 @@ namespace App.Terminal
             }
         }
 
-        public bool SendData(Byte[] t, int u)
+        public bool SendData(Byte[] data, int size)
         {
             // Counts bytes requested to be sent, even when the send fails.
-            m_form.RowCount += u;
+            m_form.RowCount += size;
 
             if (ActiveSocket == null || ActiveSocket.Connected == false)
             {
@@ -465,9 +465,9 @@ namespace App.Terminal
                 {
                     // A partial send goes on from the first byte not yet sent. Only exceptions
                     // count toward the retry limit.
-                    sent += ActiveSocket.Send(t, sent, u - sent, SocketFlags.None);
+                    sent += ActiveSocket.Send(data, sent, size - sent, SocketFlags.None);
                     //complete
-                    if (sent == u)
+                    if (sent == size)
                     {
                         retry1 = false;
                     }
@@ -494,9 +494,9 @@ namespace App.Terminal
             return true;
         }
 
-        public void OnConnected(IAsyncResult t)
+        public void OnConnected(IAsyncResult ar)
         {
-            Socket sock = (Socket)t.AsyncState;
+            Socket sock = (Socket)ar.AsyncState;
 
             try
             {
