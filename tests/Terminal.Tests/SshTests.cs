@@ -149,7 +149,7 @@ namespace Terminal.Tests
 		}
 
 		/// <summary>
-		/// Channel data through MainForm.SendData as the transport hands on each packet, its first
+		/// Channel data through MainForm.ReceiveSshData as the transport hands on each packet, its first
 		/// 8 bytes already decrypted (TransformHeader): shown with a right MAC; with a wrong one
 		/// the session closes instead.
 		/// </summary>
@@ -189,9 +189,9 @@ namespace Terminal.Tests
 			};
 			Func<string> row = () => new string(Enumerable.Range(1, 80).Select(c => (char)(form.GetCell(1, c) & 0xFF)).ToArray());
 
-			Ui.Run(() => { byte[] p = packet("GOOD DATA", false); form.SendData(p, p.Length); });
+			Ui.Run(() => { byte[] p = packet("GOOD DATA", false); form.ReceiveSshData(p, p.Length); });
 			Assert.StartsWith("GOOD DATA", Ui.Run(row));
-			Ui.Run(() => { byte[] p = packet(" BAD DATA", true); form.SendData(p, p.Length); });
+			Ui.Run(() => { byte[] p = packet(" BAD DATA", true); form.ReceiveSshData(p, p.Length); });
 			Assert.DoesNotContain("BAD", Ui.Run(row));
 			Assert.False(ssh.cipherActive);
 			Ui.Run(() => form.Dispose());

@@ -1062,7 +1062,7 @@ namespace App.Terminal
             return;
         }
 
-        public void SendData(byte[] t, int u)
+        public void ReceiveSshData(byte[] t, int u)
         {
             ScreenBuffer.ProcessIncomingPacket(t, u);
             return;

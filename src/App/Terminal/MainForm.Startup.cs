@@ -469,12 +469,12 @@ namespace App.Terminal
 			show_license_bad_flag = false;
 			show_license_ok_flag = false;
 			string s = System.IO.Directory.GetCurrentDirectory();
-			PrintController = new CompletedHandler(this.HandleClosing);
-			Keymap = new MessageHandler(this.ShowMessage);
-			ColorPalette = new SegmentHandler(this.ReceiveData);
-			ScrollHistory = new SignalHandler(this.ResetConnectTimer);
-			CharacterSetMap = new BufferHandler(this.SendData);
-			SessionLog = new TextHandler(this.WriteText);
+			DisconnectHandler = new CompletedHandler(this.HandleClosing);
+			ShowMessageHandler = new MessageHandler(this.ShowMessage);
+			ReceiveDataHandler = new SegmentHandler(this.ReceiveData);
+			ConnectFailHandler = new SignalHandler(this.ResetConnectTimer);
+			SshDataHandler = new BufferHandler(this.ReceiveSshData);
+			WriteTextHandler = new TextHandler(this.WriteText);
 			this.statusBarToolStripMenuItem.Click += new System.EventHandler(this.Onstatusbartoggle);
 			this.scrollBarToolStripMenuItem.Click += new System.EventHandler(this.Onscrollbartoggle);
 

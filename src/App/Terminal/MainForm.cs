@@ -94,12 +94,12 @@ namespace App.Terminal
 		public bool IsCustomFont;
 		public int FontSize;
 
-		public MessageHandler Keymap;
-		public SegmentHandler ColorPalette;
-		public SignalHandler ScrollHistory;
-		public BufferHandler CharacterSetMap;
-		public CompletedHandler PrintController;
-		public TextHandler SessionLog;
+		public MessageHandler ShowMessageHandler;
+		public SegmentHandler ReceiveDataHandler;
+		public SignalHandler ConnectFailHandler;
+		public BufferHandler SshDataHandler;
+		public CompletedHandler DisconnectHandler;
+		public TextHandler WriteTextHandler;
 		private bool display_inverse;
 		/// <summary>
 		/// Both scroll buffer limits are 200. Code using one size with the other as its bound stays

@@ -273,7 +273,7 @@ namespace App.Terminal
                             if (ssh_buffer_ing_p + bytesread > MAX_SSH_LENGTH)
                             {
                                 ssh_buffer_ing_p = 0;
-                                m_form.Invoke(m_form.Keymap, Resources.StringDecoder.GetString1469());
+                                m_form.Invoke(m_form.ShowMessageHandler, Resources.StringDecoder.GetString1469());
                             }
                             for (int j = 0; j < bytesread; j++)
                             {
@@ -339,7 +339,7 @@ namespace App.Terminal
                                 }
 
                                 a4_byte_ciper_done = false;
-                                m_form.Invoke(m_form.CharacterSetMap, ssh_buffer_ing, (int)size);
+                                m_form.Invoke(m_form.SshDataHandler, ssh_buffer_ing, (int)size);
 
                                 // Leftover bytes belong to the next packet. They are shifted to
                                 // the front and the loop runs again to parse it.
@@ -388,14 +388,14 @@ namespace App.Terminal
                             // does not fire.
                             if (txptr > MYBUF)
                             {
-                                m_form.Invoke(m_form.Keymap, Resources.StringDecoder.GetString1470());
+                                m_form.Invoke(m_form.ShowMessageHandler, Resources.StringDecoder.GetString1470());
                                 txptr = MYBUF;
                             }
                             else
                             {
                                 // The display path does not call StartReceive here. Only the
                                 // branch with nothing to show rearms the receive.
-                                m_form.Invoke(m_form.ColorPalette, txbuf, 0, txptr);
+                                m_form.Invoke(m_form.ReceiveDataHandler, txbuf, 0, txptr);
                             }
                         }
                         else
@@ -407,7 +407,7 @@ namespace App.Terminal
                 else
                 {
                     //切断
-                    m_form.Invoke(m_form.PrintController);
+                    m_form.Invoke(m_form.DisconnectHandler);
                 }
             }
             catch (Exception)
@@ -438,8 +438,8 @@ namespace App.Terminal
                     if (m_form.IsDirty == false)
                     {
                         m_form.IsDirty = true;
-                        m_form.Invoke(m_form.ScrollHistory);
-                        m_form.Invoke(m_form.Keymap, Resources.StringDecoder.GetString479());
+                        m_form.Invoke(m_form.ConnectFailHandler);
+                        m_form.Invoke(m_form.ShowMessageHandler, Resources.StringDecoder.GetString479());
                     }
                 }
             }
@@ -452,7 +452,7 @@ namespace App.Terminal
 
             if (ActiveSocket == null || ActiveSocket.Connected == false)
             {
-                m_form.Invoke(m_form.Keymap, Resources.StringDecoder.GetString1471());
+                m_form.Invoke(m_form.ShowMessageHandler, Resources.StringDecoder.GetString1471());
                 return false;
             }
 
@@ -481,7 +481,7 @@ namespace App.Terminal
                     // sessions are disconnected.
                     if (retryc > 16)
                     {
-                        m_form.Invoke(m_form.Keymap, Resources.StringDecoder.GetString1472());
+                        m_form.Invoke(m_form.ShowMessageHandler, Resources.StringDecoder.GetString1472());
                         if (m_form.Sessions[m_form.ActiveSlotIndex].UseSsh2)
                         {
                             Disconnect();
@@ -508,17 +508,17 @@ namespace App.Terminal
                 }
                 else
                 {
-                    m_form.Invoke(m_form.ScrollHistory);
+                    m_form.Invoke(m_form.ConnectFailHandler);
                     if (m_sock_aborted == false)
                     {
-                        m_form.Invoke(m_form.Keymap, Resources.StringDecoder.GetString1473());
+                        m_form.Invoke(m_form.ShowMessageHandler, Resources.StringDecoder.GetString1473());
                     }
                 }
             }
             catch (Exception e1)
             {
-                m_form.Invoke(m_form.ScrollHistory);
-                m_form.Invoke(m_form.Keymap, Resources.StringDecoder.GetString1474() + e1);
+                m_form.Invoke(m_form.ConnectFailHandler);
+                m_form.Invoke(m_form.ShowMessageHandler, Resources.StringDecoder.GetString1474() + e1);
             }
         }
     }

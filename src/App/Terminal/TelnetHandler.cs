@@ -85,7 +85,7 @@ namespace App.Terminal
         {
             // Invoke marshals onto the UI thread, because the handler runs on the socket callback
             // thread.
-            m_form.Invoke(m_form.SessionLog, s);
+            m_form.Invoke(m_form.WriteTextHandler, s);
         }
 
         private void send_to_net(Byte[] ary, int size)
