@@ -161,7 +161,7 @@ namespace Terminal.Tests
 			encrypt.ResetEncryptIv(ref key);
 			encrypt.InitEncryptor(ref counter);
 			MainForm form = Ui.NewMainForm();
-			SshSession ssh = form.ScreenBuffer;
+			SshSession ssh = form.Ssh;
 			var aes = (BlockChainCipher)typeof(SshSession).GetField("aes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ssh);
 			aes.ResetDecryptIv(ref key);
 			aes.InitDecryptor(ref counter);

@@ -1064,7 +1064,7 @@ namespace App.Terminal
 
         public void ReceiveSshData(byte[] t, int u)
         {
-            ScreenBuffer.ProcessIncomingPacket(t, u);
+            Ssh.ProcessIncomingPacket(t, u);
             return;
         }
 
@@ -1348,7 +1348,7 @@ namespace App.Terminal
 
         /// <summary>
         /// Returns false and sends nothing when there is no connected socket. For SSH2, data goes
-        /// through ScreenBuffer's channel instead of the session.
+        /// through Ssh's channel instead of the session.
         /// </summary>
         bool send_to_net(byte[] ary, int size)
         {
@@ -1362,7 +1362,7 @@ namespace App.Terminal
                     {
                         if (Sessions[ActiveSlotIndex].UseSsh2)
                         {
-                            success = ScreenBuffer.SendChannelData(ary, size);
+                            success = Ssh.SendChannelData(ary, size);
                         }
                         else
                         {
@@ -1721,7 +1721,7 @@ namespace App.Terminal
             Emulator.NewLineMode = this.IsReverseVideo;
             Emulator.SetWrapMode(this.Echo);
 
-            ScreenBuffer.ResetTransportState();
+            Ssh.ResetTransportState();
             CursorRow=0;
             
             AwaitingLogin = false;
@@ -1765,8 +1765,8 @@ namespace App.Terminal
 
         public void CloseSession()
         {
-            ScreenBuffer.ResetTransportState();
-            ScreenBuffer.phase = SshSession.SessionPhase.Idle;
+            Ssh.ResetTransportState();
+            Ssh.phase = SshSession.SessionPhase.Idle;
 
             if (CurrentSession != null)
             {

@@ -456,7 +456,7 @@ namespace App.Terminal
 			}
 
 			CurrentSession = new SocketConnection(this);
-			ScreenBuffer = new SshSession(this);
+			Ssh = new SshSession(this);
 			Emulator = new TerminalEmulator(this);
 
 			this.ResetVram();

@@ -77,7 +77,7 @@ namespace App.Terminal
 
 		private int last_cursor_y;
 		public SocketConnection CurrentSession;
-		public SshSession ScreenBuffer;
+		public SshSession Ssh;
 		private int last_bar_value;
 		public TerminalEmulator Emulator;
 		private MessageFilter msgFliter;

@@ -240,12 +240,12 @@ namespace App.Terminal
                             // exchange starts, the bytes after the first CR or LF are shifted
                             // down, skipping two bytes on the assumption that the line ends with
                             // CRLF.
-                            if (m_form.ScreenBuffer.phase == 0)
+                            if (m_form.Ssh.phase == 0)
                             {
                                 Byte[] reply = m_form.Emulator.EncodeText(Resources.StringDecoder.GetString1468());
-                                m_form.ScreenBuffer.BeginKeyExchange(reply, data_ing_raw, bytesread);
+                                m_form.Ssh.BeginKeyExchange(reply, data_ing_raw, bytesread);
                                 m_form.CurrentSession.SendData(reply, reply.Length);
-                                m_form.ScreenBuffer.phase = SshSession.SessionPhase.Active;
+                                m_form.Ssh.phase = SshSession.SessionPhase.Active;
                                 int i = 0;
                                 for (; i < bytesread; i++)
                                 {
@@ -295,12 +295,12 @@ namespace App.Terminal
                                 // With encryption on, the length is hidden inside the first block.
                                 // It is transformed once, needing 8 bytes, before the length can
                                 // be read.
-                                if (m_form.ScreenBuffer.cipherActive && a4_byte_ciper_done == false)
+                                if (m_form.Ssh.cipherActive && a4_byte_ciper_done == false)
                                 {
                                     if (ssh_buffer_ing_p >= 8)
                                     {
-                                        m_form.ScreenBuffer.TransformHeader(ref ssh_buffer_ing);
-                                        packet_length = m_form.ScreenBuffer.ReadUInt32(ssh_buffer_ing, 0);
+                                        m_form.Ssh.TransformHeader(ref ssh_buffer_ing);
+                                        packet_length = m_form.Ssh.ReadUInt32(ssh_buffer_ing, 0);
                                         a4_byte_ciper_done = true;
                                     }
                                     else
@@ -311,7 +311,7 @@ namespace App.Terminal
                                 }
                                 else
                                 {
-                                    packet_length = m_form.ScreenBuffer.ReadUInt32(ssh_buffer_ing, 0);
+                                    packet_length = m_form.Ssh.ReadUInt32(ssh_buffer_ing, 0);
                                 }
                                 // Lengths over 65535 cannot fit the buffer. The stream is resynced
                                 // by discarding everything held.
@@ -325,9 +325,9 @@ namespace App.Terminal
                                 // SHA-256 MAC gives 100 + 4 + 32 = 136 bytes.
                                 uint size = packet_length + 4;
                                 uint HMAClen = 20;
-                                if (m_form.ScreenBuffer.useSha256Mac) HMAClen = 32;
+                                if (m_form.Ssh.useSha256Mac) HMAClen = 32;
 
-                                if (m_form.ScreenBuffer.cipherActive)
+                                if (m_form.Ssh.cipherActive)
                                 {
                                     size += HMAClen;
                                 }
