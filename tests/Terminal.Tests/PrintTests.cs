@@ -131,7 +131,7 @@ namespace Terminal.Tests
 				MainForm form = new MainForm();
 				// The runner's own arguments reach the command-line parser, which marks the
 				// window as closing; the first paint would close it.
-				form.IsClosing2 = false;
+				form.ForceClose = false;
 				form.Show();
 				return form;
 			});

@@ -67,7 +67,7 @@ namespace Terminal.Tests
 			{
 				// The runner's own arguments reach the command-line parser, which marks the window
 				// as closing; that stops Connect.
-				form.IsClosing2 = false;
+				form.ForceClose = false;
 				form.Sessions[0] = new MainForm.ConnectionSlot { InUse = true, Name = "host", Address = "127.0.0.1", Port = ((IPEndPoint)host.LocalEndpoint).Port };
 				form.ActiveSlotIndex = 0;
 				form.Connect(false);
@@ -264,7 +264,7 @@ namespace Terminal.Tests
 				foreach (var size in sizes)
 					typeof(MainForm).GetField(size.Key, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, size.Value);
 				form.FontSize = 14;
-				form.IsClosing2 = false;
+				form.ForceClose = false;
 				var b = new Bitmap(form.ClientSize.Width, form.ClientSize.Height);
 				using (Graphics g = Graphics.FromImage(b))
 					Call(form, "OnPaint", new PaintEventArgs(g, new Rectangle(Point.Empty, b.Size)));

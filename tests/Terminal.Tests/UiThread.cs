@@ -110,7 +110,7 @@ namespace Terminal.Tests
 			return Run(() =>
 			{
 				MainForm form = new MainForm();
-				form.IsClosing2 = false;
+				form.ForceClose = false;
 				if (!form.IsDisposed)
 					form.Show();
 				return form;

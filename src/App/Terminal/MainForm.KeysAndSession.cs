@@ -1711,7 +1711,7 @@ namespace App.Terminal
 
         public void Connect(bool t)
         {
-            if (IsClosing2)
+            if (ForceClose)
             {
                 return;
             }

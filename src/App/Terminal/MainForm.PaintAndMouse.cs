@@ -16,7 +16,7 @@ namespace App.Terminal
 		/// </summary>
 		private void Form1_Paint(object sender, PaintEventArgs e)
 		{
-			if (IsClosing2)
+			if (ForceClose)
 			{
 				Close();
 				return;

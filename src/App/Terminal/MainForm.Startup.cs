@@ -360,7 +360,7 @@ namespace App.Terminal
 			}
 			/// コマンドライン引数解析
 			if (do_command_parameters() == false) {
-				IsClosing2 = true;
+				ForceClose = true;
 			}
 
 
@@ -421,11 +421,11 @@ namespace App.Terminal
 				try {
 					System.IO.File.Copy(command_string_Z, config.FilePath, true);
 				} catch (System.Exception e) {
-					IsClosing2 = true;
+					ForceClose = true;
 					System.Windows.Forms.MessageBox.Show(Resources.StringDecoder.GetString426() + e.Message, Resources.StringDecoder.GetString222(),
 					                                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 				}
-				IsClosing2 = true;
+				ForceClose = true;
 				telnet.Properties.Settings.Default.Reload();
 			}
 			// Settings are loaded before the toolbar is built, since do_toolbar reads toolbar_ary,
@@ -571,7 +571,7 @@ namespace App.Terminal
 				// This switch closes the form straight away and stops parsing, so later arguments
 				// are ignored.
 				if (arg == Resources.StringDecoder.GetString268()) {
-					IsClosing2 = true;
+					ForceClose = true;
 					this.Close();
 					return false;
 				}

@@ -28,7 +28,7 @@ namespace App.Terminal
 		private int connect_time_counter;
 		private int keep_alive_counter;
 		private const int KEEP_ALIVE_INTERVAL = 10;
-		public bool IsClosing2;
+		public bool ForceClose;
 		private bool command_flag_R;
 		private bool command_flag_S;
 		private bool command_flag_M;
