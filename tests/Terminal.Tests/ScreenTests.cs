@@ -98,7 +98,7 @@ namespace Terminal.Tests
 			Ui.Run(() =>
 			{
 				Message m = Message.Create(form.Handle, 0x100, (IntPtr)(int)key, (IntPtr)lParam);
-				Assert.False(Field<MessageFilter>(form, "msgFliter").PreFilterMessage(ref m));
+				Assert.False(Field<MessageFilter>(form, "msgFilter").PreFilterMessage(ref m));
 				Call(form, "OnKeyDown", new KeyEventArgs(key));
 			});
 		}
@@ -229,7 +229,7 @@ namespace Terminal.Tests
 				// Mono posts a keypad digit's character twice for one key-down: the second is dropped.
 				Ui.Run(() =>
 				{
-					var filter = Field<MessageFilter>(form, "msgFliter");
+					var filter = Field<MessageFilter>(form, "msgFilter");
 					Message down = Message.Create(form.Handle, 0x100, (IntPtr)(int)Keys.NumPad1, (IntPtr)0x41570001);
 					Message digit = Message.Create(form.Handle, 0x102, (IntPtr)'1', (IntPtr)0x41570001);
 					Assert.Equal(new[] { false, false, true }, new[] { filter.PreFilterMessage(ref down), filter.PreFilterMessage(ref digit), filter.PreFilterMessage(ref digit) });

@@ -433,8 +433,8 @@ namespace App.Terminal
 			load_configuration();
 			do_toolbar();
 			// The message filter is registered for the whole application, not only for this form.
-			msgFliter = new MessageFilter(this);
-			System.Windows.Forms.Application.AddMessageFilter(msgFliter);
+			msgFilter = new MessageFilter(this);
+			System.Windows.Forms.Application.AddMessageFilter(msgFilter);
 			
 
 			if (param_statusStrip1 == false) {

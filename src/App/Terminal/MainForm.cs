@@ -80,7 +80,7 @@ namespace App.Terminal
 		public SshSession Ssh;
 		private int last_bar_value;
 		public TerminalEmulator Emulator;
-		private MessageFilter msgFliter;
+		private MessageFilter msgFilter;
 		public int LastKeyLParam;
 		private string ok_license;
 		private string bad_license;
