@@ -63,9 +63,9 @@ namespace App.Terminal
 // コンストラクタ…
 
 
-        public TelnetHandler(MainForm t)
+        public TelnetHandler(MainForm form)
         {
-            m_form = t;
+            m_form = form;
 
             // Clears 0..254, which is every entry of both tables.
             for (int i = 0; i < IAC; i++)
@@ -97,9 +97,9 @@ namespace App.Terminal
         /// The flag passed in is stored in IsAutoWrap. The echo handlers call this to track who
         /// echoes.
         /// </summary>
-        private void my_local_echo(bool typ)
+        private void my_local_echo(bool on)
         {
-            m_form.IsAutoWrap = typ;
+            m_form.IsAutoWrap = on;
         }
 
         private string getopcode(byte opcode)
@@ -120,17 +120,17 @@ namespace App.Terminal
         {
             switch (typ)
             {
-                case 0:
+                case TN_TRANSMIT_BINARY:
                     return Resources.StringDecoder.GetString1344();
-                case 3:
+                case TN_SUPPRESS_GA:
                     return Resources.StringDecoder.GetString1345();
-                case 5:
+                case TN_STATUS:
                     return Resources.StringDecoder.GetString1346();
-                case 6:
+                case TN_TIMING_MARK:
                     return Resources.StringDecoder.GetString1347();
-                case 1:
+                case TN_ECHO:
                     return Resources.StringDecoder.GetString1348();
-                case 24:
+                case TN_TERMTYPE:
                     return Resources.StringDecoder.GetString1349();
                 case 250:
                     return Resources.StringDecoder.GetString1350();
@@ -150,8 +150,8 @@ namespace App.Terminal
             ans[0] = IAC;
             ans[1] = opcode;
             ans[2] = ch;
-            ans[3] = (byte)0x20;
-            ans[4] = (byte)0x20;
+            ans[3] = 0x20;
+            ans[4] = 0x20;
             ans[5] = 0x00;
 
             if (opcode == TN_TERMTYPE)
@@ -209,7 +209,7 @@ namespace App.Terminal
                 vtwrite(Resources.StringDecoder.GetString1459() + this.gettype(ch) + Resources.StringDecoder.GetString1456());
             }
             // Local echo is switched back on even when the remote state was already off.
-            if (ch == (int)TN_ECHO)
+            if (ch == TN_ECHO)
             {
                 my_local_echo(true);
 
@@ -251,17 +251,17 @@ namespace App.Terminal
                     // 0 'v' 't' '1' '0' '0' IAC SE.
                     int tln = m_form.TerminalType.Length;
                     var str_send = new byte[4 + tln + 2];
-                    str_send[0] = (byte)IAC;
-                    str_send[1] = (byte)SB;
-                    str_send[2] = (byte)TN_TERMTYPE;
+                    str_send[0] = IAC;
+                    str_send[1] = SB;
+                    str_send[2] = TN_TERMTYPE;
                     str_send[3] = 0;
 
                     for (int i = 0; i < tln; i++)
                     {
                         str_send[4 + i] = (byte)(m_form.TerminalType[i]);
                     }
-                    str_send[4 + tln + 0] = (byte)IAC;
-                    str_send[4 + tln + 1] = (byte)SE;
+                    str_send[4 + tln + 0] = IAC;
+                    str_send[4 + tln + 1] = SE;
                     send_to_net(str_send, 6 + tln);
 
                     if (negotiate_display)
@@ -340,33 +340,33 @@ namespace App.Terminal
         /// Returns true when the byte was consumed by telnet processing. False means it is display
         /// data for the caller.
         /// </summary>
-        public bool ProcessInputByte(Byte t)
+        public bool ProcessInputByte(Byte ch)
         {
             // Inside a subnegotiation, everything up to the SE byte is collected as payload. IAC
             // bytes inside the payload are not unescaped.
             if (sb_mode)
             {
-                if (t == SE)
+                if (ch == SE)
                 {
                     sb_mode = false;
                     telnet_option_sb();
                 }
                 else if (sb_index < 80)
                 {
-                    sb_data[sb_index++] = t;
+                    sb_data[sb_index++] = ch;
                 }
 
                 return true;
             }
-            else if ((t == IAC) || (iac_mode))
+            else if ((ch == IAC) || (iac_mode))
             {
                 // Values 250..254 are SB, WILL, WONT, DO and DONT. Storing one here leaves
                 // iac_mode set, so the next byte is read as the option.
-                if ((t >= SB) && (t < IAC))
+                if ((ch >= SB) && (ch < IAC))
                 {
-                    iac_manner = t;
+                    iac_manner = ch;
                 }
-                else if (t == IAC)
+                else if (ch == IAC)
                 {
                     // IAC IAC is an escaped 0xFF data byte.
                     if (iac_mode)
@@ -376,7 +376,7 @@ namespace App.Terminal
                     }
                     iac_mode = true;
                 }
-                else if (t == TN_DM)
+                else if (ch == TN_DM)
                 {
                     if (negotiate_display)
                     {
@@ -393,16 +393,16 @@ namespace App.Terminal
                     switch (iac_manner)
                     {
                         case WILL:
-                            telnet_option_will(t); break;
+                            telnet_option_will(ch); break;
                         case WONT:
-                            telnet_option_wont(t); break;
+                            telnet_option_wont(ch); break;
                         case DO:
-                            telnet_option_do(t); break;
+                            telnet_option_do(ch); break;
                         case DONT:
-                            telnet_option_dont(t); break;
+                            telnet_option_dont(ch); break;
                         case SB:
                             sb_index = 1;
-                            sb_data[0] = t;
+                            sb_data[0] = ch;
                             sb_mode = true;
                             break;
 
