@@ -102,7 +102,7 @@ namespace App.Terminal
             m_form.IsAutoWrap = on;
         }
 
-        private string getopcode(byte opcode)
+        private string opcode_name(byte opcode)
         {
             if (opcode == WILL)
                 return Resources.StringDecoder.GetString1339();
@@ -116,7 +116,7 @@ namespace App.Terminal
                 return Resources.StringDecoder.GetString1343();
         }
 
-        private string gettype(byte typ)
+        private string option_name(byte typ)
         {
             switch (typ)
             {
@@ -161,7 +161,7 @@ namespace App.Terminal
 
             if (negotiate_display)
             {
-                vtwrite(Resources.StringDecoder.GetString1351() + this.getopcode(opcode) + this.gettype(ch) + Resources.StringDecoder.GetString1456());
+                vtwrite(Resources.StringDecoder.GetString1351() + this.opcode_name(opcode) + this.option_name(ch) + Resources.StringDecoder.GetString1456());
             }
         }
 
@@ -171,7 +171,7 @@ namespace App.Terminal
 
             if (negotiate_display)
             {
-                vtwrite(Resources.StringDecoder.GetString1457() + this.gettype(ch) + Resources.StringDecoder.GetString1458());
+                vtwrite(Resources.StringDecoder.GetString1457() + this.option_name(ch) + Resources.StringDecoder.GetString1458());
             }
 
             // ECHO also switches local echo off. BINARY, SGA and TERMTYPE are accepted with DO
@@ -206,7 +206,7 @@ namespace App.Terminal
         {
             if (negotiate_display)
             {
-                vtwrite(Resources.StringDecoder.GetString1459() + this.gettype(ch) + Resources.StringDecoder.GetString1456());
+                vtwrite(Resources.StringDecoder.GetString1459() + this.option_name(ch) + Resources.StringDecoder.GetString1456());
             }
             // Local echo is switched back on even when the remote state was already off.
             if (ch == TN_ECHO)
@@ -232,7 +232,7 @@ namespace App.Terminal
         {
             if (negotiate_display)
             {
-                vtwrite(Resources.StringDecoder.GetString1460() + this.gettype(sb_data[0]));
+                vtwrite(Resources.StringDecoder.GetString1460() + this.option_name(sb_data[0]));
                 // Stops before the last stored byte. With sb_index 5, bytes 1..3 are shown.
                 for (int i = 1; i < sb_index - 1; i++)
                 {
@@ -278,7 +278,7 @@ namespace App.Terminal
 
             if (negotiate_display)
             {
-                vtwrite(Resources.StringDecoder.GetString1464() + this.gettype(ch) + Resources.StringDecoder.GetString1456());
+                vtwrite(Resources.StringDecoder.GetString1464() + this.option_name(ch) + Resources.StringDecoder.GetString1456());
             }
 
             switch (ch)
@@ -317,7 +317,7 @@ namespace App.Terminal
         {
             if (negotiate_display)
             {
-                vtwrite(Resources.StringDecoder.GetString1465() + this.gettype(ch) + Resources.StringDecoder.GetString1456());
+                vtwrite(Resources.StringDecoder.GetString1465() + this.option_name(ch) + Resources.StringDecoder.GetString1456());
             }
             if (ch == TN_ECHO)
             {
