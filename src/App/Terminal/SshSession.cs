@@ -115,9 +115,9 @@ namespace App.Terminal
         private string COMPRESS_ALGO = global::Resources.StringDecoder.GetString1424();
 
         MainForm m_form;
-        public SshSession(MainForm t)
+        public SshSession(MainForm form)
         {
-            m_form = t;
+            m_form = form;
             exhashbase = new HashState();
             exhashbase_256 = new HashState();
             sha1_cs_mac_s1 = new HashState();
@@ -238,22 +238,22 @@ namespace App.Terminal
             wait_ssh2_msg_newkeys = false;
         }
 
-        public void TransformHeader( ref byte[] outbuf)
+        public void TransformHeader( ref byte[] buffer)
         {
             if (cipherActive)
             {
                 if (has_aes128)
                 {
-                    aes.DecryptSegment(ref outbuf, 0, 8);
+                    aes.DecryptSegment(ref buffer, 0, 8);
                 }
                 else
                 {
-                    bf.DecryptSegment(ref outbuf, 0, 8);
+                    bf.DecryptSegment(ref buffer, 0, 8);
                 }
             }
         }
 
-        public void BeginKeyExchange(byte [] returnstr,  byte [] subid, int sublen)
+        public void BeginKeyExchange(byte [] myver,  byte [] hostver, int size)
         {
             // sha_string feeds the SHA-1 base only while has_sha256 is false; the previous
             // connection's value is cleared here, and the server's KEXINIT sets it again.
@@ -263,16 +263,16 @@ namespace App.Terminal
             this.SHA_Init(ref exhashbase);
 
             int p = 0;
-            for (; p < returnstr.Length && (returnstr[p] != 13  && returnstr[p] != 10); p++)
+            for (; p < myver.Length && (myver[p] != 13  && myver[p] != 10); p++)
             {
             } 
-            this.sha_string(ref exhashbase, ref returnstr, 0, p);
-            this.sha_string_256(ref exhashbase_256, ref returnstr, 0, p);
+            this.sha_string(ref exhashbase, ref myver, 0, p);
+            this.sha_string_256(ref exhashbase_256, ref myver, 0, p);
  
             p = 0;
-            for (; p < sublen && p < subid.Length && (subid[p] != 13 && subid[p] != 10); p++){}
-            this.sha_string(ref exhashbase, ref subid, 0, p);
-            this.sha_string_256(ref exhashbase_256, ref subid, 0, p);
+            for (; p < size && p < hostver.Length && (hostver[p] != 13 && hostver[p] != 10); p++){}
+            this.sha_string(ref exhashbase, ref hostver, 0, p);
+            this.sha_string_256(ref exhashbase_256, ref hostver, 0, p);
             ing_mac_sequence = 0;
             outg_mac_sequence = 0;
             first_key_exchange = true;
@@ -418,17 +418,17 @@ namespace App.Terminal
             this.pktout.buffer[this.pktout.offset] = (byte)type;
         }
 
-        public bool SendChannelData(byte [] dtop, int l)
+        public bool SendChannelData(byte [] data, int len)
         {
-            this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1427(), dtop, 0, l);
-            this.s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_DATA, l + 1 + 4 + 4);
+            this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1427(), data, 0, len);
+            this.s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_DATA, len + 1 + 4 + 4);
             int i = this.add_a_int32(this.pktout.buffer, this.pktout.offset + 1, this.channelId);
-            this.put32(this.pktout.buffer, i, l);
+            this.put32(this.pktout.buffer, i, len);
             i += 4;
             int j = 0;
-            while (j < l)
+            while (j < len)
             {
-                this.pktout.buffer[i + j] = dtop[j];
+                this.pktout.buffer[i + j] = data[j];
                 j++;
             }
 
@@ -437,36 +437,36 @@ namespace App.Terminal
             return true;
 
         }
-        public void ProcessIncomingPacket(byte [] bigarray, int union)
+        public void ProcessIncomingPacket(byte [] data, int datalen)
         {
-            this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1428(), bigarray, 0, union);
+            this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1428(), data, 0, datalen);
             int mymaclength = 20;
             if (this.useSha256Mac)
             {
                 mymaclength = 32;
             }
 
-            for (int i = 0; i < union; i++)
+            for (int i = 0; i < datalen; i++)
             {
-                this.pktin.buffer[i] = bigarray[i];
+                this.pktin.buffer[i] = data[i];
             }
             
-            if ( union > 8 + mymaclength && this.cipherActive)
+            if ( datalen > 8 + mymaclength && this.cipherActive)
             {
                 if (has_aes128)
                 {
-                    this.aes.DecryptSegment( ref this.pktin.buffer, 8, union - (8 + mymaclength));
+                    this.aes.DecryptSegment( ref this.pktin.buffer, 8, datalen - (8 + mymaclength));
                 }
                 else
                 {
-                    this.bf.DecryptSegment(ref this.pktin.buffer, 8, union - (8 + mymaclength));
+                    this.bf.DecryptSegment(ref this.pktin.buffer, 8, datalen - (8 + mymaclength));
                 }
-                this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1429(), this.pktin.buffer, 8, union - (8 + mymaclength));
+                this.m_form.LogHexDump(global::Resources.StringDecoder.GetString1429(), this.pktin.buffer, 8, datalen - (8 + mymaclength));
 
             }
 
-            ulong sl1 = this.ReadUInt32(bigarray, 0);
-            int uselesspaddedbytes = (int)bigarray[4];
+            ulong sl1 = this.ReadUInt32(data, 0);
+            int uselesspaddedbytes = (int)data[4];
 
             pktin.length = (long)sl1 + 4;
             if (pktin.length >= MAX_SSH_LENGTH)
@@ -521,12 +521,12 @@ namespace App.Terminal
                         this.m_form.CloseSession();
                     }
                     break;
-                case 100://SSH2_MSG_CHANNEL_FAILURE:
-                case 97://SSH2_MSG_CHANNEL_CLOSE:
+                case SSH2_MSG_CHANNEL_FAILURE:
+                case SSH2_MSG_CHANNEL_CLOSE:
                     this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1434());
                     this.m_form.CloseSession();
                     break;
-                case 51://SSH2_MSG_USERAUTH_FAILURE:
+                case SSH2_MSG_USERAUTH_FAILURE:
                     this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1435());
                     if (this.try_simple_password)
                     {
@@ -542,7 +542,7 @@ namespace App.Terminal
                     this.do_ssh2_password2();
                     break;
                 case SSH2_MSG_USERAUTH_BANNER:
-                case 96://SSH2_MSG_CHANNEL_EOF:
+                case SSH2_MSG_CHANNEL_EOF:
                     this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1437());
                     break;
                 case SSH2_MSG_USERAUTH_SUCCESS:
@@ -551,7 +551,7 @@ namespace App.Terminal
                         this.s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_OPEN, (2));
                         int num = this.add_a_string(this.pktout.buffer, this.pktout.offset + 1, global::Resources.StringDecoder.GetString1439());
                         num = this.add_a_int32(this.pktout.buffer, num, (int)this.ssh2_my_channel);
-                        this.my_window = (long)MY_MAX_WINDOW;
+                        this.my_window = MY_MAX_WINDOW;
                         num = this.add_a_int32(this.pktout.buffer, num, (int)this.my_window);
                         num = this.add_a_int32(this.pktout.buffer, num, 16384);
                         this.s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_OPEN, num - this.pktout.offset);
@@ -686,7 +686,7 @@ namespace App.Terminal
                             this.s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_WINDOW_ADJUST, (2));
                             int i = this.add_a_int32(this.pktout.buffer, this.pktout.offset + 1, this.channelId);
                             i = this.add_a_int32(this.pktout.buffer, i, (int)(MY_MAX_WINDOW - this.my_window));
-                            this.my_window = (long)MY_MAX_WINDOW;
+                            this.my_window = MY_MAX_WINDOW;
                             this.s_wrpkt_start_ssh2(SSH2_MSG_CHANNEL_WINDOW_ADJUST, i - this.pktout.offset);
                             this.s_wrpkt_ssh2();
                         }
@@ -725,30 +725,30 @@ namespace App.Terminal
             ssh2_pkt_getstring();
             ssh2_pkt_getstring();
 
-           int num = (int)ReadUInt32(this.pktin.buffer, pktin_read);
+           int prompts = (int)ReadUInt32(this.pktin.buffer, pktin_read);
             pktin_read += 4;
 
             s_wrpkt_start_ssh2(SSH2_MSG_USERAUTH_INFO_RESPONSE, 0);
 
 
-            string temp = global::Resources.StringDecoder.GetString77();
+            string password = global::Resources.StringDecoder.GetString77();
             if ( husk_ssh_password != null && husk_ssh_password.Length > 0 )
             {
-                temp = husk_ssh_password;
+                password = husk_ssh_password;
             } 
             else
             {
-                temp = m_form.Sessions[m_form.ActiveSlotIndex].Password;
+                password = m_form.Sessions[m_form.ActiveSlotIndex].Password;
             }
              
             husk_ssh_password = global::Resources.StringDecoder.GetString77();
 
             int datapointer = pktout.offset + 1;
-            put32(pktout.buffer, datapointer, num);
+            put32(pktout.buffer, datapointer, prompts);
             datapointer += 4;
-            if(num > 0)
+            if(prompts > 0)
             {
-                datapointer = add_a_string(pktout.buffer, datapointer, temp);
+                datapointer = add_a_string(pktout.buffer, datapointer, password);
             }
             
             s_wrpkt_start_ssh2(SSH2_MSG_USERAUTH_INFO_RESPONSE, datapointer - pktout.offset);
@@ -764,14 +764,14 @@ namespace App.Terminal
             s_wrpkt_start_ssh2(SSH2_MSG_USERAUTH_REQUEST, 0);
  
 
-            string temp = global::Resources.StringDecoder.GetString77();
+            string password = global::Resources.StringDecoder.GetString77();
             if (husk_ssh_password != null && husk_ssh_password.Length > 0)
             {
-                temp = husk_ssh_password;
+                password = husk_ssh_password;
             }
             else
             {
-                temp = m_form.Sessions[m_form.ActiveSlotIndex].Password;
+                password = m_form.Sessions[m_form.ActiveSlotIndex].Password;
             }
 
             husk_ssh_password = global::Resources.StringDecoder.GetString77();
@@ -782,7 +782,7 @@ namespace App.Terminal
             datapointer = add_a_string(pktout.buffer, datapointer, global::Resources.StringDecoder.GetString1454());
             pktout.buffer[datapointer] = 0;
             datapointer++;
-            datapointer = add_a_string(pktout.buffer, datapointer, temp);
+            datapointer = add_a_string(pktout.buffer, datapointer, password);
 
             s_wrpkt_start_ssh2(SSH2_MSG_USERAUTH_REQUEST, datapointer - pktout.offset);
             s_wrpkt_ssh2();
@@ -866,13 +866,13 @@ namespace App.Terminal
         void do_kexdh_reply_ssh()
         {
             this.pktin_read = 6;
-            byte[] temp = this.ssh2_pkt_getstring();
-            if (temp == null)
+            byte[] hostkey = this.ssh2_pkt_getstring();
+            if (hostkey == null)
             {
                 return;
             }
 
-            BigNumber new_exp = new BigNumber(ssh2_pkt_getstring());
+            BigNumber f = new BigNumber(ssh2_pkt_getstring());
             byte[] signature = this.ssh2_pkt_getstring();
 
             
@@ -881,25 +881,25 @@ namespace App.Terminal
             {
                 if (only_2)
                 {
-                    _k = new_exp.ModPow(this._x, DH_PRIME_2);
+                    _k = f.ModPow(this._x, DH_PRIME_2);
                 }
                 else
                 {
-                    _k = new_exp.ModPow(this._x, DH_PRIME_14);
+                    _k = f.ModPow(this._x, DH_PRIME_14);
                 }
             }
             else
             {
-                _k = new_exp.ModPow(this._x, DH_PRIME_2);
+                _k = f.ModPow(this._x, DH_PRIME_2);
             }
 
             m_form.WriteLogLine(global::Resources.StringDecoder.GetString1457());
 
             
 
-            this.sha_string(ref exhash, ref temp, 0, temp.Length);
+            this.sha_string(ref exhash, ref hostkey, 0, hostkey.Length);
             this.sha_mpint(ref exhash, this._e);
-            this.sha_mpint(ref exhash, new_exp);
+            this.sha_mpint(ref exhash, f);
             if (this.has_sha256)
             {
                 this.sha_mpint_256final(ref exhash, this._k);
@@ -917,10 +917,10 @@ namespace App.Terminal
           
 
             this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1460() + this._e.ToHexString());
-            this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1461() + new_exp.ToHexString());
+            this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1461() + f.ToHexString());
             this.m_form.WriteLogLine(global::Resources.StringDecoder.GetString1462());
 
-            if (!this.verify_host_signature(temp, signature))
+            if (!this.verify_host_signature(hostkey, signature))
             {
                 this.m_form.CloseSession();
                 return;
@@ -1150,14 +1150,14 @@ namespace App.Terminal
 
             
 
-            byte[] gunga = new byte[16];
+            byte[] secret = new byte[16];
 
             for (i = 0; i < 16; i++)
             {
-                gunga[i] = this.random_byte();
+                secret[i] = this.random_byte();
             }
 
-            this._x = new BigNumber( gunga);
+            this._x = new BigNumber( secret);
             if ( has_aes128)
             {
                 if (only_2)
@@ -1205,13 +1205,13 @@ namespace App.Terminal
 
         }
 
-        public string FormatBytes(byte[] wiggy)
+        public string FormatBytes(byte[] bytes)
         {
             string big =  global::Resources.StringDecoder.GetString77();
             
-            for( int h = 0; h < wiggy.Length; h++)
+            for( int h = 0; h < bytes.Length; h++)
             {
-                big = big + wiggy[h].ToString(global::Resources.StringDecoder.GetString1464());
+                big = big + bytes[h].ToString(global::Resources.StringDecoder.GetString1464());
             }
 
             return big;
@@ -1284,19 +1284,19 @@ namespace App.Terminal
                 bf.InitDecryptor(ref keyspace);
             }
 
-            byte[] thing ;
+            byte[] mac_key ;
 
  
 
             this.ssh2_mkkey(this._k, exchange_hash, ssh2_session_id, 0x45, ref keyspace);//'E'
             if (useSha256Mac)
             {
-                thing = new byte[32];
+                mac_key = new byte[32];
                 for (i = 0; i < 32; i++)
                 {
-                    thing[i] = keyspace[i];
+                    mac_key[i] = keyspace[i];
                 }
-                hash256_cs = new System.Security.Cryptography.HMACSHA256(thing);
+                hash256_cs = new System.Security.Cryptography.HMACSHA256(mac_key);
             }
             else
             {
@@ -1306,12 +1306,12 @@ namespace App.Terminal
             this.ssh2_mkkey(this._k, exchange_hash, ssh2_session_id, 0x46, ref keyspace);//'F'
             if (useSha256Mac)
             {
-                thing = new byte[32];
+                mac_key = new byte[32];
                 for (i = 0; i < 32; i++)
                 {
-                    thing[i] = keyspace[i];
+                    mac_key[i] = keyspace[i];
                 }
-                hash256_sc = new System.Security.Cryptography.HMACSHA256(thing);
+                hash256_sc = new System.Security.Cryptography.HMACSHA256(mac_key);
             }
             else
             {
@@ -1663,7 +1663,7 @@ namespace App.Terminal
           
 
             s.CopyFrom(s1);
-            this.SHA_Bytes(ref s, ref seqbuf, 0, (int)(4));
+            this.SHA_Bytes(ref s, ref seqbuf, 0, 4);
 
             this.SHA_Bytes(ref s, ref blk, 0, len);
             this.SHA_Final(ref s, ref seqbuf, 0);
@@ -1883,19 +1883,19 @@ namespace App.Terminal
                 blockFill = 0;
             }
 
-            public void CopyFrom(HashState fshaf)
+            public void CopyFrom(HashState other)
             {
-                this.sha256 = fshaf.sha256;
-                this.lengthHigh = fshaf.lengthHigh;
-                this.lengthLow = fshaf.lengthLow;
-                this.blockFill = fshaf.blockFill;
+                this.sha256 = other.sha256;
+                this.lengthHigh = other.lengthHigh;
+                this.lengthLow = other.lengthLow;
+                this.blockFill = other.blockFill;
                 for (int i = 0; i < 64; i++)
                 {
-                    this.blockBuffer[i] = fshaf.blockBuffer[i];
+                    this.blockBuffer[i] = other.blockBuffer[i];
                 }
                 for (int j = 0; j < 5; j++)
                 {
-                    this.digestState[j] = fshaf.digestState[j];
+                    this.digestState[j] = other.digestState[j];
                 }
             }
         }
