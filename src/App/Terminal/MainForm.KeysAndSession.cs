@@ -24,9 +24,9 @@ namespace App.Terminal
             else
             {
                 char w = t.KeyChar;
-                if (IsLogging & Beep)
+                if (SwapDelete & Beep)
                 {
-                    // Bit 0x400000 of LastKeyLParam swaps ',' and '.' when both IsLogging and
+                    // Bit 0x400000 of LastKeyLParam swaps ',' and '.' when both SwapDelete and
                     // Beep are set.
                     bool ind_shift = (u & 0x400000) == 0x400000;
                     if (w == ',' & ind_shift)

@@ -55,7 +55,7 @@ namespace App.Terminal
             CodePage = telnet.Properties.Settings.Default.param_encoding;
             Columns = telnet.Properties.Settings.Default.term_size;
             FixedWidthMode = telnet.Properties.Settings.Default.param_fixed_width;
-            IsLogging = telnet.Properties.Settings.Default.param_swap_del;
+            SwapDelete = telnet.Properties.Settings.Default.param_swap_del;
             autoWrap = telnet.Properties.Settings.Default.param_bell;
             Beep = telnet.Properties.Settings.Default.param_ignore_appl;
             IsRemoteEcho = telnet.Properties.Settings.Default.usenumlock;

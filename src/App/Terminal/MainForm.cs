@@ -57,7 +57,7 @@ namespace App.Terminal
 		public int CursorRow;
 		public bool IsDirty;
 		private string VtLogBuffer;
-		public bool IsLogging;
+		public bool SwapDelete;
 		public int ActiveSlotIndex;
 		public bool IsLicensed;
 		private bool check_license_flag;

@@ -162,7 +162,7 @@ namespace App.Terminal
 			search2.Text=m_form.PasswordPrompt;
 			if (m_form.Columns!=80)
 				checkBox_132_mode.Checked=true;
-			checkBox_swap_del.Checked=m_form.IsLogging;
+			checkBox_swap_del.Checked=m_form.SwapDelete;
 			checkBox_bell.Checked=m_form.autoWrap;
 			checkBox_ignore_appl_mode.Checked=m_form.Beep;
 			textBox_terminal_type.Text=m_form.TerminalType;
@@ -353,7 +353,7 @@ namespace App.Terminal
 					m_form.Columns=132;
 				else
 					m_form.Columns=80;
-				m_form.IsLogging=checkBox_swap_del.Checked;
+				m_form.SwapDelete=checkBox_swap_del.Checked;
 				m_form.autoWrap=checkBox_bell.Checked;
 				m_form.Beep=checkBox_ignore_appl_mode.Checked;
 				m_form.TerminalType=textBox_terminal_type.Text;
