@@ -103,9 +103,9 @@ namespace App.Terminal
 				}
 				// A size change recomputes the font metrics before any cell is drawn, so the row
 				// and column geometry used below matches the new client area.
-				if (IsBellEnabled || ClientRectangle.Width != window_width || ClientRectangle.Height != window_height)
+				if (RecalcLayout || ClientRectangle.Width != window_width || ClientRectangle.Height != window_height)
 				{
-					if (IsBellEnabled)
+					if (RecalcLayout)
 					{
 						SolidBrush brush2 = new SolidBrush(BackColor);
 						e.Graphics.FillRectangle(brush2, cliprect);
@@ -113,7 +113,7 @@ namespace App.Terminal
 					}
 					window_width = ClientRectangle.Width;
 					window_height = ClientRectangle.Height;
-					IsBellEnabled = false;
+					RecalcLayout = false;
 					calc_fontsize(graphics);
 					fullRedraw = true;
 					for (int i = 1; i <= Height; i++)

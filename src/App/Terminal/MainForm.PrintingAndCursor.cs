@@ -379,7 +379,7 @@ namespace App.Terminal
 		{
 			Columns2 = Wx;
 			mouse_active = false;
-			this.IsBellEnabled = true;
+			this.RecalcLayout = true;
 			Redraw();
 		}
 

@@ -72,7 +72,7 @@ namespace App.Terminal
 		public bool AwaitingLogin;
 		public bool AwaitingPassword;
 		private System.Windows.Forms.Timer _timer;
-		public bool IsBellEnabled;
+		public bool RecalcLayout;
 		private bool ignore_next;
 
 		private int last_cursor_y;

@@ -383,7 +383,7 @@ namespace App.Terminal
 			{
 			}
 			// This runs whether or not the settings were applied.
-			m_form.IsBellEnabled = true;
+			m_form.RecalcLayout = true;
 			m_form.Redraw ();
 		}
 
