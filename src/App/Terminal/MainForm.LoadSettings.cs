@@ -56,7 +56,7 @@ namespace App.Terminal
             Columns = telnet.Properties.Settings.Default.term_size;
             FixedWidthMode = telnet.Properties.Settings.Default.param_fixed_width;
             SwapDelete = telnet.Properties.Settings.Default.param_swap_del;
-            autoWrap = telnet.Properties.Settings.Default.param_bell;
+            BellEnabled = telnet.Properties.Settings.Default.param_bell;
             Beep = telnet.Properties.Settings.Default.param_ignore_appl;
             IsRemoteEcho = telnet.Properties.Settings.Default.usenumlock;
             TerminalType = telnet.Properties.Settings.Default.param_termtype;

@@ -78,7 +78,7 @@ namespace App.Terminal
 
 			Properties.Settings.Default.keyevent = keyEventName;
 			Properties.Settings.Default.param_swap_del = SwapDelete;
-			Properties.Settings.Default.param_bell = autoWrap;
+			Properties.Settings.Default.param_bell = BellEnabled;
 			Properties.Settings.Default.param_ignore_appl = Beep;
 			Properties.Settings.Default.usenumlock = IsRemoteEcho;
 			Properties.Settings.Default.param_termtype = TerminalType;

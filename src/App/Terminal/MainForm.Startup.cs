@@ -271,7 +271,7 @@ namespace App.Terminal
 		private string[] toolbar_ary = new string[30];
 		public string CaptureFileName = Resources.StringDecoder.GetString77();
 		public int Columns = 80;
-		public bool autoWrap = true;
+		public bool BellEnabled = true;
 		public string LicenseName = Resources.StringDecoder.GetString77();
 		public string LicenseKey = Resources.StringDecoder.GetString77();
 		public bool Beep = true;

@@ -163,7 +163,7 @@ namespace App.Terminal
 			if (m_form.Columns!=80)
 				checkBox_132_mode.Checked=true;
 			checkBox_swap_del.Checked=m_form.SwapDelete;
-			checkBox_bell.Checked=m_form.autoWrap;
+			checkBox_bell.Checked=m_form.BellEnabled;
 			checkBox_ignore_appl_mode.Checked=m_form.Beep;
 			textBox_terminal_type.Text=m_form.TerminalType;
 			textBox_enq.Text=m_form.Answerback;
@@ -354,7 +354,7 @@ namespace App.Terminal
 				else
 					m_form.Columns=80;
 				m_form.SwapDelete=checkBox_swap_del.Checked;
-				m_form.autoWrap=checkBox_bell.Checked;
+				m_form.BellEnabled=checkBox_bell.Checked;
 				m_form.Beep=checkBox_ignore_appl_mode.Checked;
 				m_form.TerminalType=textBox_terminal_type.Text;
 				m_form.Answerback=textBox_enq.Text;

@@ -694,9 +694,9 @@ namespace App.Terminal
 
                     set_peger();
                     break;
-                // The beep is gated on m_form.autoWrap.
+                // The beep is gated on m_form.BellEnabled.
                 case 7:
-                    if (m_form.autoWrap)
+                    if (m_form.BellEnabled)
                         MessageBeep(0x00000040);
                     break;
                 case 0:
