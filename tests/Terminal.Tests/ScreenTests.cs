@@ -190,8 +190,8 @@ namespace Terminal.Tests
 				Ui.Run(() => form.Show());
 				Press(form, Keys.Up);
 				Assert.True(Receives(socket, "\x1b[A"));
-				// Beep holds the "ignore application modes" option (param_ignore_appl), on by default.
-				Ui.Run(() => form.Beep = false);
+				// IgnoreApplicationMode holds the "ignore application modes" option (param_ignore_appl), on by default.
+				Ui.Run(() => form.IgnoreApplicationMode = false);
 				socket.Send(Encoding.ASCII.GetBytes("\x1b[?1h"));
 				DateTime end = DateTime.Now.AddSeconds(5);
 				while (!Ui.Run(() => form.Emulator.KeypadMode) && DateTime.Now < end)
@@ -238,7 +238,7 @@ namespace Terminal.Tests
 				// With application modes ignored, keypad keys whose slot holds no mapping send their
 				// own character: slot 106 is keypad +, slot 102 keypad 8, which Windows sends as Up
 				// without the extended-key bit.
-				Ui.Run(() => { form.Beep = true; form.HostNames[106] = null; form.HostNames[102] = null; });
+				Ui.Run(() => { form.IgnoreApplicationMode = true; form.HostNames[106] = null; form.HostNames[102] = null; });
 				Press(form, Keys.Add);
 				Press(form, Keys.Up, 0x480001);
 				Assert.True(Receives(socket, "+8"));

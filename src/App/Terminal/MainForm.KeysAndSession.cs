@@ -24,10 +24,10 @@ namespace App.Terminal
             else
             {
                 char w = t.KeyChar;
-                if (SwapDelete & Beep)
+                if (SwapDelete & IgnoreApplicationMode)
                 {
                     // Bit 0x400000 of LastKeyLParam swaps ',' and '.' when both SwapDelete and
-                    // Beep are set.
+                    // IgnoreApplicationMode are set.
                     bool ind_shift = (u & 0x400000) == 0x400000;
                     if (w == ',' & ind_shift)
                     {
@@ -110,7 +110,7 @@ namespace App.Terminal
                 build_key(2, (byte)27, ch, 0x0);
                 x = true;
             }
-            else if (Emulator.KeypadMode & !Beep)
+            else if (Emulator.KeypadMode & !IgnoreApplicationMode)
             {
                 if (Emulator.GraphicsCharset)
                 {
@@ -493,7 +493,7 @@ namespace App.Terminal
                 case Keys.Insert:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x70);
                             return;
@@ -518,7 +518,7 @@ namespace App.Terminal
                 case Keys.Delete:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x6E);
                             return;
@@ -543,7 +543,7 @@ namespace App.Terminal
                 case Keys.Up:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x78);
                             return;
@@ -571,7 +571,7 @@ namespace App.Terminal
                 case Keys.Down:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x72);
                             return;
@@ -599,7 +599,7 @@ namespace App.Terminal
                 case Keys.Right:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x76);
                             return;
@@ -627,7 +627,7 @@ namespace App.Terminal
                 case Keys.Left:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x74);
                             return;
@@ -675,7 +675,7 @@ namespace App.Terminal
                 case Keys.Home:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x77);
                             return;
@@ -700,7 +700,7 @@ namespace App.Terminal
                 case Keys.End:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x71);
                             return;
@@ -725,7 +725,7 @@ namespace App.Terminal
                 case Keys.PageUp:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x79);
                             return;
@@ -750,7 +750,7 @@ namespace App.Terminal
                 case Keys.PageDown:
                     if (!use_app_cursor)
                     {
-                        if (Emulator.KeypadMode & !Beep)
+                        if (Emulator.KeypadMode & !IgnoreApplicationMode)
                         {
                             make_key(0x73);
                             return;
@@ -773,7 +773,7 @@ namespace App.Terminal
                     break;
 
                 case Keys.Clear:
-                    if (Emulator.KeypadMode & !Beep)
+                    if (Emulator.KeypadMode & !IgnoreApplicationMode)
                     {
                         make_key(0x75);
                         return;
@@ -793,7 +793,7 @@ namespace App.Terminal
                     // The numeric-keypad operator keys also produce a KeyPress character.
                     // ignore_next drops that character so the key is sent once.
                     ignore_next = true;
-                    if (Emulator.KeypadMode & !Beep)
+                    if (Emulator.KeypadMode & !IgnoreApplicationMode)
                     {
                         make_key(0x6c);
                         return;
@@ -812,7 +812,7 @@ namespace App.Terminal
 
                 case Keys.Subtract:
                     ignore_next = true;
-                    if (Emulator.KeypadMode & !Beep)
+                    if (Emulator.KeypadMode & !IgnoreApplicationMode)
                     {
                         make_key(0x6d);
                         return;
@@ -884,8 +884,8 @@ namespace App.Terminal
 
                 case Keys.Enter:
                     // && binds tighter than &, so this reads use_app_cursor && (KeypadMode &
-                    // !Beep).
-                    if (use_app_cursor && Emulator.KeypadMode & !Beep)
+                    // !IgnoreApplicationMode).
+                    if (use_app_cursor && Emulator.KeypadMode & !IgnoreApplicationMode)
                     {
                         make_key(0x4d);
                     }

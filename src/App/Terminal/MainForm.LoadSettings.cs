@@ -57,7 +57,7 @@ namespace App.Terminal
             FixedWidthMode = telnet.Properties.Settings.Default.param_fixed_width;
             SwapDelete = telnet.Properties.Settings.Default.param_swap_del;
             BellEnabled = telnet.Properties.Settings.Default.param_bell;
-            Beep = telnet.Properties.Settings.Default.param_ignore_appl;
+            IgnoreApplicationMode = telnet.Properties.Settings.Default.param_ignore_appl;
             IsRemoteEcho = telnet.Properties.Settings.Default.usenumlock;
             TerminalType = telnet.Properties.Settings.Default.param_termtype;
             Answerback = telnet.Properties.Settings.Default.param_myid;

@@ -79,7 +79,7 @@ namespace App.Terminal
 			Properties.Settings.Default.keyevent = keyEventName;
 			Properties.Settings.Default.param_swap_del = SwapDelete;
 			Properties.Settings.Default.param_bell = BellEnabled;
-			Properties.Settings.Default.param_ignore_appl = Beep;
+			Properties.Settings.Default.param_ignore_appl = IgnoreApplicationMode;
 			Properties.Settings.Default.usenumlock = IsRemoteEcho;
 			Properties.Settings.Default.param_termtype = TerminalType;
 			Properties.Settings.Default.param_myid = Answerback;

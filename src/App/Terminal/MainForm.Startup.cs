@@ -274,7 +274,7 @@ namespace App.Terminal
 		public bool BellEnabled = true;
 		public string LicenseName = Resources.StringDecoder.GetString77();
 		public string LicenseKey = Resources.StringDecoder.GetString77();
-		public bool Beep = true;
+		public bool IgnoreApplicationMode = true;
 		public string TerminalType = Resources.StringDecoder.GetString301();
 		public string Answerback = Resources.StringDecoder.GetString302();
 		public string keyEventName = Resources.StringDecoder.GetString303();

@@ -164,7 +164,7 @@ namespace App.Terminal
 				checkBox_132_mode.Checked=true;
 			checkBox_swap_del.Checked=m_form.SwapDelete;
 			checkBox_bell.Checked=m_form.BellEnabled;
-			checkBox_ignore_appl_mode.Checked=m_form.Beep;
+			checkBox_ignore_appl_mode.Checked=m_form.IgnoreApplicationMode;
 			textBox_terminal_type.Text=m_form.TerminalType;
 			textBox_enq.Text=m_form.Answerback;
 			checkBox_cursor_blink.Checked=m_form.ForceRedraw;
@@ -355,7 +355,7 @@ namespace App.Terminal
 					m_form.Columns=80;
 				m_form.SwapDelete=checkBox_swap_del.Checked;
 				m_form.BellEnabled=checkBox_bell.Checked;
-				m_form.Beep=checkBox_ignore_appl_mode.Checked;
+				m_form.IgnoreApplicationMode=checkBox_ignore_appl_mode.Checked;
 				m_form.TerminalType=textBox_terminal_type.Text;
 				m_form.Answerback=textBox_enq.Text;
 				m_form.ForceRedraw=checkBox_cursor_blink.Checked;
