@@ -61,7 +61,7 @@ namespace App.Terminal
             IsRemoteEcho = telnet.Properties.Settings.Default.usenumlock;
             TerminalType = telnet.Properties.Settings.Default.param_termtype;
             Answerback = telnet.Properties.Settings.Default.param_myid;
-            ForceRedraw = telnet.Properties.Settings.Default.param_blink_cursor;
+            BlinkCursor = telnet.Properties.Settings.Default.param_blink_cursor;
             ColumnCount = telnet.Properties.Settings.Default.param_cursor_type;
             IsAutoWrap = telnet.Properties.Settings.Default.param_local_echo;
             ShowScrollBar = telnet.Properties.Settings.Default.param_wheel;

@@ -504,10 +504,10 @@ namespace App.Terminal
 										// ColumnCount selects the cursor shape: 0 is a block, 1 is
 										// the lower half of the cell and 2 is an underline; the
 										// cursor is hidden during the blink phase only while
-										// ForceRedraw is set.
+										// BlinkCursor is set.
 										if ((attr & DISPLAY_CURSOR) == DISPLAY_CURSOR & cursorVisible)
 										{
-											if (blink_mode || !ForceRedraw)
+											if (blink_mode || !BlinkCursor)
 											{
 												SolidBrush brush4 = new SolidBrush(OkColor);
 												if (ColumnCount == 0)

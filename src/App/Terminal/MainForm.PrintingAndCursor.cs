@@ -431,7 +431,7 @@ namespace App.Terminal
 
 			// When the cursor has moved or a redraw is forced, both the old and the new cursor
 			// rows are marked dirty so each gets repainted.
-			if (y != this.last_cursor_y || x != this.last_cursor_x || this.ForceRedraw) {
+			if (y != this.last_cursor_y || x != this.last_cursor_x || this.BlinkCursor) {
 				flag = true;
 
 				this.d_status[y] = true;

@@ -83,7 +83,7 @@ namespace App.Terminal
 			Properties.Settings.Default.usenumlock = IsRemoteEcho;
 			Properties.Settings.Default.param_termtype = TerminalType;
 			Properties.Settings.Default.param_myid = Answerback;
-			Properties.Settings.Default.param_blink_cursor = ForceRedraw;
+			Properties.Settings.Default.param_blink_cursor = BlinkCursor;
 			Properties.Settings.Default.param_cursor_type = ColumnCount;
 			Properties.Settings.Default.param_local_echo = IsAutoWrap;
 			Properties.Settings.Default.param_wheel = ShowScrollBar;

@@ -195,7 +195,7 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Flags every blinking cell on the visible rows for repaint. When ForceRedraw is set,
+        /// Flags every blinking cell on the visible rows for repaint. When BlinkCursor is set,
         /// cells carrying bit 0x1000 are flagged too. Returns false when nothing was flagged.
         /// </summary>
         public bool MarkBlinkingCells()
@@ -214,7 +214,7 @@ namespace App.Terminal
                         this.d_status[j] = true;
                         this.vram_rewrite_flag[j, l] = 1;
                     }
-                    if (this.ForceRedraw &&
+                    if (this.BlinkCursor &&
                         (vram[index, l] & 0x1000L) == 0x1000L)
                     {
                         ret = true;

@@ -278,7 +278,7 @@ namespace App.Terminal
 		public string TerminalType = Resources.StringDecoder.GetString301();
 		public string Answerback = Resources.StringDecoder.GetString302();
 		public string keyEventName = Resources.StringDecoder.GetString303();
-		public bool ForceRedraw = true;
+		public bool BlinkCursor = true;
 		public bool ShowScrollBar = true;
 		public bool AutoReconnect = true;
 		public bool Echo = true;

@@ -167,7 +167,7 @@ namespace App.Terminal
 			checkBox_ignore_appl_mode.Checked=m_form.IgnoreApplicationMode;
 			textBox_terminal_type.Text=m_form.TerminalType;
 			textBox_enq.Text=m_form.Answerback;
-			checkBox_cursor_blink.Checked=m_form.ForceRedraw;
+			checkBox_cursor_blink.Checked=m_form.BlinkCursor;
 			checkBox_mouse_wheel.Checked=m_form.ShowScrollBar;
 
 			checkBox_host_echo.Checked=m_form.IsInsertMode;
@@ -358,7 +358,7 @@ namespace App.Terminal
 				m_form.IgnoreApplicationMode=checkBox_ignore_appl_mode.Checked;
 				m_form.TerminalType=textBox_terminal_type.Text;
 				m_form.Answerback=textBox_enq.Text;
-				m_form.ForceRedraw=checkBox_cursor_blink.Checked;
+				m_form.BlinkCursor=checkBox_cursor_blink.Checked;
 				m_form.ShowScrollBar=checkBox_mouse_wheel.Checked;
 
 				m_form.IsInsertMode=checkBox_host_echo.Checked;
