@@ -64,7 +64,7 @@ namespace App.Terminal
             BlinkCursor = telnet.Properties.Settings.Default.param_blink_cursor;
             ColumnCount = telnet.Properties.Settings.Default.param_cursor_type;
             IsAutoWrap = telnet.Properties.Settings.Default.param_local_echo;
-            ShowScrollBar = telnet.Properties.Settings.Default.param_wheel;
+            UseMouseWheel = telnet.Properties.Settings.Default.param_wheel;
           this.AutoReconnect = telnet.Properties.Settings.Default.param_use_c_and_v;
           this.IsInsertMode = telnet.Properties.Settings.Default.param_use_host_echo;
           this.Echo = telnet.Properties.Settings.Default.param_autowrap;

@@ -851,7 +851,7 @@ namespace App.Terminal
 			{
 				int delta = mea.Delta;
 				int last_bar_value = this.last_bar_value;
-				if (ShowScrollBar)
+				if (UseMouseWheel)
 				{
 					mouse_active = false;
 					load_mouse_area();

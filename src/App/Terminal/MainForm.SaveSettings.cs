@@ -86,7 +86,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_blink_cursor = BlinkCursor;
 			Properties.Settings.Default.param_cursor_type = ColumnCount;
 			Properties.Settings.Default.param_local_echo = IsAutoWrap;
-			Properties.Settings.Default.param_wheel = ShowScrollBar;
+			Properties.Settings.Default.param_wheel = UseMouseWheel;
 			Properties.Settings.Default.param_use_c_and_v = AutoReconnect;
 			Properties.Settings.Default.param_use_host_echo = IsInsertMode;
 			Properties.Settings.Default.param_autowrap = Echo;

@@ -279,7 +279,7 @@ namespace App.Terminal
 		public string Answerback = Resources.StringDecoder.GetString302();
 		public string keyEventName = Resources.StringDecoder.GetString303();
 		public bool BlinkCursor = true;
-		public bool ShowScrollBar = true;
+		public bool UseMouseWheel = true;
 		public bool AutoReconnect = true;
 		public bool Echo = true;
 		public string LoginPrompt = Resources.StringDecoder.GetString304();

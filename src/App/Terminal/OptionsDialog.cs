@@ -168,7 +168,7 @@ namespace App.Terminal
 			textBox_terminal_type.Text=m_form.TerminalType;
 			textBox_enq.Text=m_form.Answerback;
 			checkBox_cursor_blink.Checked=m_form.BlinkCursor;
-			checkBox_mouse_wheel.Checked=m_form.ShowScrollBar;
+			checkBox_mouse_wheel.Checked=m_form.UseMouseWheel;
 
 			checkBox_host_echo.Checked=m_form.IsInsertMode;
 			checkBox_swap_cr_to_crlf.Checked=m_form.IsReverseVideo;
@@ -359,7 +359,7 @@ namespace App.Terminal
 				m_form.TerminalType=textBox_terminal_type.Text;
 				m_form.Answerback=textBox_enq.Text;
 				m_form.BlinkCursor=checkBox_cursor_blink.Checked;
-				m_form.ShowScrollBar=checkBox_mouse_wheel.Checked;
+				m_form.UseMouseWheel=checkBox_mouse_wheel.Checked;
 
 				m_form.IsInsertMode=checkBox_host_echo.Checked;
 				m_form.IsReverseVideo=checkBox_swap_cr_to_crlf.Checked;
