@@ -49,10 +49,10 @@ namespace App.Terminal
                 }
                 else if (status_ctrl.Text.Contains(Resources.StringDecoder.EO()))
                 {
-                    // With AutoReconnect, Ctrl+C (0x03) and Ctrl+V (0x16) are not sent here.
+                    // With CtrlCvAsCopyPaste, Ctrl+C (0x03) and Ctrl+V (0x16) are not sent here.
                     // OnKeyDown2 either turns them into copy/paste or sends them itself on the
                     // right-Ctrl path.
-                    if (!(this.AutoReconnect && ((w == 0x03) || (w == 0x16))))
+                    if (!(this.CtrlCvAsCopyPaste && ((w == 0x03) || (w == 0x16))))
                     {
                         byte[] y = new byte[1];
                         y[0] = ((byte)w);
@@ -377,9 +377,9 @@ namespace App.Terminal
             }
             int in_key = ((int)KeyCode);
 
-            // With AutoReconnect and the cursor bit set, a Ctrl key-down is remembered, and the
+            // With CtrlCvAsCopyPaste and the cursor bit set, a Ctrl key-down is remembered, and the
             // next Ctrl+C or Ctrl+V is sent to the host as a control byte.
-            if (AutoReconnect && use_app_cursor && is_ctrl && in_key == 17)
+            if (CtrlCvAsCopyPaste && use_app_cursor && is_ctrl && in_key == 17)
             {
                 next_is_right_ctrl = true;
                 return;
@@ -402,9 +402,9 @@ namespace App.Terminal
                 next_is_right_ctrl = false;
             }
 
-            // Without the cursor bit, AutoReconnect makes Ctrl+C and Ctrl+V act as local copy and
+            // Without the cursor bit, CtrlCvAsCopyPaste makes Ctrl+C and Ctrl+V act as local copy and
             // paste.
-            if ((!use_app_cursor && AutoReconnect) && is_ctrl)
+            if ((!use_app_cursor && CtrlCvAsCopyPaste) && is_ctrl)
             {
                 if (in_key == 67 || in_key == 86)
                 {

@@ -65,7 +65,7 @@ namespace App.Terminal
             ColumnCount = telnet.Properties.Settings.Default.param_cursor_type;
             IsAutoWrap = telnet.Properties.Settings.Default.param_local_echo;
             UseMouseWheel = telnet.Properties.Settings.Default.param_wheel;
-          this.AutoReconnect = telnet.Properties.Settings.Default.param_use_c_and_v;
+          this.CtrlCvAsCopyPaste = telnet.Properties.Settings.Default.param_use_c_and_v;
           this.IsInsertMode = telnet.Properties.Settings.Default.param_use_host_echo;
           this.Echo = telnet.Properties.Settings.Default.param_autowrap;
           this.IsReverseVideo = telnet.Properties.Settings.Default.param_new_line_mode;

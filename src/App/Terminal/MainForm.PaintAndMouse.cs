@@ -776,12 +776,12 @@ namespace App.Terminal
 					copyToolStripButton.Enabled = false;
 				}
 			}
-			ctrlCvAsCopypasteToolStripMenuItem.Checked = AutoReconnect;
+			ctrlCvAsCopypasteToolStripMenuItem.Checked = CtrlCvAsCopyPaste;
 		}
 
 		private void ctrlCvAsCopypasteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			AutoReconnect = ctrlCvAsCopypasteToolStripMenuItem.Checked;
+			CtrlCvAsCopyPaste = ctrlCvAsCopypasteToolStripMenuItem.Checked;
 		}
 
 		/// <summary>

@@ -87,7 +87,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_cursor_type = ColumnCount;
 			Properties.Settings.Default.param_local_echo = IsAutoWrap;
 			Properties.Settings.Default.param_wheel = UseMouseWheel;
-			Properties.Settings.Default.param_use_c_and_v = AutoReconnect;
+			Properties.Settings.Default.param_use_c_and_v = CtrlCvAsCopyPaste;
 			Properties.Settings.Default.param_use_host_echo = IsInsertMode;
 			Properties.Settings.Default.param_autowrap = Echo;
 			Properties.Settings.Default.param_new_line_mode = IsReverseVideo;

@@ -280,7 +280,7 @@ namespace App.Terminal
 		public string keyEventName = Resources.StringDecoder.GetString303();
 		public bool BlinkCursor = true;
 		public bool UseMouseWheel = true;
-		public bool AutoReconnect = true;
+		public bool CtrlCvAsCopyPaste = true;
 		public bool Echo = true;
 		public string LoginPrompt = Resources.StringDecoder.GetString304();
 		public string PasswordPrompt = Resources.StringDecoder.GetString305();
