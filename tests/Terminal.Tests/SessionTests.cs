@@ -265,9 +265,9 @@ namespace Terminal.Tests
 				Func<byte[], bool[]> feed = bytes => bytes.Select(b => telnet.ProcessInputByte(b)).ToArray();
 
 				feed(new byte[] { IAC, WILL, 1, IAC, WILL, 1, IAC, WILL, 3, IAC, WILL, 99 });
-				Assert.False(form.IsAutoWrap);
+				Assert.False(form.LocalEcho);
 				feed(new byte[] { IAC, DO, 24, IAC, DO, 0, IAC, WONT, 1, IAC, DONT, 24 });
-				Assert.True(form.IsAutoWrap);
+				Assert.True(form.LocalEcho);
 				feed(new byte[] { IAC, SB, 24, 1, IAC, SE });
 				var expected = new List<byte> { IAC, DO, 1, IAC, DO, 3, IAC, DONT, 99, IAC, WILL, 24, IAC, WONT, 0, IAC, DONT, 1, IAC, WONT, 24 };
 				expected.AddRange(new byte[] { IAC, SB, 24, 0 }.Concat(Encoding.ASCII.GetBytes("vt100")).Concat(new byte[] { IAC, SE }));

@@ -60,8 +60,8 @@ namespace App.Terminal
                     }
                 }
 
-                // Local echo: the typed byte is also fed to the emulator when IsAutoWrap is set.
-                if (IsAutoWrap)
+                // Local echo: the typed byte is also fed to the emulator when LocalEcho is set.
+                if (LocalEcho)
                 {
                     Emulator.ProcessByte((byte)w);
                 }
@@ -896,7 +896,7 @@ namespace App.Terminal
                             ka[0] = 13;
                             ka[1] = 10;
                             send_to_net(ka, 2);
-                            if (IsAutoWrap)
+                            if (LocalEcho)
                             {
                                 Emulator.ProcessByte(13);
                                 Emulator.ProcessByte(10);
@@ -906,7 +906,7 @@ namespace App.Terminal
                         {
                             ka[0] = 13;
                             send_to_net(ka, 1);
-                            if (IsAutoWrap)
+                            if (LocalEcho)
                             {
                                 Emulator.ProcessByte(13);
                             }
@@ -1719,7 +1719,7 @@ namespace App.Terminal
             // Settings are copied into the emulator before connecting so the first received bytes
             // are handled with them.
             Emulator.NewLineMode = this.IsReverseVideo;
-            Emulator.SetWrapMode(this.Echo);
+            Emulator.SetWrapMode(this.AutoWrap);
 
             Ssh.ResetTransportState();
             CursorRow=0;

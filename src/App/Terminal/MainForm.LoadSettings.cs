@@ -63,11 +63,11 @@ namespace App.Terminal
             Answerback = telnet.Properties.Settings.Default.param_myid;
             BlinkCursor = telnet.Properties.Settings.Default.param_blink_cursor;
             ColumnCount = telnet.Properties.Settings.Default.param_cursor_type;
-            IsAutoWrap = telnet.Properties.Settings.Default.param_local_echo;
+            LocalEcho = telnet.Properties.Settings.Default.param_local_echo;
             UseMouseWheel = telnet.Properties.Settings.Default.param_wheel;
           this.CtrlCvAsCopyPaste = telnet.Properties.Settings.Default.param_use_c_and_v;
           this.IsInsertMode = telnet.Properties.Settings.Default.param_use_host_echo;
-          this.Echo = telnet.Properties.Settings.Default.param_autowrap;
+          this.AutoWrap = telnet.Properties.Settings.Default.param_autowrap;
           this.IsReverseVideo = telnet.Properties.Settings.Default.param_new_line_mode;
             LoginPrompt = telnet.Properties.Settings.Default.param_search1;
             PasswordPrompt = telnet.Properties.Settings.Default.param_search2;

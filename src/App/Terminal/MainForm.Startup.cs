@@ -281,7 +281,7 @@ namespace App.Terminal
 		public bool BlinkCursor = true;
 		public bool UseMouseWheel = true;
 		public bool CtrlCvAsCopyPaste = true;
-		public bool Echo = true;
+		public bool AutoWrap = true;
 		public string LoginPrompt = Resources.StringDecoder.GetString304();
 		public string PasswordPrompt = Resources.StringDecoder.GetString305();
 		public int Columns2 = 80;

@@ -65,7 +65,7 @@ namespace App.Terminal
 		private bool show_license_ok_flag;
 		public bool IsRemoteEcho;
 		public int ColumnCount;
-		public bool IsAutoWrap;
+		public bool LocalEcho;
 		public bool IsInsertMode;
 		public bool IsReverseVideo;
 		public int RowCount;

@@ -94,12 +94,12 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// The flag passed in is stored in IsAutoWrap. The echo handlers call this to track who
+        /// The flag passed in is stored in LocalEcho. The echo handlers call this to track who
         /// echoes.
         /// </summary>
         private void my_local_echo(bool on)
         {
-            m_form.IsAutoWrap = on;
+            m_form.LocalEcho = on;
         }
 
         private string opcode_name(byte opcode)

@@ -1802,7 +1802,7 @@ namespace App.Terminal
                                     insert_mode = true;
                                     break;
                                 case 12:
-                                    m_form.IsAutoWrap = false;
+                                    m_form.LocalEcho = false;
                                     break;
                                 case 20:
                                     this.NewLineMode = true;
@@ -1875,7 +1875,7 @@ namespace App.Terminal
                                     insert_mode = false;
                                     break;
                                 case 12:
-                                    m_form.IsAutoWrap = true;
+                                    m_form.LocalEcho = true;
                                     break;
                                 case 20:
                                     this.NewLineMode = false;
