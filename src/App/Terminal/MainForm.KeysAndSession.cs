@@ -657,7 +657,7 @@ namespace App.Terminal
                     break;
 
                 case Keys.NumLock:
-                    if (IsRemoteEcho)
+                    if (UseNumLock)
                     {
                         ind = 0x70;
                     }

@@ -58,7 +58,7 @@ namespace App.Terminal
             SwapDelete = telnet.Properties.Settings.Default.param_swap_del;
             BellEnabled = telnet.Properties.Settings.Default.param_bell;
             IgnoreApplicationMode = telnet.Properties.Settings.Default.param_ignore_appl;
-            IsRemoteEcho = telnet.Properties.Settings.Default.usenumlock;
+            UseNumLock = telnet.Properties.Settings.Default.usenumlock;
             TerminalType = telnet.Properties.Settings.Default.param_termtype;
             Answerback = telnet.Properties.Settings.Default.param_myid;
             BlinkCursor = telnet.Properties.Settings.Default.param_blink_cursor;

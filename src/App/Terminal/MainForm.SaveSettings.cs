@@ -80,7 +80,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_swap_del = SwapDelete;
 			Properties.Settings.Default.param_bell = BellEnabled;
 			Properties.Settings.Default.param_ignore_appl = IgnoreApplicationMode;
-			Properties.Settings.Default.usenumlock = IsRemoteEcho;
+			Properties.Settings.Default.usenumlock = UseNumLock;
 			Properties.Settings.Default.param_termtype = TerminalType;
 			Properties.Settings.Default.param_myid = Answerback;
 			Properties.Settings.Default.param_blink_cursor = BlinkCursor;

@@ -63,7 +63,7 @@ namespace App.Terminal
 		private bool check_license_flag;
 		private bool show_license_bad_flag;
 		private bool show_license_ok_flag;
-		public bool IsRemoteEcho;
+		public bool UseNumLock;
 		public int ColumnCount;
 		public bool LocalEcho;
 		public bool IsInsertMode;

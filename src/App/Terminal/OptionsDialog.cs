@@ -174,7 +174,7 @@ namespace App.Terminal
 			checkBox_swap_cr_to_crlf.Checked=m_form.IsReverseVideo;
 			checkBox_autowrap.Checked=m_form.AutoWrap;
 			checkBox_local_echo.Checked=m_form.LocalEcho;
-			checkBoxnumlock.Checked=m_form.IsRemoteEcho;
+			checkBoxnumlock.Checked=m_form.UseNumLock;
 			// Values other than 0, 1 and 2 leave every radio button unchecked.
 			switch (m_form.ColumnCount)
 			{
@@ -363,7 +363,7 @@ namespace App.Terminal
 
 				m_form.IsInsertMode=checkBox_host_echo.Checked;
 				m_form.IsReverseVideo=checkBox_swap_cr_to_crlf.Checked;
-				m_form.IsRemoteEcho=checkBoxnumlock.Checked;
+				m_form.UseNumLock=checkBoxnumlock.Checked;
 				m_form.AutoWrap=checkBox_autowrap.Checked;
 				m_form.LocalEcho=checkBox_local_echo.Checked;
 				// If no button is checked, ColumnCount keeps its old value.
