@@ -66,7 +66,7 @@ namespace App.Terminal
             LocalEcho = telnet.Properties.Settings.Default.param_local_echo;
             UseMouseWheel = telnet.Properties.Settings.Default.param_wheel;
           this.CtrlCvAsCopyPaste = telnet.Properties.Settings.Default.param_use_c_and_v;
-          this.IsInsertMode = telnet.Properties.Settings.Default.param_use_host_echo;
+          this.UseHostEcho = telnet.Properties.Settings.Default.param_use_host_echo;
           this.AutoWrap = telnet.Properties.Settings.Default.param_autowrap;
           this.IsReverseVideo = telnet.Properties.Settings.Default.param_new_line_mode;
             LoginPrompt = telnet.Properties.Settings.Default.param_search1;

@@ -88,7 +88,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_local_echo = LocalEcho;
 			Properties.Settings.Default.param_wheel = UseMouseWheel;
 			Properties.Settings.Default.param_use_c_and_v = CtrlCvAsCopyPaste;
-			Properties.Settings.Default.param_use_host_echo = IsInsertMode;
+			Properties.Settings.Default.param_use_host_echo = UseHostEcho;
 			Properties.Settings.Default.param_autowrap = AutoWrap;
 			Properties.Settings.Default.param_new_line_mode = IsReverseVideo;
 			Properties.Settings.Default.param_search1 = LoginPrompt;

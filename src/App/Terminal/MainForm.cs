@@ -66,7 +66,7 @@ namespace App.Terminal
 		public bool UseNumLock;
 		public int ColumnCount;
 		public bool LocalEcho;
-		public bool IsInsertMode;
+		public bool UseHostEcho;
 		public bool IsReverseVideo;
 		public int RowCount;
 		public bool AwaitingLogin;

@@ -170,7 +170,7 @@ namespace App.Terminal
 			checkBox_cursor_blink.Checked=m_form.BlinkCursor;
 			checkBox_mouse_wheel.Checked=m_form.UseMouseWheel;
 
-			checkBox_host_echo.Checked=m_form.IsInsertMode;
+			checkBox_host_echo.Checked=m_form.UseHostEcho;
 			checkBox_swap_cr_to_crlf.Checked=m_form.IsReverseVideo;
 			checkBox_autowrap.Checked=m_form.AutoWrap;
 			checkBox_local_echo.Checked=m_form.LocalEcho;
@@ -361,7 +361,7 @@ namespace App.Terminal
 				m_form.BlinkCursor=checkBox_cursor_blink.Checked;
 				m_form.UseMouseWheel=checkBox_mouse_wheel.Checked;
 
-				m_form.IsInsertMode=checkBox_host_echo.Checked;
+				m_form.UseHostEcho=checkBox_host_echo.Checked;
 				m_form.IsReverseVideo=checkBox_swap_cr_to_crlf.Checked;
 				m_form.UseNumLock=checkBoxnumlock.Checked;
 				m_form.AutoWrap=checkBox_autowrap.Checked;
