@@ -1718,7 +1718,7 @@ namespace App.Terminal
 
             // Settings are copied into the emulator before connecting so the first received bytes
             // are handled with them.
-            Emulator.NewLineMode = this.IsReverseVideo;
+            Emulator.NewLineMode = this.NewLineMode;
             Emulator.SetWrapMode(this.AutoWrap);
 
             Ssh.ResetTransportState();

@@ -68,7 +68,7 @@ namespace App.Terminal
           this.CtrlCvAsCopyPaste = telnet.Properties.Settings.Default.param_use_c_and_v;
           this.UseHostEcho = telnet.Properties.Settings.Default.param_use_host_echo;
           this.AutoWrap = telnet.Properties.Settings.Default.param_autowrap;
-          this.IsReverseVideo = telnet.Properties.Settings.Default.param_new_line_mode;
+          this.NewLineMode = telnet.Properties.Settings.Default.param_new_line_mode;
             LoginPrompt = telnet.Properties.Settings.Default.param_search1;
             PasswordPrompt = telnet.Properties.Settings.Default.param_search2;
             BackColor = telnet.Properties.Settings.Default.color_bg;

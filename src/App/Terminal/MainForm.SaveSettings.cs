@@ -90,7 +90,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_use_c_and_v = CtrlCvAsCopyPaste;
 			Properties.Settings.Default.param_use_host_echo = UseHostEcho;
 			Properties.Settings.Default.param_autowrap = AutoWrap;
-			Properties.Settings.Default.param_new_line_mode = IsReverseVideo;
+			Properties.Settings.Default.param_new_line_mode = NewLineMode;
 			Properties.Settings.Default.param_search1 = LoginPrompt;
 			Properties.Settings.Default.param_search2 = PasswordPrompt;
 			Properties.Settings.Default.color_bg = BackColor;

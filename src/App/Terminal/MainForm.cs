@@ -67,7 +67,7 @@ namespace App.Terminal
 		public int ColumnCount;
 		public bool LocalEcho;
 		public bool UseHostEcho;
-		public bool IsReverseVideo;
+		public bool NewLineMode;
 		public int RowCount;
 		public bool AwaitingLogin;
 		public bool AwaitingPassword;

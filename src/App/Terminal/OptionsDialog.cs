@@ -171,7 +171,7 @@ namespace App.Terminal
 			checkBox_mouse_wheel.Checked=m_form.UseMouseWheel;
 
 			checkBox_host_echo.Checked=m_form.UseHostEcho;
-			checkBox_swap_cr_to_crlf.Checked=m_form.IsReverseVideo;
+			checkBox_swap_cr_to_crlf.Checked=m_form.NewLineMode;
 			checkBox_autowrap.Checked=m_form.AutoWrap;
 			checkBox_local_echo.Checked=m_form.LocalEcho;
 			checkBoxnumlock.Checked=m_form.UseNumLock;
@@ -362,7 +362,7 @@ namespace App.Terminal
 				m_form.UseMouseWheel=checkBox_mouse_wheel.Checked;
 
 				m_form.UseHostEcho=checkBox_host_echo.Checked;
-				m_form.IsReverseVideo=checkBox_swap_cr_to_crlf.Checked;
+				m_form.NewLineMode=checkBox_swap_cr_to_crlf.Checked;
 				m_form.UseNumLock=checkBoxnumlock.Checked;
 				m_form.AutoWrap=checkBox_autowrap.Checked;
 				m_form.LocalEcho=checkBox_local_echo.Checked;
