@@ -62,7 +62,7 @@ namespace App.Terminal
             TerminalType = telnet.Properties.Settings.Default.param_termtype;
             Answerback = telnet.Properties.Settings.Default.param_myid;
             BlinkCursor = telnet.Properties.Settings.Default.param_blink_cursor;
-            ColumnCount = telnet.Properties.Settings.Default.param_cursor_type;
+            CursorType = telnet.Properties.Settings.Default.param_cursor_type;
             LocalEcho = telnet.Properties.Settings.Default.param_local_echo;
             UseMouseWheel = telnet.Properties.Settings.Default.param_wheel;
           this.CtrlCvAsCopyPaste = telnet.Properties.Settings.Default.param_use_c_and_v;

@@ -501,7 +501,7 @@ namespace App.Terminal
 									}
 									else
 									{
-										// ColumnCount selects the cursor shape: 0 is a block, 1 is
+										// CursorType selects the cursor shape: 0 is a block, 1 is
 										// the lower half of the cell and 2 is an underline; the
 										// cursor is hidden during the blink phase only while
 										// BlinkCursor is set.
@@ -510,18 +510,18 @@ namespace App.Terminal
 											if (blink_mode || !BlinkCursor)
 											{
 												SolidBrush brush4 = new SolidBrush(OkColor);
-												if (ColumnCount == 0)
+												if (CursorType == 0)
 												{
 													Rectangle rect4 = new Rectangle((col - 1) * charwidth, up_value + (line - 1) * charheight, charwidth, charheight - chardescent);
 													graphics.FillRectangle(brush4, rect4);
 												}
-												else if (ColumnCount == 1)
+												else if (CursorType == 1)
 												{
 													int half = (charheight - chardescent) / 2;
 													Rectangle rect5 = new Rectangle((col - 1) * charwidth, up_value + (line - 1) * charheight + half, charwidth, half);
 													graphics.FillRectangle(brush4, rect5);
 												}
-												else if (ColumnCount == 2)
+												else if (CursorType == 2)
 												{
 													do_a_line(graphics, OkColor, (col - 1) * charwidth, up_value + line * charheight - chardescent, (col + 1) * charwidth, up_value + line * charheight - chardescent);
 												}
@@ -534,7 +534,7 @@ namespace App.Terminal
 										// The underline is skipped under an underline cursor and
 										// on the '_' character (95), which would draw the line
 										// twice.
-										if ((attr & DISPLAY_UNDERSCORE) == DISPLAY_UNDERSCORE && ((attr & DISPLAY_CURSOR) != DISPLAY_CURSOR || ColumnCount != 2) && chars[col] != 95)
+										if ((attr & DISPLAY_UNDERSCORE) == DISPLAY_UNDERSCORE && ((attr & DISPLAY_CURSOR) != DISPLAY_CURSOR || CursorType != 2) && chars[col] != 95)
 										{
 											if ((attr & DISPLAY_REVERSE) == DISPLAY_REVERSE)
 											{

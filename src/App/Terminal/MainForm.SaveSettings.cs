@@ -84,7 +84,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_termtype = TerminalType;
 			Properties.Settings.Default.param_myid = Answerback;
 			Properties.Settings.Default.param_blink_cursor = BlinkCursor;
-			Properties.Settings.Default.param_cursor_type = ColumnCount;
+			Properties.Settings.Default.param_cursor_type = CursorType;
 			Properties.Settings.Default.param_local_echo = LocalEcho;
 			Properties.Settings.Default.param_wheel = UseMouseWheel;
 			Properties.Settings.Default.param_use_c_and_v = CtrlCvAsCopyPaste;

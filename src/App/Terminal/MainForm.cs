@@ -64,7 +64,7 @@ namespace App.Terminal
 		private bool show_license_bad_flag;
 		private bool show_license_ok_flag;
 		public bool UseNumLock;
-		public int ColumnCount;
+		public int CursorType;
 		public bool LocalEcho;
 		public bool UseHostEcho;
 		public bool NewLineMode;

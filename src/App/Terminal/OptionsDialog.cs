@@ -176,7 +176,7 @@ namespace App.Terminal
 			checkBox_local_echo.Checked=m_form.LocalEcho;
 			checkBoxnumlock.Checked=m_form.UseNumLock;
 			// Values other than 0, 1 and 2 leave every radio button unchecked.
-			switch (m_form.ColumnCount)
+			switch (m_form.CursorType)
 			{
 				case 0: 
 					radioButton_full.Checked=true;
@@ -366,13 +366,13 @@ namespace App.Terminal
 				m_form.UseNumLock=checkBoxnumlock.Checked;
 				m_form.AutoWrap=checkBox_autowrap.Checked;
 				m_form.LocalEcho=checkBox_local_echo.Checked;
-				// If no button is checked, ColumnCount keeps its old value.
+				// If no button is checked, CursorType keeps its old value.
 				if (radioButton_full.Checked) 
-					m_form.ColumnCount= 0;
+					m_form.CursorType= 0;
 				if (radioButton_half.Checked) 
-					m_form.ColumnCount = 1;
+					m_form.CursorType = 1;
 				if (radioButton_line.Checked) 
-					m_form.ColumnCount = 2;
+					m_form.CursorType = 2;
 			}
 			#endregion 
 			try
