@@ -228,14 +228,14 @@ namespace Terminal.Tests
 			var queue = RawQueue;
 			{
 				MainForm form = NewForm();
-				Ui.Run(() => { form.IsPaused = true; form.AuxPrinterName = queue.Name; });
+				Ui.Run(() => { form.RawPrint = true; form.AuxPrinterName = queue.Name; });
 				Type(form, "ON SCREEN");
 				Type(form, "\x1b[0i");
 				Assert.True(WaitFor(() => queue.Device.Text.Contains("ON SCREEN")));
 				Type(form, "\x1b[5iTO PRINTER\r\n\x1b[4iafter");
 				Assert.True(WaitFor(() => queue.Device.Text.EndsWith("TO PRINTER\r\n")));
 				// Without raw printing, controller mode prints line by line.
-				Ui.Run(() => form.IsPaused = false);
+				Ui.Run(() => form.RawPrint = false);
 				Type(form, "\x1b[5iLINE ONE\r\nLINE\tTWO\r\n\x1b[4i");
 				Assert.True(WaitFor(() => queue.Device.Text.EndsWith("LINE ONE\r\nLINE    TWO\r\n")));
 				Ui.Run(() => form.Dispose());

@@ -75,11 +75,11 @@ namespace App.Terminal
             ForeColor = telnet.Properties.Settings.Default.color_fg;
             ErrorColor = telnet.Properties.Settings.Default.color_bold;
             OkColor = telnet.Properties.Settings.Default.color_cursor;
-          // IsPaused is assigned from param_raw_print at this point and again two lines below.
+          // RawPrint is assigned from param_raw_print at this point and again two lines below.
           // Both take the same value.
-          this.IsPaused = telnet.Properties.Settings.Default.param_raw_print;
+          this.RawPrint = telnet.Properties.Settings.Default.param_raw_print;
             GdiCharSet = telnet.Properties.Settings.Default.scriptno;
-          this.IsPaused = telnet.Properties.Settings.Default.param_raw_print;
+          this.RawPrint = telnet.Properties.Settings.Default.param_raw_print;
             // Print layout values are copied unchanged. Their units and ranges are whatever the
             // settings file holds.
             MarginTop = telnet.Properties.Settings.Default.p_top_margin;

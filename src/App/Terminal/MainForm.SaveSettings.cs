@@ -97,9 +97,9 @@ namespace App.Terminal
 			Properties.Settings.Default.color_fg = ForeColor;
 			Properties.Settings.Default.color_bold = ErrorColor;
 			Properties.Settings.Default.color_cursor = OkColor;
-			Properties.Settings.Default.param_raw_print = IsPaused;
+			Properties.Settings.Default.param_raw_print = RawPrint;
 			Properties.Settings.Default.scriptno = GdiCharSet;
-			Properties.Settings.Default.param_raw_print = IsPaused;
+			Properties.Settings.Default.param_raw_print = RawPrint;
 			Properties.Settings.Default.p_top_margin = MarginTop;
 			Properties.Settings.Default.p_left_margin = MarginLeft;
 			Properties.Settings.Default.p_landscape = IsCustomFont;

@@ -84,7 +84,7 @@ namespace App.Terminal
 		public int LastKeyLParam;
 		private string ok_license;
 		private string bad_license;
-		public bool IsPaused;
+		public bool RawPrint;
 		private int window_width;
 		private int window_height;
 		private int extra_height;

@@ -151,7 +151,7 @@ namespace App.Terminal
 			checkBox_bold.Checked=m_form.CellFont.Bold;
 			p_checkBox_bold.Checked=m_form.DoubleWidthFont.Bold;
 			p_checkBox_italic.Checked=m_form.DoubleWidthFont.Italic;
-			p_checkBox_raw.Checked=m_form.IsPaused;
+			p_checkBox_raw.Checked=m_form.RawPrint;
 			p_top_margin.Text=m_form.MarginTop.ToString() ?? Resources.StringDecoder.GetString77();
 			p_left_margin.Text=m_form.MarginLeft.ToString() ?? Resources.StringDecoder.GetString77();
 			colorButton_text.B=m_form.ForeColor;
@@ -291,7 +291,7 @@ namespace App.Terminal
 			}
 			m_form.FixedWidthMode=checkBox_fixed.Checked;
 			m_form.AuxPrinterName=comboBox_aux.Text;
-			// This check must come before IsPaused is assigned below. Raw printing without a
+			// This check must come before RawPrint is assigned below. Raw printing without a
 			// printer name is then turned off before it is stored.
 			if (p_checkBox_raw.Checked) 
 			{
@@ -323,7 +323,7 @@ namespace App.Terminal
 					m_form.DoubleWidthFont = new Font(fname, sze, fs, GraphicsUnit.Pixel, (byte)m_form.GdiCharSet);
 				}
 
-				m_form.IsPaused=p_checkBox_raw.Checked;
+				m_form.RawPrint=p_checkBox_raw.Checked;
 				m_form.BackColor=colorButton_bg.B;
 				m_form.ForeColor=colorButton_text.B;
 				m_form.OkColor=colorButton_cursor.B;

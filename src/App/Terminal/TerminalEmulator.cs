@@ -301,7 +301,7 @@ namespace App.Terminal
 
         private void do_raw_print(byte ch)
         {
-            if (m_form.IsPaused)
+            if (m_form.RawPrint)
             {
                 byte[]
                     t = new byte[1];
@@ -325,9 +325,9 @@ namespace App.Terminal
             // or CSI, and 3 after the '4'.
             if (print_control == true)
             {
-                // With IsPaused true, bytes are forwarded one at a time. With it false, they are
+                // With RawPrint true, bytes are forwarded one at a time. With it false, they are
                 // collected into a line buffer (the else branch).
-                if (m_form.IsPaused)
+                if (m_form.RawPrint)
                     switch (t)
                     {
                         case 27:
