@@ -192,7 +192,7 @@ namespace Terminal.Tests
 					((Button)f.AcceptButton).PerformClick();
 					return true;
 				}, () => Call(form, "pageSetupButton_Click", null, EventArgs.Empty));
-				Assert.True(form.IsCustomFont);
+				Assert.True(form.Landscape);
 				Assert.Equal(queue.Name, form.PrinterName);
 
 				// Print Preview draws the page in preview mode.

@@ -84,7 +84,7 @@ namespace App.Terminal
             // settings file holds.
             MarginTop = telnet.Properties.Settings.Default.p_top_margin;
             MarginLeft = telnet.Properties.Settings.Default.p_left_margin;
-            IsCustomFont = telnet.Properties.Settings.Default.p_landscape;
+            Landscape = telnet.Properties.Settings.Default.p_landscape;
           this.AutoScroll = telnet.Properties.Settings.Default.p_showprintdialog;
             keyEventName = telnet.Properties.Settings.Default.keyevent;
             PrinterName = telnet.Properties.Settings.Default.p_printername;

@@ -95,13 +95,13 @@ namespace App.Terminal
 			pageSetupDialog.Document = this.printDocument;
 			pageSetupDialog.AllowMargins = false;
 			pageSetupDialog.AllowPaper = false;
-			pageSetupDialog.PageSettings.Landscape = IsCustomFont;
+			pageSetupDialog.PageSettings.Landscape = Landscape;
 			if (PrinterName != null && PrinterName.Length > 0)
 				pageSetupDialog.PrinterSettings.PrinterName = PrinterName;
 
 			if (pageSetupDialog.ShowDialog() == DialogResult.OK)
 			{
-				IsCustomFont = pageSetupDialog.PageSettings.Landscape;
+				Landscape = pageSetupDialog.PageSettings.Landscape;
 				PrinterName = pageSetupDialog.PrinterSettings.PrinterName;
 			}
 		}
@@ -189,14 +189,14 @@ namespace App.Terminal
 					printDocument.PrinterSettings.ToPage = 1;
 					printDocument.PrinterSettings.MinimumPage = 1;
 					printDocument.PrinterSettings.MaximumPage = 1;
-					printDocument.DefaultPageSettings.Landscape = IsCustomFont;
+					printDocument.DefaultPageSettings.Landscape = Landscape;
 					if (PrinterName != null && PrinterName.Length > 0)
 					{
 						printDocument.DefaultPageSettings.PrinterSettings.PrinterName = PrinterName;
 						printDialog.PrinterSettings.PrinterName = PrinterName;
 					}
 
-					printDialog.PrinterSettings.DefaultPageSettings.Landscape = IsCustomFont;
+					printDialog.PrinterSettings.DefaultPageSettings.Landscape = Landscape;
 					printDialog.AllowSomePages = false;
 					printDialog.Document = printDocument;
 					printDialog.UseEXDialog = true;
@@ -209,7 +209,7 @@ namespace App.Terminal
 						print_busy = true;
 						if (printDialog.ShowDialog() == DialogResult.OK)
 						{
-							IsCustomFont = printDialog.PrinterSettings.DefaultPageSettings.Landscape;
+							Landscape = printDialog.PrinterSettings.DefaultPageSettings.Landscape;
 							PrinterName = printDialog.PrinterSettings.PrinterName;
 							printDocument.DocumentName = $"{Resources.StringDecoder.EH()}" + print_number.ToString();
 							print_number++;
@@ -229,7 +229,7 @@ namespace App.Terminal
 
         private void printDocument_QueryPageSettings(object sender, System.Drawing.Printing.QueryPageSettingsEventArgs e)
         {
-            e.PageSettings.Landscape = IsCustomFont;
+            e.PageSettings.Landscape = Landscape;
         }
 
 		private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)

@@ -102,7 +102,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_raw_print = RawPrint;
 			Properties.Settings.Default.p_top_margin = MarginTop;
 			Properties.Settings.Default.p_left_margin = MarginLeft;
-			Properties.Settings.Default.p_landscape = IsCustomFont;
+			Properties.Settings.Default.p_landscape = Landscape;
 			Properties.Settings.Default.p_showprintdialog = AutoScroll;
 			Properties.Settings.Default.p_printername = PrinterName;
 			Properties.Settings.Default.p_auxprinter = AuxPrinterName;

@@ -91,7 +91,7 @@ namespace App.Terminal
 		private int extra_width;
 		public Font CellFont;
 		public Font DoubleWidthFont;
-		public bool IsCustomFont;
+		public bool Landscape;
 		public int FontSize;
 
 		public MessageHandler ShowMessageHandler;
