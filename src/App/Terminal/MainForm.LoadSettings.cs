@@ -73,7 +73,7 @@ namespace App.Terminal
             PasswordPrompt = telnet.Properties.Settings.Default.param_search2;
             BackColor = telnet.Properties.Settings.Default.color_bg;
             ForeColor = telnet.Properties.Settings.Default.color_fg;
-            ErrorColor = telnet.Properties.Settings.Default.color_bold;
+            BoldColor = telnet.Properties.Settings.Default.color_bold;
             OkColor = telnet.Properties.Settings.Default.color_cursor;
           // RawPrint is assigned from param_raw_print at this point and again two lines below.
           // Both take the same value.

@@ -283,7 +283,7 @@ namespace App.Terminal
 									}
 									color = BackColor;
 								}
-								// Increased-intensity cells are drawn in ErrorColor; while
+								// Increased-intensity cells are drawn in BoldColor; while
 								// blinking they alternate between that colour and the background.
 								if ((attr & DISPLAY_INCREASED) == DISPLAY_INCREASED)
 								{
@@ -295,12 +295,12 @@ namespace App.Terminal
 										}
 										else
 										{
-											fore_color = ErrorColor;
+											fore_color = BoldColor;
 										}
 									}
 									else
 									{
-										fore_color = ErrorColor;
+										fore_color = BoldColor;
 									}
 								}
 								// For reverse video the cell is filled with the foreground colour

@@ -95,7 +95,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_search2 = PasswordPrompt;
 			Properties.Settings.Default.color_bg = BackColor;
 			Properties.Settings.Default.color_fg = ForeColor;
-			Properties.Settings.Default.color_bold = ErrorColor;
+			Properties.Settings.Default.color_bold = BoldColor;
 			Properties.Settings.Default.color_cursor = OkColor;
 			Properties.Settings.Default.param_raw_print = RawPrint;
 			Properties.Settings.Default.scriptno = GdiCharSet;

@@ -292,7 +292,7 @@ namespace App.Terminal
 	//use color
 		public System.Drawing.Color BackColor = System.Drawing.Color.White;
 		public System.Drawing.Color ForeColor = System.Drawing.Color.Black;
-		public System.Drawing.Color ErrorColor = System.Drawing.Color.Red;
+		public System.Drawing.Color BoldColor = System.Drawing.Color.Red;
 		public System.Drawing.Color OkColor = System.Drawing.Color.Green;
 	// NVT Level work
 		private bool[] d_super = new bool[32];

@@ -157,7 +157,7 @@ namespace App.Terminal
 			colorButton_text.B=m_form.ForeColor;
 			colorButton_bg.B=m_form.BackColor;
 			colorButton_cursor.B=m_form.OkColor;
-			colorButton_bold.B=m_form.ErrorColor;
+			colorButton_bold.B=m_form.BoldColor;
 			search1.Text=m_form.LoginPrompt;
 			search2.Text=m_form.PasswordPrompt;
 			if (m_form.Columns!=80)
@@ -327,7 +327,7 @@ namespace App.Terminal
 				m_form.BackColor=colorButton_bg.B;
 				m_form.ForeColor=colorButton_text.B;
 				m_form.OkColor=colorButton_cursor.B;
-				m_form.ErrorColor=colorButton_bold.B;
+				m_form.BoldColor=colorButton_bold.B;
 				m_form.LoginPrompt=search1.Text;
 				m_form.PasswordPrompt=search2.Text;
 				try 
