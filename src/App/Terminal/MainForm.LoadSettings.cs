@@ -74,7 +74,7 @@ namespace App.Terminal
             BackColor = telnet.Properties.Settings.Default.color_bg;
             ForeColor = telnet.Properties.Settings.Default.color_fg;
             BoldColor = telnet.Properties.Settings.Default.color_bold;
-            OkColor = telnet.Properties.Settings.Default.color_cursor;
+            CursorColor = telnet.Properties.Settings.Default.color_cursor;
           // RawPrint is assigned from param_raw_print at this point and again two lines below.
           // Both take the same value.
           this.RawPrint = telnet.Properties.Settings.Default.param_raw_print;

@@ -509,7 +509,7 @@ namespace App.Terminal
 										{
 											if (blink_mode || !BlinkCursor)
 											{
-												SolidBrush brush4 = new SolidBrush(OkColor);
+												SolidBrush brush4 = new SolidBrush(CursorColor);
 												if (CursorType == 0)
 												{
 													Rectangle rect4 = new Rectangle((col - 1) * charwidth, up_value + (line - 1) * charheight, charwidth, charheight - chardescent);
@@ -523,7 +523,7 @@ namespace App.Terminal
 												}
 												else if (CursorType == 2)
 												{
-													do_a_line(graphics, OkColor, (col - 1) * charwidth, up_value + line * charheight - chardescent, (col + 1) * charwidth, up_value + line * charheight - chardescent);
+													do_a_line(graphics, CursorColor, (col - 1) * charwidth, up_value + line * charheight - chardescent, (col + 1) * charwidth, up_value + line * charheight - chardescent);
 												}
 												brush4.Dispose();
 											}

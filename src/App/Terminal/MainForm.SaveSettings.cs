@@ -96,7 +96,7 @@ namespace App.Terminal
 			Properties.Settings.Default.color_bg = BackColor;
 			Properties.Settings.Default.color_fg = ForeColor;
 			Properties.Settings.Default.color_bold = BoldColor;
-			Properties.Settings.Default.color_cursor = OkColor;
+			Properties.Settings.Default.color_cursor = CursorColor;
 			Properties.Settings.Default.param_raw_print = RawPrint;
 			Properties.Settings.Default.scriptno = GdiCharSet;
 			Properties.Settings.Default.param_raw_print = RawPrint;

@@ -293,7 +293,7 @@ namespace App.Terminal
 		public System.Drawing.Color BackColor = System.Drawing.Color.White;
 		public System.Drawing.Color ForeColor = System.Drawing.Color.Black;
 		public System.Drawing.Color BoldColor = System.Drawing.Color.Red;
-		public System.Drawing.Color OkColor = System.Drawing.Color.Green;
+		public System.Drawing.Color CursorColor = System.Drawing.Color.Green;
 	// NVT Level work
 		private bool[] d_super = new bool[32];
 		private bool blink_mode = true;

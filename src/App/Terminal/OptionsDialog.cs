@@ -156,7 +156,7 @@ namespace App.Terminal
 			p_left_margin.Text=m_form.MarginLeft.ToString() ?? Resources.StringDecoder.GetString77();
 			colorButton_text.B=m_form.ForeColor;
 			colorButton_bg.B=m_form.BackColor;
-			colorButton_cursor.B=m_form.OkColor;
+			colorButton_cursor.B=m_form.CursorColor;
 			colorButton_bold.B=m_form.BoldColor;
 			search1.Text=m_form.LoginPrompt;
 			search2.Text=m_form.PasswordPrompt;
@@ -326,7 +326,7 @@ namespace App.Terminal
 				m_form.RawPrint=p_checkBox_raw.Checked;
 				m_form.BackColor=colorButton_bg.B;
 				m_form.ForeColor=colorButton_text.B;
-				m_form.OkColor=colorButton_cursor.B;
+				m_form.CursorColor=colorButton_cursor.B;
 				m_form.BoldColor=colorButton_bold.B;
 				m_form.LoginPrompt=search1.Text;
 				m_form.PasswordPrompt=search2.Text;
