@@ -80,7 +80,7 @@ namespace Terminal.Tests
 		{
 			MainForm form = Ui.NewMainForm();
 			Ui.Run(() => form.LoginPrompt = "");
-			Font printFont = form.DoubleWidthFont;
+			Font printFont = form.PrintFont;
 			Exception error = null;
 			WithModal(f =>
 			{
@@ -102,7 +102,7 @@ namespace Terminal.Tests
 			}, () => Click(form, "optionsToolStripMenuItem"));
 			Assert.Null(error);
 			Assert.Equal("login:", form.LoginPrompt);
-			Assert.Same(printFont, form.DoubleWidthFont);
+			Assert.Same(printFont, form.PrintFont);
 			Ui.Run(() => form.Dispose());
 		}
 

@@ -149,7 +149,7 @@ namespace App.Terminal
             // Screen and print fonts are taken straight from the settings. A null font setting is
             // passed on as is.
             CellFont = telnet.Properties.Settings.Default.font_screen;
-            DoubleWidthFont = telnet.Properties.Settings.Default.font_print;
+            PrintFont = telnet.Properties.Settings.Default.font_print;
             // Profile slot n of the settings, named connect(n), goes into Sessions at index n-1.
             // Auto-login flags, user names and passwords are loaded as three separate blocks
             // before the rest of each profile.

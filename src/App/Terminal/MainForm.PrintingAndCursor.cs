@@ -245,10 +245,10 @@ namespace App.Terminal
 			float dpiY 	= g.DpiY;
 			// Converts the point size to printer pixels at 72 points per inch. For example, 10 pt
 			// at 600 dpi gives about 83 pixels.
-			float FontSize = DoubleWidthFont.SizeInPoints * dpiY/72;
+			float FontSize = PrintFont.SizeInPoints * dpiY/72;
 			FontStyle fs = FontStyle.Regular;
 
-			using (Font calculateFont  = new Font( DoubleWidthFont.Name , FontSize, fs, GraphicsUnit.Pixel, (byte)GdiCharSet)) {
+			using (Font calculateFont  = new Font( PrintFont.Name , FontSize, fs, GraphicsUnit.Pixel, (byte)GdiCharSet)) {
 				RectangleF marginBoundsF = GetRealMarginBounds(e,preview);
 				marginBoundsF = TranslateBounds(g,Rectangle.Truncate(marginBoundsF));
 

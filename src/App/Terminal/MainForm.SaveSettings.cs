@@ -110,7 +110,7 @@ namespace App.Terminal
 			Properties.Settings.Default.param_vScrollBar1 = param_vScrollBar1;
 			Properties.Settings.Default.param_statusStrip1 = param_statusStrip1;
 			Properties.Settings.Default.font_screen = CellFont;
-			Properties.Settings.Default.font_print = DoubleWidthFont;
+			Properties.Settings.Default.font_print = PrintFont;
 			Properties.Settings.Default.param_encoding = CodePage;
 			// Sessions must hold at least 20 entries, indices 0 to 19. Slot n in the settings
 			// names maps to Sessions[n - 1]; for example, connect7 reads Sessions[6]. Fewer

@@ -90,7 +90,7 @@ namespace App.Terminal
 		private int extra_height;
 		private int extra_width;
 		public Font CellFont;
-		public Font DoubleWidthFont;
+		public Font PrintFont;
 		public bool Landscape;
 		public int FontSize;
 

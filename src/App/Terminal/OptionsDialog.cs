@@ -137,7 +137,7 @@ namespace App.Terminal
 
 			checkBox_fixed.Checked=m_form.FixedWidthMode;
 			font_list_names.SelectedIndex=font_list_names.FindStringExact(m_form.CellFont.Name);
-			p_font_list_names.SelectedIndex=font_list_names.FindStringExact(m_form.DoubleWidthFont.Name);
+			p_font_list_names.SelectedIndex=font_list_names.FindStringExact(m_form.PrintFont.Name);
 			if (font_list_names.SelectedIndex==-1)
 				font_list_names.SelectedIndex=font_list_names.FindStringExact(Resources.StringDecoder.GetString115());
 			if (p_font_list_names.SelectedIndex==-1)
@@ -146,11 +146,11 @@ namespace App.Terminal
 			// and has no selection.
 			if (p_font_list_names.SelectedIndex!=-1)   
 				load_p_font_sizes((string)p_font_list_names.Items[p_font_list_names.SelectedIndex]);
-			p_listBox_sizes.SelectedIndex=p_listBox_sizes.FindStringExact(m_form.DoubleWidthFont.Size.ToString() ?? Resources.StringDecoder.GetString77());
+			p_listBox_sizes.SelectedIndex=p_listBox_sizes.FindStringExact(m_form.PrintFont.Size.ToString() ?? Resources.StringDecoder.GetString77());
 			checkBox_dialog.Checked=m_form.AutoScroll;
 			checkBox_bold.Checked=m_form.CellFont.Bold;
-			p_checkBox_bold.Checked=m_form.DoubleWidthFont.Bold;
-			p_checkBox_italic.Checked=m_form.DoubleWidthFont.Italic;
+			p_checkBox_bold.Checked=m_form.PrintFont.Bold;
+			p_checkBox_italic.Checked=m_form.PrintFont.Italic;
 			p_checkBox_raw.Checked=m_form.RawPrint;
 			p_top_margin.Text=m_form.MarginTop.ToString() ?? Resources.StringDecoder.GetString77();
 			p_left_margin.Text=m_form.MarginLeft.ToString() ?? Resources.StringDecoder.GetString77();
@@ -198,12 +198,12 @@ namespace App.Terminal
 			int i;
 			Graphics g=CreateGraphics();
 			FontStyle ffs=FontStyle.Regular;
-			if (m_form.DoubleWidthFont.Bold) ffs|=FontStyle.Bold;
-			if (m_form.DoubleWidthFont.Italic) ffs|=FontStyle.Italic;
+			if (m_form.PrintFont.Bold) ffs|=FontStyle.Bold;
+			if (m_form.PrintFont.Italic) ffs|=FontStyle.Italic;
 			Point lastsz = new Point(0,0);
 			// Candidate sizes run from 2 to 79 pixels. A size is listed only if the font keeps
 			// that exact size and its cell differs from the last listed one, so sizes that render
-			// alike appear once. Style follows the current DoubleWidthFont, not the checkboxes.
+			// alike appear once. Style follows the current PrintFont, not the checkboxes.
 			for (i=2;i<80;i++) 
 			{
 				try
@@ -320,7 +320,7 @@ namespace App.Terminal
 					fname=(string)p_font_list_names.Items[p_font_list_names.SelectedIndex];
 					string ssize=(string)p_listBox_sizes.Items[p_listBox_sizes.SelectedIndex];
 					int sze=m_form.ParseInt(ssize);
-					m_form.DoubleWidthFont = new Font(fname, sze, fs, GraphicsUnit.Pixel, (byte)m_form.GdiCharSet);
+					m_form.PrintFont = new Font(fname, sze, fs, GraphicsUnit.Pixel, (byte)m_form.GdiCharSet);
 				}
 
 				m_form.RawPrint=p_checkBox_raw.Checked;
