@@ -1376,7 +1376,7 @@ namespace App.Terminal
 
         void menuDisconnect_Click(object sender, EventArgs e)
         {
-            IsDirty = true;
+            LostSessionMessageShown = true;
 
             if (CurrentSession != null)
             {
@@ -1674,14 +1674,14 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Only the first call shows the warning or closes the form, because IsDirty stays set
+        /// Only the first call shows the warning or closes the form, because LostSessionMessageShown stays set
         /// afterwards. Every call disconnects.
         /// </summary>
         public void HandleClosing()
         {
-            if (!IsDirty)
+            if (!LostSessionMessageShown)
             {
-                IsDirty = true;
+                LostSessionMessageShown = true;
                 if (!Sessions[ActiveSlotIndex].ExitOnSessionEnd)
                 {
                     MessageBox.Show(Resources.StringDecoder.ef(), Resources.StringDecoder.GetString222(), MessageBoxButtons.OK, MessageBoxIcon.Warning);

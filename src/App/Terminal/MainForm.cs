@@ -55,7 +55,7 @@ namespace App.Terminal
 		private const int MAX_SESSIONS = 20;
 		private const int LASTKEY = 112;
 		public int CursorRow;
-		public bool IsDirty;
+		public bool LostSessionMessageShown;
 		private string VtLogBuffer;
 		public bool SwapDelete;
 		public int ActiveSlotIndex;

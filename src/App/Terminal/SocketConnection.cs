@@ -79,7 +79,7 @@ namespace App.Terminal
 
         public bool Connect(string host, int port)
         {
-            m_form.IsDirty = false;
+            m_form.LostSessionMessageShown = false;
             // A fresh handler per connection, so option state from the previous host does not
             // carry over.
             Telnet = new TelnetHandler(m_form);
@@ -433,11 +433,11 @@ namespace App.Terminal
                 }
                 catch (Exception)
                 {
-                    // IsDirty ensures the error is reported once per connection. Connect clears it
+                    // LostSessionMessageShown ensures the error is reported once per connection. Connect clears it
                     // again.
-                    if (m_form.IsDirty == false)
+                    if (m_form.LostSessionMessageShown == false)
                     {
-                        m_form.IsDirty = true;
+                        m_form.LostSessionMessageShown = true;
                         m_form.Invoke(m_form.ConnectFailHandler);
                         m_form.Invoke(m_form.ShowMessageHandler, Resources.StringDecoder.GetString479());
                     }
