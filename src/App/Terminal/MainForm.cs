@@ -68,7 +68,7 @@ namespace App.Terminal
 		public bool LocalEcho;
 		public bool UseHostEcho;
 		public bool NewLineMode;
-		public int RowCount;
+		public int SendCount;
 		public bool AwaitingLogin;
 		public bool AwaitingPassword;
 		private System.Windows.Forms.Timer _timer;

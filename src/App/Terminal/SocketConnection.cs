@@ -448,7 +448,7 @@ namespace App.Terminal
         public bool SendData(Byte[] data, int size)
         {
             // Counts bytes requested to be sent, even when the send fails.
-            m_form.RowCount += size;
+            m_form.SendCount += size;
 
             if (ActiveSocket == null || ActiveSocket.Connected == false)
             {
