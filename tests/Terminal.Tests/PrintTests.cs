@@ -205,7 +205,7 @@ namespace Terminal.Tests
 
 				// Print, with the print dialog turned off, sends one landscape page to the kept
 				// printer. (Mono's print dialog always offers the system default printer.)
-				Ui.Run(() => form.AutoScroll = false);
+				Ui.Run(() => form.ShowPrintDialog = false);
 				Ui.Run(() => Call(form, "printButton_Click", null, EventArgs.Empty));
 				Assert.True(WaitFor(() => queue.Device.Text.Contains("%%EOF")));
 				string page = Path.Combine(Temp, "page.ps");

@@ -85,7 +85,7 @@ namespace App.Terminal
             MarginTop = telnet.Properties.Settings.Default.p_top_margin;
             MarginLeft = telnet.Properties.Settings.Default.p_left_margin;
             Landscape = telnet.Properties.Settings.Default.p_landscape;
-          this.AutoScroll = telnet.Properties.Settings.Default.p_showprintdialog;
+          this.ShowPrintDialog = telnet.Properties.Settings.Default.p_showprintdialog;
             keyEventName = telnet.Properties.Settings.Default.keyevent;
             PrinterName = telnet.Properties.Settings.Default.p_printername;
             AuxPrinterName = telnet.Properties.Settings.Default.p_auxprinter;

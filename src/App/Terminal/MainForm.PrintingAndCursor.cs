@@ -201,9 +201,9 @@ namespace App.Terminal
 					printDialog.Document = printDocument;
 					printDialog.UseEXDialog = true;
 
-					// The print dialog is shown only when AutoScroll is set. Otherwise the page
+					// The print dialog is shown only when ShowPrintDialog is set. Otherwise the page
 					// goes straight to the last chosen printer.
-					if (AutoScroll)
+					if (ShowPrintDialog)
 					{
 						// print_busy blocks a second print while the modal dialog is open.
 						print_busy = true;

@@ -103,7 +103,7 @@ namespace App.Terminal
 			Properties.Settings.Default.p_top_margin = MarginTop;
 			Properties.Settings.Default.p_left_margin = MarginLeft;
 			Properties.Settings.Default.p_landscape = Landscape;
-			Properties.Settings.Default.p_showprintdialog = AutoScroll;
+			Properties.Settings.Default.p_showprintdialog = ShowPrintDialog;
 			Properties.Settings.Default.p_printername = PrinterName;
 			Properties.Settings.Default.p_auxprinter = AuxPrinterName;
 			Properties.Settings.Default.param_toolStrip1 = param_toolStrip1;

@@ -304,7 +304,7 @@ namespace App.Terminal
 	//size
 		public float MarginTop = 1;
 		public float MarginLeft = 1;
-		public bool AutoScroll = true;
+		public bool ShowPrintDialog = true;
 		public string PrinterName = Resources.StringDecoder.GetString77();
 		public string AuxPrinterName = Resources.StringDecoder.GetString77();
 	//NVT Screen WORK

@@ -147,7 +147,7 @@ namespace App.Terminal
 			if (p_font_list_names.SelectedIndex!=-1)   
 				load_p_font_sizes((string)p_font_list_names.Items[p_font_list_names.SelectedIndex]);
 			p_listBox_sizes.SelectedIndex=p_listBox_sizes.FindStringExact(m_form.PrintFont.Size.ToString() ?? Resources.StringDecoder.GetString77());
-			checkBox_dialog.Checked=m_form.AutoScroll;
+			checkBox_dialog.Checked=m_form.ShowPrintDialog;
 			checkBox_bold.Checked=m_form.CellFont.Bold;
 			p_checkBox_bold.Checked=m_form.PrintFont.Bold;
 			p_checkBox_italic.Checked=m_form.PrintFont.Italic;
@@ -311,7 +311,7 @@ namespace App.Terminal
 				m_form.CellFont = new Font(fname, 10.0f, fs, GraphicsUnit.Pixel, (byte)m_form.GdiCharSet);
 
 				fs=FontStyle.Regular;
-				m_form.AutoScroll=checkBox_dialog.Checked;
+				m_form.ShowPrintDialog=checkBox_dialog.Checked;
 				if (p_checkBox_bold.Checked) fs|=FontStyle.Bold;
 				if (p_checkBox_italic.Checked) fs|=FontStyle.Italic;
 				// Without a printer font and size selected, the printer font is kept.
