@@ -44,7 +44,7 @@ namespace Terminal.Tests
 		public void Options_LoadsCurrentValues_AndPicksAColour()
 		{
 			MainForm form = Ui.NewMainForm();
-			Ui.Run(() => { form.TerminalType = "vt100"; form.BackColor = Color.White; });
+			Ui.Run(() => { form.TerminalType = "vt100"; form.ScreenBackColor = Color.White; });
 			Color loaded = Color.Empty, picked = Color.Empty;
 			string terminalType = null;
 			WithModal(f =>

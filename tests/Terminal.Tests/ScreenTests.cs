@@ -271,7 +271,7 @@ namespace Terminal.Tests
 				return b;
 			});
 			int top = Ui.Run(() => new ToolStrip[] { Field<ToolStrip>(form, "toolStrip1"), Field<MenuStrip>(form, "menuStrip1") }.Where(t => t.Visible).Sum(t => t.Height));
-			int[] colours = Ui.Run(() => new[] { form.ForeColor.ToArgb(), form.BackColor.ToArgb() });
+			int[] colours = Ui.Run(() => new[] { form.ScreenForeColor.ToArgb(), form.ScreenBackColor.ToArgb() });
 			// The first cell of the row is 16 px wide: mostly the text colour, the letter in the
 			// background colour.
 			var pixels = Enumerable.Range(0, 16).SelectMany(x => Enumerable.Range(top, 16).Select(y => bitmap.GetPixel(x, y).ToArgb())).ToList();

@@ -104,7 +104,7 @@ namespace Terminal.Tests
 			var first = NewMainForm();
 			Ui.Run(() =>
 			{
-				Assert.Equal(Color.White.ToArgb(), first.BackColor.ToArgb());
+				Assert.Equal(Color.White.ToArgb(), first.ScreenBackColor.ToArgb());
 				Assert.Equal("\\033[A", first.HostNames[0]);
 				Assert.Equal(80, first.Columns);
 				first.Close();
@@ -117,7 +117,7 @@ namespace Terminal.Tests
 			var form = NewMainForm();
 			Ui.Run(() =>
 			{
-				form.BackColor = Color.Navy;
+				form.ScreenBackColor = Color.Navy;
 				AddSession(form);
 				form.Location = new Point(130, 140);
 				form.Close();
@@ -125,7 +125,7 @@ namespace Terminal.Tests
 			var again = NewMainForm();
 			Ui.Run(() =>
 			{
-				Assert.Equal(Color.Navy.ToArgb(), again.BackColor.ToArgb());
+				Assert.Equal(Color.Navy.ToArgb(), again.ScreenBackColor.ToArgb());
 				Assert.Equal("local", again.Sessions[0].Name);
 				Assert.Equal(2323, again.Sessions[0].Port);
 				Assert.Equal(new Point(130, 140), again.Location);
@@ -170,16 +170,16 @@ namespace Terminal.Tests
 		{
 			string file = Path.Combine(home, "exported.config");
 			var form = NewMainForm();
-			Ui.Run(() => { AddSession(form); form.BackColor = Color.Navy; });
+			Ui.Run(() => { AddSession(form); form.ScreenBackColor = Color.Navy; });
 			Ui.OnModal = Answer(file);
 			Click(form, "exportToolStripMenuItem_Click");
 			Assert.True(File.Exists(file));
 			Click(form, "resetToolStripMenuItem_Click");
 			Assert.Equal("", Ui.Run(() => form.Sessions[0].Name));
-			Assert.Equal(Color.White.ToArgb(), Ui.Run(() => form.BackColor.ToArgb()));
+			Assert.Equal(Color.White.ToArgb(), Ui.Run(() => form.ScreenBackColor.ToArgb()));
 			Click(form, "importToolStripMenuItem_Click");
 			Assert.Equal("local", Ui.Run(() => form.Sessions[0].Name));
-			Assert.Equal(Color.Navy.ToArgb(), Ui.Run(() => form.BackColor.ToArgb()));
+			Assert.Equal(Color.Navy.ToArgb(), Ui.Run(() => form.ScreenBackColor.ToArgb()));
 			Ui.OnModal = null;
 			Ui.Run(form.Close);
 		}

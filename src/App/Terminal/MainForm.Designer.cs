@@ -928,7 +928,7 @@ namespace App.Terminal {
 			//
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
-			BackColor = SystemColors.Desktop;
+			ScreenBackColor = SystemColors.Desktop;
 			ClientSize = new Size(673, 406);
 			Controls.Add(toolStrip1);
 			Controls.Add(vScrollBar1);

@@ -71,8 +71,8 @@ namespace App.Terminal
           this.NewLineMode = telnet.Properties.Settings.Default.param_new_line_mode;
             LoginPrompt = telnet.Properties.Settings.Default.param_search1;
             PasswordPrompt = telnet.Properties.Settings.Default.param_search2;
-            BackColor = telnet.Properties.Settings.Default.color_bg;
-            ForeColor = telnet.Properties.Settings.Default.color_fg;
+            ScreenBackColor = telnet.Properties.Settings.Default.color_bg;
+            ScreenForeColor = telnet.Properties.Settings.Default.color_fg;
             BoldColor = telnet.Properties.Settings.Default.color_bold;
             CursorColor = telnet.Properties.Settings.Default.color_cursor;
           // RawPrint is assigned from param_raw_print at this point and again two lines below.

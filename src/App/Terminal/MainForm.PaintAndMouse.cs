@@ -86,7 +86,7 @@ namespace App.Terminal
 					}
 					if (fullRedraw)
 					{
-						SolidBrush brush = new SolidBrush(BackColor);
+						SolidBrush brush = new SolidBrush(ScreenBackColor);
 						e.Graphics.FillRectangle(brush, cliprect);
 						brush.Dispose();
 						for (int i = 1; i <= Height; i++)
@@ -107,7 +107,7 @@ namespace App.Terminal
 				{
 					if (RecalcLayout)
 					{
-						SolidBrush brush2 = new SolidBrush(BackColor);
+						SolidBrush brush2 = new SolidBrush(ScreenBackColor);
 						e.Graphics.FillRectangle(brush2, cliprect);
 						brush2.Dispose();
 					}
@@ -239,8 +239,8 @@ namespace App.Terminal
 										vram_rewrite_flag[line, next] = 0;
 									}
 								}
-								Color color = BackColor;
-								Color fore_color = ForeColor;
+								Color color = ScreenBackColor;
+								Color fore_color = ScreenForeColor;
 								// With screen-wide inverse, foreground and background trade
 								// places; a blinking cell follows blink_mode, which the timer
 								// toggles on every tick.
@@ -250,18 +250,18 @@ namespace App.Terminal
 									{
 										if (blink_mode)
 										{
-											color = (fore_color = ForeColor);
+											color = (fore_color = ScreenForeColor);
 										}
 										else
 										{
-											color = ForeColor;
-											fore_color = BackColor;
+											color = ScreenForeColor;
+											fore_color = ScreenBackColor;
 										}
 									}
 									else
 									{
-										color = ForeColor;
-										fore_color = BackColor;
+										color = ScreenForeColor;
+										fore_color = ScreenBackColor;
 									}
 								}
 								else
@@ -270,18 +270,18 @@ namespace App.Terminal
 									{
 										if (blink_mode)
 										{
-											fore_color = BackColor;
+											fore_color = ScreenBackColor;
 										}
 										else
 										{
-											fore_color = ForeColor;
+											fore_color = ScreenForeColor;
 										}
 									}
 									else
 									{
-										fore_color = ForeColor;
+										fore_color = ScreenForeColor;
 									}
-									color = BackColor;
+									color = ScreenBackColor;
 								}
 								// Increased-intensity cells are drawn in BoldColor; while
 								// blinking they alternate between that colour and the background.

@@ -630,7 +630,7 @@ namespace App.Terminal
 
 		private void calc_fontsize(System.Drawing.Graphics g)
 		{
-			SolidBrush db = new SolidBrush (BackColor);
+			SolidBrush db = new SolidBrush (ScreenBackColor);
 			g.FillRectangle(db, this.ClientRectangle);
 			db.Dispose();
 

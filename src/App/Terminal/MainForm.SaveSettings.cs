@@ -93,8 +93,8 @@ namespace App.Terminal
 			Properties.Settings.Default.param_new_line_mode = NewLineMode;
 			Properties.Settings.Default.param_search1 = LoginPrompt;
 			Properties.Settings.Default.param_search2 = PasswordPrompt;
-			Properties.Settings.Default.color_bg = BackColor;
-			Properties.Settings.Default.color_fg = ForeColor;
+			Properties.Settings.Default.color_bg = ScreenBackColor;
+			Properties.Settings.Default.color_fg = ScreenForeColor;
 			Properties.Settings.Default.color_bold = BoldColor;
 			Properties.Settings.Default.color_cursor = CursorColor;
 			Properties.Settings.Default.param_raw_print = RawPrint;

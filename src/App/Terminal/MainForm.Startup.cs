@@ -290,8 +290,8 @@ namespace App.Terminal
 		private bool param_vScrollBar1=true;
 		private bool param_statusStrip1=true;
 	//use color
-		public System.Drawing.Color BackColor = System.Drawing.Color.White;
-		public System.Drawing.Color ForeColor = System.Drawing.Color.Black;
+		public System.Drawing.Color ScreenBackColor = System.Drawing.Color.White;
+		public System.Drawing.Color ScreenForeColor = System.Drawing.Color.Black;
 		public System.Drawing.Color BoldColor = System.Drawing.Color.Red;
 		public System.Drawing.Color CursorColor = System.Drawing.Color.Green;
 	// NVT Level work

@@ -154,8 +154,8 @@ namespace App.Terminal
 			p_checkBox_raw.Checked=m_form.RawPrint;
 			p_top_margin.Text=m_form.MarginTop.ToString() ?? Resources.StringDecoder.GetString77();
 			p_left_margin.Text=m_form.MarginLeft.ToString() ?? Resources.StringDecoder.GetString77();
-			colorButton_text.B=m_form.ForeColor;
-			colorButton_bg.B=m_form.BackColor;
+			colorButton_text.B=m_form.ScreenForeColor;
+			colorButton_bg.B=m_form.ScreenBackColor;
 			colorButton_cursor.B=m_form.CursorColor;
 			colorButton_bold.B=m_form.BoldColor;
 			search1.Text=m_form.LoginPrompt;
@@ -324,8 +324,8 @@ namespace App.Terminal
 				}
 
 				m_form.RawPrint=p_checkBox_raw.Checked;
-				m_form.BackColor=colorButton_bg.B;
-				m_form.ForeColor=colorButton_text.B;
+				m_form.ScreenBackColor=colorButton_bg.B;
+				m_form.ScreenForeColor=colorButton_text.B;
 				m_form.CursorColor=colorButton_cursor.B;
 				m_form.BoldColor=colorButton_bold.B;
 				m_form.LoginPrompt=search1.Text;
