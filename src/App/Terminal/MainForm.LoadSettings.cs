@@ -163,10 +163,7 @@ namespace App.Terminal
             Sessions[7].AutoLogin = telnet.Properties.Settings.Default.connect8_autologin;
             Sessions[8].AutoLogin = telnet.Properties.Settings.Default.connect9_autologin;
             Sessions[9].AutoLogin = telnet.Properties.Settings.Default.connect10_autologin;
-            // The eleventh profile is indexed by the KEEP_ALIVE_INTERVAL constant rather than a
-            // literal. The same constant is used for the eleventh user name and password and for
-            // the profile fields, so all of them land in the same element.
-            Sessions[KEEP_ALIVE_INTERVAL].AutoLogin = telnet.Properties.Settings.Default.connect11_autologin;
+            Sessions[10].AutoLogin = telnet.Properties.Settings.Default.connect11_autologin;
             Sessions[11].AutoLogin = telnet.Properties.Settings.Default.connect12_autologin;
             Sessions[12].AutoLogin = telnet.Properties.Settings.Default.connect13_autologin;
             Sessions[13].AutoLogin = telnet.Properties.Settings.Default.connect14_autologin;
@@ -188,7 +185,7 @@ namespace App.Terminal
             Sessions[7].UserName = telnet.Properties.Settings.Default.connect8_user;
             Sessions[8].UserName = telnet.Properties.Settings.Default.connect9_user;
             Sessions[9].UserName = telnet.Properties.Settings.Default.connect10_user;
-            Sessions[KEEP_ALIVE_INTERVAL].UserName = telnet.Properties.Settings.Default.connect11_user;
+            Sessions[10].UserName = telnet.Properties.Settings.Default.connect11_user;
             Sessions[11].UserName = telnet.Properties.Settings.Default.connect12_user;
             Sessions[12].UserName = telnet.Properties.Settings.Default.connect13_user;
             Sessions[13].UserName = telnet.Properties.Settings.Default.connect14_user;
@@ -209,7 +206,7 @@ namespace App.Terminal
             Sessions[7].Password = unprotect_password(telnet.Properties.Settings.Default.connect8_password);
             Sessions[8].Password = unprotect_password(telnet.Properties.Settings.Default.connect9_password);
             Sessions[9].Password = unprotect_password(telnet.Properties.Settings.Default.connect10_password);
-            Sessions[KEEP_ALIVE_INTERVAL].Password = unprotect_password(telnet.Properties.Settings.Default.connect11_password);
+            Sessions[10].Password = unprotect_password(telnet.Properties.Settings.Default.connect11_password);
             Sessions[11].Password = unprotect_password(telnet.Properties.Settings.Default.connect12_password);
             Sessions[12].Password = unprotect_password(telnet.Properties.Settings.Default.connect13_password);
             Sessions[13].Password = unprotect_password(telnet.Properties.Settings.Default.connect14_password);
@@ -323,16 +320,16 @@ namespace App.Terminal
             Sessions[9].UseAsDefaultHost = telnet.Properties.Settings.Default.connect10_use_as_default_host;
             // The eleventh profile group uses the same constant index as its login fields above,
             // so keep them in step if the index changes.
-            Sessions[KEEP_ALIVE_INTERVAL].InUse = telnet.Properties.Settings.Default.connect11_inuse;
-            Sessions[KEEP_ALIVE_INTERVAL].Name = telnet.Properties.Settings.Default.connect11_name;
-            Sessions[KEEP_ALIVE_INTERVAL].Address = telnet.Properties.Settings.Default.connect11_ip;
-            Sessions[KEEP_ALIVE_INTERVAL].Port = telnet.Properties.Settings.Default.connect11_port;
-            Sessions[KEEP_ALIVE_INTERVAL].UseSsh2 = telnet.Properties.Settings.Default.connect11_ssh2;
-            Sessions[KEEP_ALIVE_INTERVAL].SshType = telnet.Properties.Settings.Default.connect11_ssh_type;
-            Sessions[KEEP_ALIVE_INTERVAL].ExitOnSessionEnd = telnet.Properties.Settings.Default.connect11_exit_on_session;
-            Sessions[KEEP_ALIVE_INTERVAL].ConfirmExit = telnet.Properties.Settings.Default.connect11_confirm_exit;
-            Sessions[KEEP_ALIVE_INTERVAL].SendKeepAlive = telnet.Properties.Settings.Default.connect11_send_keep_alive;
-            Sessions[KEEP_ALIVE_INTERVAL].UseAsDefaultHost = telnet.Properties.Settings.Default.connect11_use_as_default_host;
+            Sessions[10].InUse = telnet.Properties.Settings.Default.connect11_inuse;
+            Sessions[10].Name = telnet.Properties.Settings.Default.connect11_name;
+            Sessions[10].Address = telnet.Properties.Settings.Default.connect11_ip;
+            Sessions[10].Port = telnet.Properties.Settings.Default.connect11_port;
+            Sessions[10].UseSsh2 = telnet.Properties.Settings.Default.connect11_ssh2;
+            Sessions[10].SshType = telnet.Properties.Settings.Default.connect11_ssh_type;
+            Sessions[10].ExitOnSessionEnd = telnet.Properties.Settings.Default.connect11_exit_on_session;
+            Sessions[10].ConfirmExit = telnet.Properties.Settings.Default.connect11_confirm_exit;
+            Sessions[10].SendKeepAlive = telnet.Properties.Settings.Default.connect11_send_keep_alive;
+            Sessions[10].UseAsDefaultHost = telnet.Properties.Settings.Default.connect11_use_as_default_host;
             Sessions[11].InUse = telnet.Properties.Settings.Default.connect12_inuse;
             Sessions[11].Name = telnet.Properties.Settings.Default.connect12_name;
             Sessions[11].Address = telnet.Properties.Settings.Default.connect12_ip;
@@ -438,9 +435,7 @@ namespace App.Terminal
           HostNames[7] = telnet.Properties.Settings.Default.key_f4;
           HostNames[8] = telnet.Properties.Settings.Default.key_f5;
           HostNames[9] = telnet.Properties.Settings.Default.key_f6;
-          // The slot for F7 uses KEEP_ALIVE_INTERVAL as its index. Changing that constant moves
-          // where F7 is stored.
-          HostNames[KEEP_ALIVE_INTERVAL] = telnet.Properties.Settings.Default.key_f7;
+          HostNames[10] = telnet.Properties.Settings.Default.key_f7;
           HostNames[11] = telnet.Properties.Settings.Default.key_f8;
           HostNames[12] = telnet.Properties.Settings.Default.key_f9;
           HostNames[13] = telnet.Properties.Settings.Default.key_f10;
@@ -569,8 +564,6 @@ namespace App.Terminal
           HostNames[112] = telnet.Properties.Settings.Default.key_numlock;
 
           // toolstrip(n) of the settings is stored at toolbar_ary index n, from 0 to 29.
-          // toolstrip10 is indexed by KEEP_ALIVE_INTERVAL, the same constant used for the eleventh
-          // profile.
           toolbar_ary[0] = telnet.Properties.Settings.Default.toolstrip0;
           toolbar_ary[1] = telnet.Properties.Settings.Default.toolstrip1;
           toolbar_ary[2] = telnet.Properties.Settings.Default.toolstrip2;
@@ -581,7 +574,7 @@ namespace App.Terminal
           toolbar_ary[7] = telnet.Properties.Settings.Default.toolstrip7;
           toolbar_ary[8] = telnet.Properties.Settings.Default.toolstrip8;
           toolbar_ary[9] = telnet.Properties.Settings.Default.toolstrip9;
-          toolbar_ary[KEEP_ALIVE_INTERVAL] = telnet.Properties.Settings.Default.toolstrip10;
+          toolbar_ary[10] = telnet.Properties.Settings.Default.toolstrip10;
           toolbar_ary[11] = telnet.Properties.Settings.Default.toolstrip11;
           toolbar_ary[12] = telnet.Properties.Settings.Default.toolstrip12;
           toolbar_ary[13] = telnet.Properties.Settings.Default.toolstrip13;

@@ -943,13 +943,13 @@ namespace App.Terminal
 					byte[] encoded = Emulator.EncodeText(text);
 					if (encoded != null && encoded.Length != 0)
 					{
-						// Bytes equal to KEEP_ALIVE_INTERVAL are dropped and the rest is sent in
+						// Line feeds (10) are dropped and the rest is sent in
 						// chunks of at most 200 bytes; sending stops at the first failed send.
 						byte[] filtered = new byte[encoded.Length];
 						int count = 0;
 						for (int i = 0; i < encoded.Length; i++)
 						{
-							if (encoded[i] != KEEP_ALIVE_INTERVAL)
+							if (encoded[i] != 10)
 							{
 								filtered[count] = encoded[i];
 								count++;
@@ -989,7 +989,7 @@ namespace App.Terminal
 				for (int l = 0; l < encoded2.Length; l++)
 				{
 					single[0] = encoded2[l];
-					if (single[0] != KEEP_ALIVE_INTERVAL && !send_to_net(single, 1))
+					if (single[0] != 10 && !send_to_net(single, 1))
 					{
 						break;
 					}
@@ -1070,7 +1070,7 @@ namespace App.Terminal
 				{
 					// Each row except the last ends with a two-byte line break.
 					buffer[0] = 13;
-					buffer[1] = KEEP_ALIVE_INTERVAL;
+					buffer[1] = 10;
 					text += Emulator.DecodeText(buffer, 0, 2);
 				}
 				startY++;

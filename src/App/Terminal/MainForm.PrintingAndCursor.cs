@@ -742,9 +742,9 @@ namespace App.Terminal
 		{
 			const TextFormatFlags flags = TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding;
 			Size p = TextRenderer.MeasureText(graphics, $"{Resources.StringDecoder.Ei()}", font, new Size(), flags);
-			// The cell width is the width of the sample text divided by KEEP_ALIVE_INTERVAL. The
+			// The cell width is the width of the sample text divided by 10. The
 			// extra pixel of height keeps adjacent rows apart.
-			return new Point(p.Width / KEEP_ALIVE_INTERVAL, p.Height + 1);
+			return new Point(p.Width / 10, p.Height + 1);
 		}
 
 
