@@ -169,7 +169,7 @@ namespace App.Terminal {
 			                                                                  	exitToolStripMenuItem1
 			                                                                  });
 			fileToolStripMenuItem1.Name = "fileToolStripMenuItem1";
-			fileToolStripMenuItem1.Size = new Size(35, MAX_SESSIONS);
+			fileToolStripMenuItem1.Size = new Size(35, 20);
 			fileToolStripMenuItem1.Text = "&File";
 			fileToolStripMenuItem1.Click += fileToolStripMenuItem1_Click;
 			//
@@ -309,7 +309,7 @@ namespace App.Terminal {
 			                                                                 	ctrlCvAsCopypasteToolStripMenuItem
 			                                                                 });
 			editToolStripMenuItem.Name = "editToolStripMenuItem";
-			editToolStripMenuItem.Size = new Size(37, MAX_SESSIONS);
+			editToolStripMenuItem.Size = new Size(37, 20);
 			editToolStripMenuItem.Text = "&Edit";
 			//
 			// toolStripSeparator3
@@ -380,7 +380,7 @@ namespace App.Terminal {
 			                                                                 	scrollBarToolStripMenuItem
 			                                                                 });
 			viewToolStripMenuItem.Name = "viewToolStripMenuItem";
-			viewToolStripMenuItem.Size = new Size(41, MAX_SESSIONS);
+			viewToolStripMenuItem.Size = new Size(41, 20);
 			viewToolStripMenuItem.Text = "&View";
 			//
 			// statusBarToolStripMenuItem
@@ -418,7 +418,7 @@ namespace App.Terminal {
 			                                                                  	saveShortcutToolStripMenuItem
 			                                                                  });
 			toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
-			toolsToolStripMenuItem.Size = new Size(44, MAX_SESSIONS);
+			toolsToolStripMenuItem.Size = new Size(44, 20);
 			toolsToolStripMenuItem.Text = "&Tools";
 			//
 			// optionsToolStripMenuItem
@@ -534,7 +534,7 @@ namespace App.Terminal {
 			                                                                 	aboutToolStripMenuItem
 			                                                                 });
 			helpToolStripMenuItem.Name = "helpToolStripMenuItem";
-			helpToolStripMenuItem.Size = new Size(40, MAX_SESSIONS);
+			helpToolStripMenuItem.Size = new Size(40, 20);
 			helpToolStripMenuItem.Text = "&Help";
 			helpToolStripMenuItem.MouseEnter += ShowmenuInfo;
 			helpToolStripMenuItem.MouseLeave += ClearmenuInfo;
@@ -553,7 +553,7 @@ namespace App.Terminal {
 			// toolStripSeparator5
 			//
 			toolStripSeparator5.Name = "toolStripSeparator5";
-			toolStripSeparator5.Size = new Size(LASTKEY, 6);
+			toolStripSeparator5.Size = new Size(112, 6);
 			//
 			// aboutToolStripMenuItem
 			//

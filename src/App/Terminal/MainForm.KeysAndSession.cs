@@ -363,7 +363,7 @@ namespace App.Terminal
         void OnKeyDown2(Keys KeyCode, bool is_ctrl, bool is_shift)
         {
             // Scratch buffer for one- and two-byte sends. It must hold at least 2 bytes for CR LF.
-            byte[] ka = new byte[MAX_TOOLBAR_ITEMS];
+            byte[] ka = new byte[30];
             bool use_app_cursor = (LastKeyLParam & 0x1000000)==0x1000000;
             int ind = -1;
 
@@ -1622,26 +1622,26 @@ namespace App.Terminal
             }
             // Slots are 0–19. The search prefers a slot that is in use and the default host, then
             // any slot in use, and finally initialises slot 0 with port 23.
-            if (ActiveSlotIndex >= 0 && ActiveSlotIndex < 20 && Sessions[ActiveSlotIndex].InUse)
+            if (ActiveSlotIndex >= 0 && ActiveSlotIndex < MAX_SESSIONS && Sessions[ActiveSlotIndex].InUse)
             {
                 load_connect_dialog();
             }
             else
             {
                 ActiveSlotIndex = 0;
-                while (ActiveSlotIndex < 20 && (!Sessions[ActiveSlotIndex].InUse || !Sessions[ActiveSlotIndex].UseAsDefaultHost))
+                while (ActiveSlotIndex < MAX_SESSIONS && (!Sessions[ActiveSlotIndex].InUse || !Sessions[ActiveSlotIndex].UseAsDefaultHost))
                 {
                     ActiveSlotIndex++;
                 }
 
-                if (ActiveSlotIndex == 20)
+                if (ActiveSlotIndex == MAX_SESSIONS)
                 {
                     ActiveSlotIndex = 0;
-                    while (ActiveSlotIndex < 20 && !Sessions[ActiveSlotIndex].InUse)
+                    while (ActiveSlotIndex < MAX_SESSIONS && !Sessions[ActiveSlotIndex].InUse)
                     {
                         ActiveSlotIndex++;
                     }
-                    if (ActiveSlotIndex == 20)
+                    if (ActiveSlotIndex == MAX_SESSIONS)
                     {
                         ActiveSlotIndex = 0;
                         Sessions[ActiveSlotIndex].UseAsDefaultHost = true;

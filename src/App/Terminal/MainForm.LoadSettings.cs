@@ -457,9 +457,7 @@ namespace App.Terminal
           HostNames[27] = telnet.Properties.Settings.Default.key_sf4;
           HostNames[28] = telnet.Properties.Settings.Default.key_sf5;
           HostNames[29] = telnet.Properties.Settings.Default.key_sf6;
-          // Shift-F7 is indexed by MAX_TOOLBAR_ITEMS rather than a literal, so that constant also
-          // fixes where this mapping is stored.
-          HostNames[MAX_TOOLBAR_ITEMS] = telnet.Properties.Settings.Default.key_sf7;
+          HostNames[30] = telnet.Properties.Settings.Default.key_sf7;
           HostNames[31] = telnet.Properties.Settings.Default.key_sf8;
           HostNames[32] = telnet.Properties.Settings.Default.key_sf9;
           HostNames[33] = telnet.Properties.Settings.Default.key_sf10;
@@ -561,7 +559,7 @@ namespace App.Terminal
           HostNames[111] = telnet.Properties.Settings.Default.key_shift_tab;
 
           // Num Lock is the last mapping at 112, so HostNames needs at least 113 entries.
-          HostNames[112] = telnet.Properties.Settings.Default.key_numlock;
+          HostNames[LASTKEY] = telnet.Properties.Settings.Default.key_numlock;
 
           // toolstrip(n) of the settings is stored at toolbar_ary index n, from 0 to 29.
           toolbar_ary[0] = telnet.Properties.Settings.Default.toolstrip0;

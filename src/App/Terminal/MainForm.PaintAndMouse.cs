@@ -569,7 +569,7 @@ namespace App.Terminal
 		public int CountConnectedSessions()
 		{
 			int count = 0;
-			for (int i = 0; i < 20; i++)
+			for (int i = 0; i < MAX_SESSIONS; i++)
 			{
 				if (Sessions[i].InUse)
 				{
@@ -616,7 +616,7 @@ namespace App.Terminal
 			connectToolStripMenuItem.DropDownItems.Clear();
 			connectToolStripMenuItem.Click -= new EventHandler(menu_new_edit_Click);
 			connectToolStripMenuItem.Click -= new EventHandler(connect_name_Click);
-			for (int i = 0; i < 20; i++)
+			for (int i = 0; i < MAX_SESSIONS; i++)
 			{
 				if (Sessions[i].InUse && Sessions[i].Name.Length > 0)
 				{
@@ -639,7 +639,7 @@ namespace App.Terminal
 			// A label with this prefix connects the first session in use; any other label is
 			// matched against the session names.
 			bool connectFirst = text.StartsWith(StringDecoder.GetString440());
-			for (int i = 0; i < 20; i++)
+			for (int i = 0; i < MAX_SESSIONS; i++)
 			{
 				if (Sessions[i].InUse && (connectFirst || text.CompareTo(Sessions[i].Name) == 0))
 				{
@@ -811,7 +811,7 @@ namespace App.Terminal
 			if (counter > KEEP_ALIVE_INTERVAL)
 			{
 				keep_alive_counter = 0;
-				if (ActiveSlotIndex < 20 && Sessions[ActiveSlotIndex].SendKeepAlive && !Sessions[ActiveSlotIndex].UseSsh2 && CurrentSession != null && CurrentSession.ActiveSocket != null && CurrentSession.ActiveSocket.Connected)
+				if (ActiveSlotIndex < MAX_SESSIONS && Sessions[ActiveSlotIndex].SendKeepAlive && !Sessions[ActiveSlotIndex].UseSsh2 && CurrentSession != null && CurrentSession.ActiveSocket != null && CurrentSession.ActiveSocket.Connected)
 				{
 					CurrentSession.Telnet.RequestTimingMark();
 				}

@@ -17,11 +17,11 @@ namespace App.Terminal
             
             // Looks through the 20 session slots for one whose name matches the startup string. A
             // final index of 20 means no slot matched.
-            for( ActiveSlotIndex=0; ActiveSlotIndex<20; ActiveSlotIndex++) {
+            for( ActiveSlotIndex=0; ActiveSlotIndex<MAX_SESSIONS; ActiveSlotIndex++) {
                 if (command_string_C.CompareTo(Sessions[ActiveSlotIndex].Name) ==0 ) break;
             }
             
-            if ( ActiveSlotIndex== 20) {
+            if ( ActiveSlotIndex== MAX_SESSIONS) {
                 System.Windows.Forms.MessageBox.Show($"{Resources.StringDecoder.Eg()}" + command_string_C, $"{Resources.StringDecoder.GetString265()}", MessageBoxButtons.OK, MessageBoxIcon.Error); 
                 // The slot index is reset so later code never indexes one past the table.
                 ActiveSlotIndex = 0;

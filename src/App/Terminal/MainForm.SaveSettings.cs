@@ -506,7 +506,7 @@ namespace App.Terminal
 			// Tab, shift-tab and numlock take the final indices, 110 to 112.
 			Properties.Settings.Default.key_tab = HostNames[110];
 			Properties.Settings.Default.key_shift_tab = HostNames[111];
-			Properties.Settings.Default.key_numlock = HostNames[112];
+			Properties.Settings.Default.key_numlock = HostNames[LASTKEY];
 			// This runs before the Save below, so any settings it assigns are written out in the
 			// same Save call.
 			do_save_toolbar();

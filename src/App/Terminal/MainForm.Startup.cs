@@ -264,11 +264,11 @@ namespace App.Terminal
 		/// The start-up reconnect loop walks exactly 20 slots, so this length and that loop bound
 		/// must stay equal.
 		/// </summary>
-		public MainForm.ConnectionSlot[] Sessions = new MainForm.ConnectionSlot[20];
+		public MainForm.ConnectionSlot[] Sessions = new MainForm.ConnectionSlot[MAX_SESSIONS];
 		/// <summary>
 		/// Thirty entries, matching the slot cases in save_toolbar.
 		/// </summary>
-		private string[] toolbar_ary = new string[30];
+		private string[] toolbar_ary = new string[MAX_TOOLBAR_ITEMS];
 		public string CaptureFileName = Resources.StringDecoder.GetString77();
 		public int Columns = 80;
 		public bool BellEnabled = true;
@@ -521,7 +521,7 @@ namespace App.Terminal
 				return;
 			}
 			/// last connect
-			for (int i = 0; i < 20; i++) {
+			for (int i = 0; i < MAX_SESSIONS; i++) {
 				if (Sessions[i].InUse == true) {
 					if (Sessions[i].Name.Length > 0) {
 						if (Sessions[i].UseAsDefaultHost == true) {
