@@ -90,7 +90,7 @@ namespace App.Terminal
                 // The encoded prefix's first byte is overwritten with ESC (27), giving a 7-bit
                 // reply. The encoding must produce at least one byte for the prefix string, or
                 // this index would fail.
-                w[0] = 27;
+                w[0] = ESC;
             }
             else
             {
@@ -201,7 +201,7 @@ namespace App.Terminal
             cursor_on = true;
 
             last_down_key = 65;
-            stateevent = 0;
+            stateevent = STATE_NORMAL;
             saveattrib = 0;
 
             questmark = false;
@@ -330,7 +330,7 @@ namespace App.Terminal
                 if (m_form.RawPrint)
                     switch (t)
                     {
-                        case 27:
+                        case ESC:
                             pp_bufmode = 1;
                             break;
                         case 155:
@@ -363,14 +363,14 @@ namespace App.Terminal
                             switch (pp_bufmode)
                             {
                                 case 1:
-                                    do_raw_print(27);
+                                    do_raw_print(ESC);
                                     break;
                                 case 2:
-                                    do_raw_print(27);
+                                    do_raw_print(ESC);
                                     do_raw_print(91);
                                     break;
                                 case 3:
-                                    do_raw_print(27);
+                                    do_raw_print(ESC);
                                     do_raw_print(91);
                                     do_raw_print(52);
                                     break;
@@ -387,10 +387,10 @@ namespace App.Terminal
                     {
                         // Line feed sends the collected line ended by CR LF, then blanks the
                         // buffer for the next line.
-                        case 10:
+                        case LF:
                             {
-                                ppbuf[p_xcor] = 13;
-                                ppbuf[p_xcor + 1] = 10;
+                                ppbuf[p_xcor] = CR;
+                                ppbuf[p_xcor + 1] = LF;
                                 WriteAuxBuffer(ppbuf, p_xcor + 2);
 
                                 p_xcor = 0;
@@ -398,13 +398,13 @@ namespace App.Terminal
                                     ppbuf[v] = 32;
                                 break;
                             }
-                        case 8:
+                        case BS:
                             if (p_xcor > 0)
                                 p_xcor--;
                             break;
                         // Tabs in the printer line use the same stop table as the screen but move
                         // p_xcor, which counts from 0.
-                        case 9:
+                        case TAB:
                             while (p_xcor < m_form.Columns2 - 1 && tab_tabel[++p_xcor + 1] != 0)
                             { /* skip loop */}
                             break;
@@ -427,7 +427,7 @@ namespace App.Terminal
                         case 155:
                             pp_bufmode = 2;
                             break;
-                        case 27:
+                        case ESC:
                             pp_bufmode = 1;
                             break;
 
@@ -436,7 +436,7 @@ namespace App.Terminal
                         case (0):
                             break;
 
-                        case 13:
+                        case CR:
                             break;
 
                         default:
@@ -480,12 +480,12 @@ namespace App.Terminal
                                         // p_xcor stops advancing at 190. Once a line reaches that
                                         // length, each later byte overwrites index 190, so ppbuf
                                         // (400 bytes) is never overrun.
-                                        ppbuf[p_xcor] = 27;
+                                        ppbuf[p_xcor] = ESC;
                                         if (p_xcor < 190)
                                             p_xcor++;
                                         break;
                                     case 2:
-                                        ppbuf[p_xcor] = 27;
+                                        ppbuf[p_xcor] = ESC;
                                         if (p_xcor < 190)
                                             p_xcor++;
                                         ppbuf[p_xcor] = 91;
@@ -493,7 +493,7 @@ namespace App.Terminal
                                             p_xcor++;
                                         break;
                                     case 3:
-                                        ppbuf[p_xcor] = 27;
+                                        ppbuf[p_xcor] = ESC;
                                         if (p_xcor < 190)
                                             p_xcor++;
                                         ppbuf[p_xcor] = 91;
@@ -519,32 +519,31 @@ namespace App.Terminal
                 return false;
             }
 
-            // Dispatches on the parser state. The numeric cases match the STATE_* constants at the
-            // end of the class.
+            // Dispatches on the parser state.
             switch (stateevent)
             {
-                case 0:
+                case STATE_NORMAL:
                     check_normal(t);
                     break;
-                case 1:
+                case STATE_ESC:
                     check_esc(t);
                     break;
-                case 3:
+                case STATE_FILLSCRN:
                     check_fillscrn(t);
                     break;
-                case 4:
+                case STATE_G0SET:
                     check_g0set(t);
                     break;
-                case 5:
+                case STATE_G1SET:
                     check_g1set(t);
                     break;
-                case 2:
+                case STATE_ESC_BRACKET:
                     check_escbracket(t);
                     break;
-                case 6:
+                case STATE_ESC_CURSOR:
                     check_esc_cursor(t);
                     break;
-                case 7:
+                case STATE_ESC_KEYS:
                     check_esc_keys(t);
                     break;
             }
@@ -655,20 +654,20 @@ namespace App.Terminal
                     response_data[m_form.Answerback.Length] = 0;
                     response = true;
                     break;
-                case 8:
+                case BS:
                     if (CursorColumn > 1)
                     {
                         CursorColumn--;
                         set_peger();
                     }
                     break;
-                case 13:
+                case CR:
                     CursorColumn = 1;
                     set_peger();
                     break;
                 // Line feed moves the row only; the column is unchanged here. At the bottom margin
                 // the region scrolls instead.
-                case 10:
+                case LF:
                     if (CursorRow == bottom)
                     {
                         m_form.ScrollRegionUp(1, top, bottom);
@@ -682,20 +681,20 @@ namespace App.Terminal
                     break;
                 case 12:
                     break;
-                case 27:
-                    stateevent = 1;
+                case ESC:
+                    stateevent = STATE_ESC;
                     sec_response_flag = false;
                     questmark = false;
                     break;
                 // Advances to the next tab stop (a 0 entry in tab_tabel) or to the last column.
-                case 9:
+                case TAB:
                     while (CursorColumn < m_form.Columns2 && tab_tabel[++CursorColumn] != 0)
                     { /* skip loop */}
 
                     set_peger();
                     break;
                 // The beep is gated on m_form.BellEnabled.
-                case 7:
+                case BELL:
                     if (m_form.BellEnabled)
                         MessageBeep(0x00000040);
                     break;
@@ -713,11 +712,11 @@ namespace App.Terminal
                     break;
                 // Shift Out and Shift In select G1 or G0 as the active set. g0last records which
                 // one is active so a later designation of that set takes effect at once.
-                case 14:
+                case CTRLN:
                     chrmode = g1;
                     g0last = false;
                     break;
-                case 15:
+                case CTRLO:
                     chrmode = g0;
                     g0last = true;
                     break;
@@ -828,16 +827,16 @@ namespace App.Terminal
                 }
                 else
                 {
-                    stateevent = 0;
+                    stateevent = STATE_NORMAL;
                     return;
                 }
             }
 
             // last_down_key holds the previous byte, so ESC followed by '\' ends the string. Its
             // constructor value of 65 keeps a leading '\' from matching.
-            if ((last_down_key == (byte)27) && (ch == (byte)92))
+            if ((last_down_key == ESC) && (ch == (byte)92))
             {
-                stateevent = 0;
+                stateevent = STATE_NORMAL;
                 return;
             }
 
@@ -850,36 +849,36 @@ namespace App.Terminal
         /// </summary>
         private void check_esc(byte ch)
         {
-            stateevent = 0;
+            stateevent = STATE_NORMAL;
             switch (ch)
             {
-                case 27:
-                    stateevent = 1;
+                case ESC:
+                    stateevent = STATE_ESC;
                     break;
                 case 35:
-                    stateevent = 3;
+                    stateevent = STATE_FILLSCRN;
                     break;
                 // ESC followed by a space sets space_flag and stays in ESC state, so the following
                 // F or G completes a two-byte sequence.
                 case 32:
                     space_flag = true;
-                    stateevent = 1;
+                    stateevent = STATE_ESC;
                     break;
                 case 40:
-                    stateevent = 4;
+                    stateevent = STATE_G0SET;
                     break;
                 case 41:
-                    stateevent = 5;
+                    stateevent = STATE_G1SET;
                     break;
                 case 91:
-                    stateevent = 2;
+                    stateevent = STATE_ESC_BRACKET;
                     pncount = 0;
                     pn_real[0] = 0;
                     pn_real[1] = 0;
                     break;
                 case 80:
                     next_dcudk = true;
-                    stateevent = 7;
+                    stateevent = STATE_ESC_KEYS;
                     break;
                 // F and G act only outside VT52 and after ESC space. AnsiFlag blocks the charset
                 // change but still consumes space_flag.
@@ -1033,7 +1032,7 @@ namespace App.Terminal
                 case 89:
                     if (Vt52Mode)
                     {
-                        stateevent = 6;
+                        stateevent = STATE_ESC_CURSOR;
                         pncount = 0;
                         break;
                     }
@@ -1128,11 +1127,11 @@ namespace App.Terminal
         /// </summary>
         private void check_fillscrn(byte ch)
         {
-            stateevent = 0;
+            stateevent = STATE_NORMAL;
             switch (ch)
             {
-                case 27:
-                    stateevent = 1;
+                case ESC:
+                    stateevent = STATE_ESC;
                     break;
                 case 56:
                     for (var t = 1; t <= m_form.Height; t++)
@@ -1166,11 +1165,11 @@ namespace App.Terminal
         /// </summary>
         private void check_g0set(byte ch)
         {
-            stateevent = 0;
+            stateevent = STATE_NORMAL;
             switch (ch)
             {
-                case 27:
-                    stateevent = 1;
+                case ESC:
+                    stateevent = STATE_ESC;
                     break;
                 case 48:
                     g0 = 128;
@@ -1193,11 +1192,11 @@ namespace App.Terminal
 
         private void check_g1set(byte ch)
         {
-            stateevent = 0;
+            stateevent = STATE_NORMAL;
             switch (ch)
             {
-                case 27:
-                    stateevent = 1;
+                case ESC:
+                    stateevent = STATE_ESC;
                     break;
                 case 48:
                     g1 = 128;
@@ -1256,11 +1255,11 @@ namespace App.Terminal
 
         private void check_esc_cursor(byte ch)
         {
-            stateevent = 0;
-            if (ch == 27)
+            stateevent = STATE_NORMAL;
+            if (ch == ESC)
             {
                 pncount = 0;
-                stateevent = 1;
+                stateevent = STATE_ESC;
                 return;
             }
 
@@ -1271,7 +1270,7 @@ namespace App.Terminal
             pncount = ++pncount;
             if (pncount == 1)
             {
-                stateevent = 6;
+                stateevent = STATE_ESC_CURSOR;
                 return;
             }
 
@@ -1305,25 +1304,25 @@ namespace App.Terminal
         {
             // The state drops to normal by default. Only intermediate bytes, parameter bytes and
             // prefixes re-arm state 2, so any final byte ends the sequence after its action runs.
-            stateevent = 0;
+            stateevent = STATE_NORMAL;
 
             switch (ch)
             {
-                case 27:
+                case ESC:
                     pncount = 0;
-                    stateevent = 1;
+                    stateevent = STATE_ESC;
                     return;
 
                 // '!' followed by 'p' is a soft reset, and '"' followed by 'p' or 'q' selects the
                 // conformance level or protection. Any parameter byte clears both flags.
                 case (byte)'!':
                     soft_reset = true;
-                    stateevent = 2;
+                    stateevent = STATE_ESC_BRACKET;
                     break;
 
                 case (byte)'"':
                     goose_flag = true;
-                    stateevent = 2;
+                    stateevent = STATE_ESC_BRACKET;
                     break;
 
                 case (byte)'\'':
@@ -1352,7 +1351,7 @@ namespace App.Terminal
                             i++;
                         if (i == pncount)
                         {
-                            stateevent = 2;
+                            stateevent = STATE_ESC_BRACKET;
                             break;
                         }
                     }
@@ -1364,16 +1363,16 @@ namespace App.Terminal
                     if (pncount >= pn.Length)
                         pncount = 0;
                     else
-                        stateevent = 2;
+                        stateevent = STATE_ESC_BRACKET;
                     break;
 
                 // Backspace inside a control sequence removes the last collected parameter byte.
                 // With nothing collected, the sequence ends, because the state was already set to
                 // 0 above.
-                case 8:
+                case BS:
                     if (pncount > 0)
                     {
-                        stateevent = 2;
+                        stateevent = STATE_ESC_BRACKET;
                         pncount--;
                     }
                     break;
@@ -1382,12 +1381,12 @@ namespace App.Terminal
                 // device-attributes reply for c.
                 case (byte)'?':
                     questmark = true;
-                    stateevent = 2;
+                    stateevent = STATE_ESC_BRACKET;
                     break;
 
                 case (byte)'>':
                     sec_response_flag = true;
-                    stateevent = 2;
+                    stateevent = STATE_ESC_BRACKET;
                     break;
 
                 case (byte)'=':
