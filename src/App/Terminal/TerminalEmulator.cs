@@ -34,41 +34,41 @@ namespace App.Terminal
         /// Buffers print bytes and sends them to PrinterPort in batches. The result is the value
         /// returned by the last PrinterPort.Write, or true when no write happened.
         /// </summary>
-        public bool WriteAuxBuffer(byte[] t, int u)
+        public bool WriteAuxBuffer(byte[] data, int count)
         {
-            var v = true;
+            var result = true;
 
             // Strict '<' means appending never fills the buffer to exactly AUX_SIZE. A chunk that
             // would reach 4096 forces a flush first.
-            if (u + aux_pp < AUX_SIZE)
+            if (count + aux_pp < AUX_SIZE)
             {
-                for (var w = 0; w < u; w++)
-                    aux_buf[w + aux_pp] = t[w];
+                for (var i = 0; i < count; i++)
+                    aux_buf[i + aux_pp] = data[i];
 
-                aux_pp += u;
+                aux_pp += count;
             }
             else
             {
                 // Pending bytes are written before the new chunk so output order is kept.
                 if (aux_pp > 0)
                 {
-                    v = PrinterPort.Write(m_form.AuxPrinterName, aux_buf, aux_pp);
+                    result = PrinterPort.Write(m_form.AuxPrinterName, aux_buf, aux_pp);
                     aux_pp = 0;
                 }
 
                 // A chunk larger than the whole buffer bypasses it. A chunk of exactly AUX_SIZE
                 // bytes still fits after the flush and is stored.
-                if (u > AUX_SIZE)
-                    v = PrinterPort.Write(m_form.AuxPrinterName, t, u);
+                if (count > AUX_SIZE)
+                    result = PrinterPort.Write(m_form.AuxPrinterName, data, count);
                 else
                 {
-                    for (var x = 0; x < u; x++)
-                        aux_buf[x] = t[x];
-                    aux_pp = u;
+                    for (var i = 0; i < count; i++)
+                        aux_buf[i] = data[i];
+                    aux_pp = count;
                 }
             }
 
-            return v;
+            return result;
         }
 
         /// <summary>
@@ -113,17 +113,17 @@ namespace App.Terminal
         /// 0, the system default ANSI page. If that also fails, the result is the single byte 63
         /// ('?'), so callers never get null.
         /// </summary>
-        public byte[] EncodeText(string t)
+        public byte[] EncodeText(string text)
         {
             try
             {
-                return System.Text.Encoding.GetEncoding(m_form.CodePage).GetBytes(t);
+                return System.Text.Encoding.GetEncoding(m_form.CodePage).GetBytes(text);
             }
             catch (System.Exception e)
             {
                 try
                 {
-                    return System.Text.Encoding.GetEncoding(0).GetBytes(t);
+                    return System.Text.Encoding.GetEncoding(0).GetBytes(text);
                 }
                 catch (System.Exception e2)
                 {
@@ -136,17 +136,17 @@ namespace App.Terminal
         /// Decoding follows the same fallback order as EncodeText. The final fallback is a fixed
         /// resource string instead of an exception.
         /// </summary>
-        public string DecodeText(byte[] t, int u, int v)
+        public string DecodeText(byte[] bytes, int index, int count)
         {
             try
             {
-                return System.Text.Encoding.GetEncoding(m_form.CodePage).GetString(t, u, v);
+                return System.Text.Encoding.GetEncoding(m_form.CodePage).GetString(bytes, index, count);
             }
             catch (System.Exception e)
             {
                 try
                 {
-                    return System.Text.Encoding.GetEncoding(0).GetString(t, u, v);
+                    return System.Text.Encoding.GetEncoding(0).GetString(bytes, index, count);
                 }
                 catch (System.Exception e2)
                 {
@@ -167,9 +167,9 @@ namespace App.Terminal
         /// the whole form height, and default tab stops. The printer line buffer is filled with
         /// spaces.
         /// </summary>
-        public TerminalEmulator(MainForm t)
+        public TerminalEmulator(MainForm form)
         {
-            m_form = t;
+            m_form = form;
 
             next_dcudk = false;
 
@@ -277,9 +277,9 @@ namespace App.Terminal
                 CursorColumn = m_form.Columns2;
         }
 
-        public void SetWrapMode(bool t)
+        public void SetWrapMode(bool on)
         {
-            wrapflag = t;
+            wrapflag = on;
         }
 
         public bool IsCursorVisible() => cursor_on;
@@ -316,10 +316,8 @@ namespace App.Terminal
         /// waiting, and the caller should then collect it with TakeResponse. In print pass-through
         /// it always returns false.
         /// </summary>
-        public bool ProcessByte(byte t)
+        public bool ProcessByte(byte ch)
         {
-            bool u;
-
             // Print pass-through: bytes go to the printer instead of the screen until ESC [ 4 i or
             // CSI 4 i arrives. pp_bufmode tracks a partial terminator: 1 after ESC, 2 after ESC [
             // or CSI, and 3 after the '4'.
@@ -328,7 +326,7 @@ namespace App.Terminal
                 // With RawPrint true, bytes are forwarded one at a time. With it false, they are
                 // collected into a line buffer (the else branch).
                 if (m_form.RawPrint)
-                    switch (t)
+                    switch (ch)
                     {
                         case ESC:
                             pp_bufmode = 1;
@@ -337,13 +335,13 @@ namespace App.Terminal
                             pp_bufmode = 2;
                             break;
                         default:
-                            if (t == 91 && pp_bufmode == 1)
+                            if (ch == 91 && pp_bufmode == 1)
                             {
                                 pp_bufmode = 2;
                                 break;
                             }
 
-                            if (pp_bufmode == 3 && t == 105)
+                            if (pp_bufmode == 3 && ch == 105)
                             {
                                 print_control = false;
                                 printflush();
@@ -351,7 +349,7 @@ namespace App.Terminal
                                 pp_bufmode = 0;
                                 break;
                             }
-                            else if (pp_bufmode == 2 && t == 52)
+                            else if (pp_bufmode == 2 && ch == 52)
                             {
                                 pp_bufmode = 3;
                                 break;
@@ -377,13 +375,13 @@ namespace App.Terminal
                             }
 
                             pp_bufmode = 0;
-                            do_raw_print(t);
+                            do_raw_print(ch);
 
                             break;
                     } /* switch */
 
                 else
-                    switch (t)
+                    switch (ch)
                     {
                         // Line feed sends the collected line ended by CR LF, then blanks the
                         // buffer for the next line.
@@ -432,7 +430,7 @@ namespace App.Terminal
                             break;
 
                         // NUL and CR are dropped in line mode. Any other control byte below 32
-                        // that is not handled above is also dropped by the t >= 32 test.
+                        // that is not handled above is also dropped by the ch >= 32 test.
                         case (0):
                             break;
 
@@ -440,18 +438,18 @@ namespace App.Terminal
                             break;
 
                         default:
-                            if (t == 91 && pp_bufmode == 1)
+                            if (ch == 91 && pp_bufmode == 1)
                             {
                                 pp_bufmode = 2;
                                 break;
                             }
 
-                            if (t >= 32)
+                            if (ch >= 32)
                             {
                                 // The terminator ends pass-through. The partial line is sent, the
                                 // buffer is blanked and everything is flushed before normal
                                 // parsing resumes with the next byte.
-                                if (pp_bufmode == 3 && t == 105)
+                                if (pp_bufmode == 3 && ch == 105)
                                 {
                                     print_control = false;
 
@@ -468,7 +466,7 @@ namespace App.Terminal
 
                                     break;
                                 }
-                                else if (pp_bufmode == 2 && t == 52)
+                                else if (pp_bufmode == 2 && ch == 52)
                                 {
                                     pp_bufmode = 3;
                                     break;
@@ -507,11 +505,11 @@ namespace App.Terminal
 
                                 pp_bufmode = 0;
 
-                                ppbuf[p_xcor] = t;
+                                ppbuf[p_xcor] = ch;
                                 if (p_xcor < 190)
                                     p_xcor++;
 
-                            } /* if( t >= 0x20) */
+                            } /* if( ch >= 0x20) */
 
                             break;
                     } /* switch */
@@ -523,32 +521,31 @@ namespace App.Terminal
             switch (stateevent)
             {
                 case STATE_NORMAL:
-                    check_normal(t);
+                    check_normal(ch);
                     break;
                 case STATE_ESC:
-                    check_esc(t);
+                    check_esc(ch);
                     break;
                 case STATE_FILLSCRN:
-                    check_fillscrn(t);
+                    check_fillscrn(ch);
                     break;
                 case STATE_G0SET:
-                    check_g0set(t);
+                    check_g0set(ch);
                     break;
                 case STATE_G1SET:
-                    check_g1set(t);
+                    check_g1set(ch);
                     break;
                 case STATE_ESC_BRACKET:
-                    check_escbracket(t);
+                    check_escbracket(ch);
                     break;
                 case STATE_ESC_CURSOR:
-                    check_esc_cursor(t);
+                    check_esc_cursor(ch);
                     break;
                 case STATE_ESC_KEYS:
-                    check_esc_keys(t);
+                    check_esc_keys(ch);
                     break;
             }
-            u = response;
-            return u;
+            return response;
         }
 
         private void check_normal(byte ch)
