@@ -94,15 +94,15 @@ namespace App.Terminal
 		{
 			if (toolStripsToInclude == null || toolStripsToInclude.Length == 0)
 			{
-				throw new ArgumentException(ToolStripHelper.A().GetString(StringDecoder.GetString4()));
+				throw new ArgumentException(ToolStripHelper.GetResources().GetString(StringDecoder.GetString4()));
 			}
 			if (selectedToolStrip == null)
 			{
-				throw new ArgumentException(ToolStripHelper.A().GetString(StringDecoder.GetString5()));
+				throw new ArgumentException(ToolStripHelper.GetResources().GetString(StringDecoder.GetString5()));
 			}
-			if (!ToolStripHelper.A(toolStripsToInclude, selectedToolStrip))
+			if (!ToolStripHelper.Contains(toolStripsToInclude, selectedToolStrip))
 			{
-				throw new ArgumentException(ToolStripHelper.A().GetString(StringDecoder.GetString6()));
+				throw new ArgumentException(ToolStripHelper.GetResources().GetString(StringDecoder.GetString6()));
 			}
 			CustomizeToolStripForm customizeToolStripForm = new CustomizeToolStripForm(this, toolStripsToInclude, selectedToolStrip);
 			DialogResult result = customizeToolStripForm.ShowDialog(parentForm);
@@ -162,11 +162,11 @@ namespace App.Terminal
 			// list even when items move between strips.
 			for (int i = 0; i < stripsWithItems.Length; i++)
 			{
-				StripsWithItems[i].A.Items.Clear();
+				StripsWithItems[i].Strip.Items.Clear();
 			}
 			for (int j = 0; j < StripsWithItems.Length; j++)
 			{
-				StripsWithItems[j].A.Items.AddRange(StripsWithItems[j].os);
+				StripsWithItems[j].Strip.Items.AddRange(StripsWithItems[j].Items);
 			}
 		}
 

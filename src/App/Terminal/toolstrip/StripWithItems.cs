@@ -7,14 +7,14 @@ namespace Telnet.toolstrip
 	/// </summary>
 	public class StripWithItems
 	{
-		public ToolStrip A;
+		public ToolStrip Strip;
 
-		public ToolStripItem[] os;
+		public ToolStripItem[] Items;
 
 		public StripWithItems(ToolStrip strip, ToolStripItem[] items)
 		{
-			A = strip;
-			os = items;
+			Strip = strip;
+			Items = items;
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace Telnet.toolstrip
 		/// <summary>
 		/// The customizer's error texts (ToolStripHelper.resx). An unknown key gives null.
 		/// </summary>
-		internal static ResourceManager A()
+		internal static ResourceManager GetResources()
 		{
 			if (resources == null)
 			{
@@ -23,7 +23,7 @@ namespace Telnet.toolstrip
 		/// <summary>
 		/// True when strip is one of strips.
 		/// </summary>
-		internal static bool A(ToolStrip[] strips, ToolStrip strip)
+		internal static bool Contains(ToolStrip[] strips, ToolStrip strip)
 		{
 			return Array.IndexOf(strips, strip) >= 0;
 		}
