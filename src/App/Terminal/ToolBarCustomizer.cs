@@ -145,7 +145,7 @@ namespace App.Terminal
 		{
 			ToolStripItemsEventArgs args = new ToolStripItemsEventArgs(in_strip);
 			OnSelectedToolStripChanged(args);
-			return args.GetAffectedStrip();
+			return args.GetAvailableItems();
 		}
 
 		protected void OnSelectedToolStripChanged(ToolStripItemsEventArgs e)

@@ -13,10 +13,6 @@ namespace App.Terminal
 			affectedStrip = in_affectedStrip;
 		}
 
-		/// <summary>
-		/// Hidden by ToolStripItemsEventArgs.GetAffectedStrip. Cast to this type to reach the
-		/// strip.
-		/// </summary>
 		[SpecialName]
 		public ToolStrip GetAffectedStrip()
 		{

@@ -13,11 +13,10 @@ namespace App.Terminal
 		}
 
 		/// <summary>
-		/// Despite the name, this returns the items from SetAvailableItems, which stay null until a
-		/// handler sets them.
+		/// Returns the items from SetAvailableItems, which stay null until a handler sets them.
 		/// </summary>
 		[SpecialName]
-		public new ToolStripItem[] GetAffectedStrip()
+		public ToolStripItem[] GetAvailableItems()
 		{
 			return availableItems;
 		}
