@@ -940,9 +940,9 @@ namespace App.Terminal {
 			StartPosition = FormStartPosition.Manual;
 			Text = "Telnet/SSH";
 			FormClosing += MainForm_FormClosing;
-			Load += Form1_Load;
-			Shown += Form1_Shown;
-			Paint += Form1_Paint;
+			Load += MainForm_Load;
+			Shown += MainForm_Shown;
+			Paint += MainForm_Paint;
 			menuStrip1.ResumeLayout(false);
 			menuStrip1.PerformLayout();
 			statusStrip1.ResumeLayout(false);

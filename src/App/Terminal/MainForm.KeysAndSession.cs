@@ -1700,7 +1700,7 @@ namespace App.Terminal
             return;
         }
 
-        void Form1_Shown(object sender, EventArgs e)
+        void MainForm_Shown(object sender, EventArgs e)
         {
             if (!check_license())
             {

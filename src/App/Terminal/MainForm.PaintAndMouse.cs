@@ -14,7 +14,7 @@ namespace App.Terminal
 		/// marked for redraw. Rows and columns are 1-based throughout; any exception during
 		/// painting is swallowed so a bad cell never stops the window from drawing.
 		/// </summary>
-		private void Form1_Paint(object sender, PaintEventArgs e)
+		private void MainForm_Paint(object sender, PaintEventArgs e)
 		{
 			if (ForceClose)
 			{

@@ -891,7 +891,7 @@ namespace App.Terminal
             Dialog1.ShowDialog();
         }
 
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void MainForm_Load(object sender, System.EventArgs e)
         {
         }
 
