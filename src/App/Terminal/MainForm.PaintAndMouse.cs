@@ -71,9 +71,9 @@ namespace App.Terminal
 						lastCol = Columns2;
 						fullRedraw = true;
 					}
-					if (lastRow > Height)
+					if (lastRow > Rows)
 					{
-						lastRow = Height;
+						lastRow = Rows;
 						fullRedraw = true;
 					}
 					for (row = firstRow; row <= lastRow; row++)
@@ -89,7 +89,7 @@ namespace App.Terminal
 						SolidBrush brush = new SolidBrush(ScreenBackColor);
 						e.Graphics.FillRectangle(brush, cliprect);
 						brush.Dispose();
-						for (int i = 1; i <= Height; i++)
+						for (int i = 1; i <= Rows; i++)
 						{
 							d_status[i] = true;
 							// This loop stops at Columns2 - 1, unlike the clip loop above, which
@@ -116,7 +116,7 @@ namespace App.Terminal
 					RecalcLayout = false;
 					calc_fontsize(graphics);
 					fullRedraw = true;
-					for (int i = 1; i <= Height; i++)
+					for (int i = 1; i <= Rows; i++)
 					{
 						d_status[i] = true;
 						for (int j = 1; j < Columns2; j++)
@@ -161,7 +161,7 @@ namespace App.Terminal
 					// A row is redrawn when a full redraw is pending, the row is dirty, or the row
 					// above was the top half of a double-height pair; redrawNext carries that
 					// dependency one row down.
-					for (int line = 1; line <= Height; line++)
+					for (int line = 1; line <= Rows; line++)
 					{
 						if ((fullRedraw || IsRowDirty(line)) || redrawNext)
 						{
@@ -490,7 +490,7 @@ namespace App.Terminal
 										}
 										// A top half on the last row has no row below it, so it is
 										// drawn here instead.
-										if (line == Height && IsDoubleHeightTop(line))
+										if (line == Rows && IsDoubleHeightTop(line))
 										{
 											using (Font font3 = new Font(CellFont.Name, FontSize * 2, GraphicsUnit.Pixel))
 											{
@@ -911,7 +911,7 @@ namespace App.Terminal
 		private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			mouse_active = true;
-			mouse_stop_y = Height;
+			mouse_stop_y = Rows;
 			mouse_start_y = 1;
 			mouse_stop_x = Columns2;
 			mouse_start_x = 1;
@@ -1112,9 +1112,9 @@ namespace App.Terminal
 				{
 					xcor = Columns2;
 				}
-				if (ycor > Height)
+				if (ycor > Rows)
 				{
-					ycor = Height;
+					ycor = Rows;
 				}
 				if (!double_line_screen())
 				{
@@ -1136,7 +1136,7 @@ namespace App.Terminal
 		/// </summary>
 		private bool double_line_screen()
 		{
-			for (int i = 1; i <= Height; i++)
+			for (int i = 1; i <= Rows; i++)
 			{
 				if ((vram[ToPhysicalRow(i), 0] & 0x8000L) == 32768)
 				{
@@ -1220,9 +1220,9 @@ namespace App.Terminal
 				{
 					xcor = Columns2;
 				}
-				if (ycor > Height)
+				if (ycor > Rows)
 				{
-					ycor = Height;
+					ycor = Rows;
 				}
 				mouse_stop_x = xcor;
 				mouse_stop_y = ycor;

@@ -264,7 +264,7 @@ namespace App.Terminal
 				// our text will appear too high and too far to the left.
 
 
-				for(int y=1; y<=Height; y++) {
+				for(int y=1; y<=Rows; y++) {
 					int k = ToPhysicalRow(y);
 
 					for(int x=1; x<=Columns2; x++) {
@@ -599,7 +599,7 @@ namespace App.Terminal
 
 			flag = this.make_cursor();
 
-			for(int k=1; k<=Height; k++) { 
+			for(int k=1; k<=Rows; k++) { 
 				if (this.d_status[k]) {
 					x = 0;
 					// A row marked by bit 32768 in column 0 is always repainted in full.
@@ -681,7 +681,7 @@ namespace App.Terminal
 						// size that stopped the loop is too big, so it is stepped back once below.
 						// A pixel size as tall as the free height can never fit, which also ends
 						// the loop when the sample text measures empty.
-						if (charheight * Height >= wy || charwidth * Columns2 >= wx || FontSize >= wy)
+						if (charheight * Rows >= wy || charwidth * Columns2 >= wx || FontSize >= wy)
 						{
 							flag = false;
 						}
@@ -703,7 +703,7 @@ namespace App.Terminal
 					charwidth = textsize.X;
 				
 					int a = wx - charwidth * Columns2;
-					int b = wy - charheight * Height;
+					int b = wy - charheight * Rows;
 					if (b <= 0) 
                     {
 						extra_height = 0;
@@ -712,7 +712,7 @@ namespace App.Terminal
 					{
 						// Spare height is spread evenly over the rows. With 40 pixels left and 24
 						// rows, each row gets 1 extra pixel and the remainder stays unused.
-						extra_height = b / Height;
+						extra_height = b / Rows;
 					}
 					if (a <= 0)
 					{

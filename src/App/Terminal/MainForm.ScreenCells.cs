@@ -94,7 +94,7 @@ namespace App.Terminal
             p.StartInfo.UseShellExecute = true;
             p.StartInfo.FileName = Resources.StringDecoder.GetString485();
             byte[] vr_temp = new byte[Columns2];
-            for (int l = 1; l <= Height; l++)
+            for (int l = 1; l <= Rows; l++)
             {
                 bool empty = false;
                 for (int c = 1; c <= Columns2; c++)
@@ -203,7 +203,7 @@ namespace App.Terminal
             bool ret = false;
             int j, l;
 
-            for (j = 1; j <= this.Height; j++)
+            for (j = 1; j <= this.Rows; j++)
             {
                 int index = this.ToPhysicalRow(j);
                 for (l = 1; l <= this.Columns2; l++)
@@ -228,7 +228,7 @@ namespace App.Terminal
 
         /// <summary>
         /// Marks whole rows dirty without setting any per-cell flags. It always scans screen rows 1
-        /// to 24, whatever Height is.
+        /// to 24, whatever Rows is.
         /// </summary>
         public void MarkBlinkingRows()
         {
@@ -516,7 +516,7 @@ namespace App.Terminal
                 // everything at once instead of copying rows. The rows that slid down keep their
                 // content but now sit at new screen positions, so every one of them is flagged.
                 // The row brought into view at the top is blanked along with its line attributes.
-                if (param2 == this.Height &&
+                if (param2 == this.Rows &&
                     param1 == 1)
                 {
                     int param3;
@@ -565,7 +565,7 @@ namespace App.Terminal
                 // but leaves its content in vram. The physical row now shown at the bottom is
                 // reused and blanked.
                 if (param1 == 1 &&
-                    param2 == this.Height)
+                    param2 == this.Rows)
                 {
                     int param3;
                     this.scroll_index++;

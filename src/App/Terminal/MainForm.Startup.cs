@@ -285,7 +285,7 @@ namespace App.Terminal
 		public string LoginPrompt = Resources.StringDecoder.GetString304();
 		public string PasswordPrompt = Resources.StringDecoder.GetString305();
 		public int Columns2 = 80;
-		public int Height = 24;
+		public int Rows = 24;
 		private bool param_toolStrip1=true;
 		private bool param_vScrollBar1=true;
 		private bool param_statusStrip1=true;
@@ -486,7 +486,7 @@ namespace App.Terminal
 			// Maximum is therefore raised by LargeChange so the full 0 to 200 range stays
 			// reachable. With Maximum 200, SmallChange is 200 / 20 = 10. For example, if
 			// LargeChange came out as 10, Maximum becomes 210 and the top reachable value is 201.
-			this.vScrollBar1.LargeChange = this.Height;
+			this.vScrollBar1.LargeChange = this.Rows;
 			this.vScrollBar1.SmallChange = this.vScrollBar1.Maximum / 20;
 			this.vScrollBar1.Maximum += this.vScrollBar1.LargeChange;
 			bad_license = Resources.StringDecoder.GetString428();

@@ -237,13 +237,13 @@ namespace App.Terminal
             response = false;
             response_data = null;
 
-            psize = m_form.Height;
-            partition = m_form.Height;
-            bottom = m_form.Height;
-            cur1y = m_form.Height;
-            bot0 = m_form.Height;
-            bot1 = m_form.Height;
-            top1 = m_form.Height;
+            psize = m_form.Rows;
+            partition = m_form.Rows;
+            bottom = m_form.Rows;
+            cur1y = m_form.Rows;
+            bot0 = m_form.Rows;
+            bot1 = m_form.Rows;
+            top1 = m_form.Rows;
             reset_tab_tabel();
 
             AutoRepeat = true;
@@ -744,7 +744,7 @@ namespace App.Terminal
             if (!onboot)
             {
                 CursorRow = 1;
-                while (CursorRow <= m_form.Height)
+                while (CursorRow <= m_form.Rows)
                 {
                     m_form.FillRow(CursorRow, 32, true);
                     CursorRow++;
@@ -761,13 +761,13 @@ namespace App.Terminal
             cur1xcor = 1;
             cur1ycor = 1;
 
-            psize = m_form.Height;
-            partition = m_form.Height;
-            bottom = m_form.Height;
-            cur1y = m_form.Height;
-            bot0 = m_form.Height;
-            bot1 = m_form.Height;
-            top1 = m_form.Height;
+            psize = m_form.Rows;
+            partition = m_form.Rows;
+            bottom = m_form.Rows;
+            cur1y = m_form.Rows;
+            bot0 = m_form.Rows;
+            bot1 = m_form.Rows;
+            top1 = m_form.Rows;
 
             if (!onboot)
                 m_form.ResetAttributes();
@@ -975,7 +975,7 @@ namespace App.Terminal
                     if (Vt52Mode)
                     {
                         CursorRow++;
-                        if (CursorRow > m_form.Height)
+                        if (CursorRow > m_form.Rows)
                         {
                             CursorRow--;
                         }
@@ -1005,7 +1005,7 @@ namespace App.Terminal
                             m_form.WriteCell(32, CursorRow, t);
                         }
 
-                        for (var t = CursorRow + 1; t <= m_form.Height; t++)
+                        for (var t = CursorRow + 1; t <= m_form.Rows; t++)
                         {
                             m_form.FillRow(t, 32, true);
                         }
@@ -1131,7 +1131,7 @@ namespace App.Terminal
                     stateevent = STATE_ESC;
                     break;
                 case 56:
-                    for (var t = 1; t <= m_form.Height; t++)
+                    for (var t = 1; t <= m_form.Rows; t++)
                     {
                         m_form.FillRow(t, 69, false);
                     }
@@ -1279,8 +1279,8 @@ namespace App.Terminal
                 CursorRow = pn[0] - 31;
                 CursorColumn = pn[1] - 31;
 
-                if (CursorRow > m_form.Height)
-                    CursorRow = m_form.Height;
+                if (CursorRow > m_form.Rows)
+                    CursorRow = m_form.Rows;
 
                 if (CursorRow <= 0)
                     CursorRow = 1;
@@ -1441,8 +1441,8 @@ namespace App.Terminal
                         }
                         else
                         {
-                            if (t > m_form.Height - CursorRow)
-                                CursorRow = m_form.Height;
+                            if (t > m_form.Rows - CursorRow)
+                                CursorRow = m_form.Rows;
                             else
                                 CursorRow += t;
                         }
@@ -1502,15 +1502,15 @@ namespace App.Terminal
                     calc_pn();
                     // In origin mode, rows count from the region top. With top 5, a row parameter
                     // of 1 lands on row 5. Missing parameters come out as 0 and are clamped to 1.
-                    if (pn_real[0] > m_form.Height)
-                        CursorRow = m_form.Height;
+                    if (pn_real[0] > m_form.Rows)
+                        CursorRow = m_form.Rows;
                     else if (origin == true)
                         CursorRow = pn_real[0] - 1 + top;
                     else
                         CursorRow = pn_real[0];
 
-                    if (CursorRow > m_form.Height)
-                        CursorRow = m_form.Height;
+                    if (CursorRow > m_form.Rows)
+                        CursorRow = m_form.Rows;
 
                     if (CursorRow <= 0)
                         CursorRow = 1;
@@ -1548,14 +1548,14 @@ namespace App.Terminal
                                     {
                                         for (var v = CursorColumn; v <= m_form.Columns2; v++)
                                             m_form.WriteCellUnlessProtected(32, CursorRow, v);
-                                        for (var v = CursorRow + 1; v <= m_form.Height; v++)
+                                        for (var v = CursorRow + 1; v <= m_form.Rows; v++)
                                             m_form.FillRowUnprotected(v, 32, true);
                                     }
                                     else
                                     {
                                         for (var v = CursorColumn; v <= m_form.Columns2; v++)
                                             m_form.WriteCell(32, CursorRow, v);
-                                        for (var v = CursorRow + 1; v <= m_form.Height; v++)
+                                        for (var v = CursorRow + 1; v <= m_form.Rows; v++)
                                             m_form.FillRow(v, 32, true);
                                     }
                                     break;
@@ -1578,12 +1578,12 @@ namespace App.Terminal
                                 case 2:
                                     if (questmark)
                                     {
-                                        for (var v = 1; v <= m_form.Height; v++)
+                                        for (var v = 1; v <= m_form.Rows; v++)
                                             m_form.FillRowUnprotected(v, 32, true);
                                     }
                                     else
                                     {
-                                        for (var v = 1; v <= m_form.Height; v++)
+                                        for (var v = 1; v <= m_form.Rows; v++)
                                             m_form.FillRow(v, 32, true);
                                     }
                                     break;
@@ -1747,7 +1747,7 @@ namespace App.Terminal
                                     // Print screen copies the low byte of each cell, row by row.
                                     // The 140-byte row buffer requires Columns2 to be at most 140.
                                     var u = new byte[140];
-                                    for (var v = 1; v <= m_form.Height; v++)
+                                    for (var v = 1; v <= m_form.Rows; v++)
                                     {
                                         for (var w = 1; w <= m_form.Columns2; w++)
                                             u[w - 1] = (byte)(m_form.GetCell(v, w) & 0xFF);
@@ -1823,7 +1823,7 @@ namespace App.Terminal
                                     m_form.SetColumnCount(132);
                                     secondflag = false;
                                     CursorRow = 1;
-                                    while (CursorRow <= m_form.Height)
+                                    while (CursorRow <= m_form.Rows)
                                     {
                                         m_form.FillRow(CursorRow, 32, false);
                                         CursorRow++;
@@ -1897,7 +1897,7 @@ namespace App.Terminal
                                     secondflag = false;
                                     m_form.SetColumnCount(80);
                                     CursorRow = 1;
-                                    while (CursorRow <= m_form.Height)
+                                    while (CursorRow <= m_form.Rows)
                                     {
                                         m_form.FillRow(CursorRow, 32, false);
                                         CursorRow++;
@@ -2103,21 +2103,21 @@ namespace App.Terminal
                         int t = (int)pn_real[0];
                         if (t == 0)
                             break;
-                        if (t > m_form.Height)
-                            t = m_form.Height;
+                        if (t > m_form.Rows)
+                            t = m_form.Rows;
 
                         part0 = true;
                         cur0xcor = 1;
                         cur0ycor = 1;
                         cur1xcor = 1;
-                        cur1ycor = m_form.Height;
+                        cur1ycor = m_form.Rows;
                         psize = t;
                         partition = t;
                         bottom = t;
 
                         bot0 = t;
                         top1 = t + 1;
-                        if (t == m_form.Height)
+                        if (t == m_form.Rows)
                         {
                             cur1ycor = 1;
                             top1 = 1;
@@ -2138,7 +2138,7 @@ namespace App.Terminal
                     {
                         pn_real_count = 2;
                         pn_real[0] = 1;
-                        pn_real[1] = m_form.Height;
+                        pn_real[1] = m_form.Rows;
                     }
 
                     if (pn_real[1] == 0)
@@ -2147,7 +2147,7 @@ namespace App.Terminal
                     if (pn_real[0] == 0)
                         pn_real[0] = 1;
 
-                    if ((pn_real[0] > m_form.Height) || (pn_real[1] > m_form.Height)
+                    if ((pn_real[0] > m_form.Rows) || (pn_real[1] > m_form.Rows)
                         || ((pn_real[1] - pn_real[0]) < 1))
                         break;
 
@@ -2208,7 +2208,7 @@ namespace App.Terminal
                         secf0 = secondflag;
 
                         part0 = false;
-                        psize = m_form.Height;
+                        psize = m_form.Rows;
 
                         CursorColumn = cur1xcor;
                         CursorRow = cur1ycor;
@@ -2239,7 +2239,7 @@ namespace App.Terminal
                         else
                         {
                             CursorRow = 1;
-                            while (CursorRow <= m_form.Height)
+                            while (CursorRow <= m_form.Rows)
                             {
                                 m_form.FillRow(CursorRow, 32, false);
                                 CursorRow++;
