@@ -47,7 +47,7 @@ namespace App.Terminal
                         send_to_net(x, 1);
                     }
                 }
-                else if (status_ctrl.Text.Contains(Resources.StringDecoder.EO()))
+                else if (status_ctrl.Text.Contains(Resources.StringDecoder.GetString1478()))
                 {
                     // With CtrlCvAsCopyPaste, Ctrl+C (0x03) and Ctrl+V (0x16) are not sent here.
                     // OnKeyDown2 either turns them into copy/paste or sends them itself on the
@@ -325,11 +325,11 @@ namespace App.Terminal
             bool ind_shift = t.Shift;
             if (!ind_ctrl)
             {
-                status_ctrl.Text = Resources.StringDecoder.Eo();
+                status_ctrl.Text = Resources.StringDecoder.GetString1493();
             }
             if (!ind_shift)
             {
-                status_shift.Text = Resources.StringDecoder.EP();
+                status_shift.Text = Resources.StringDecoder.GetString1479();
             }
 
             // 17 is the Ctrl key code. Releasing it ends the right-Ctrl pass-through set up in
@@ -369,11 +369,11 @@ namespace App.Terminal
 
             if (is_ctrl)
             {
-                status_ctrl.Text = Resources.StringDecoder.EO();
+                status_ctrl.Text = Resources.StringDecoder.GetString1478();
             }
             if (is_shift)
             {
-                status_shift.Text = Resources.StringDecoder.Ep();
+                status_shift.Text = Resources.StringDecoder.GetString1494();
             }
             int in_key = ((int)KeyCode);
 
@@ -1171,7 +1171,7 @@ namespace App.Terminal
         {
             if (CaptureFileName.Length > 0)
             {
-                MessageBox.Show(this, Resources.StringDecoder.EQ() + CaptureFileName);
+                MessageBox.Show(this, Resources.StringDecoder.GetString1480() + CaptureFileName);
                 CaptureFileName = Resources.StringDecoder.GetString77();
 
                 return;
@@ -1179,9 +1179,9 @@ namespace App.Terminal
 
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 
-            saveFileDialog1.Filter = Resources.StringDecoder.Eq();
+            saveFileDialog1.Filter = Resources.StringDecoder.GetString1495();
             saveFileDialog1.FilterIndex = 2;
-            saveFileDialog1.FileName = Resources.StringDecoder.ER();
+            saveFileDialog1.FileName = Resources.StringDecoder.GetString1481();
             saveFileDialog1.RestoreDirectory = true;
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -1196,9 +1196,9 @@ namespace App.Terminal
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
             openFileDialog1.CheckFileExists = true;
-            openFileDialog1.Filter = Resources.StringDecoder.Eq();
+            openFileDialog1.Filter = Resources.StringDecoder.GetString1495();
             openFileDialog1.FilterIndex = 2;
-            openFileDialog1.FileName = Resources.StringDecoder.ER();
+            openFileDialog1.FileName = Resources.StringDecoder.GetString1481();
             openFileDialog1.RestoreDirectory = true;
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -1229,7 +1229,7 @@ namespace App.Terminal
                 }
                 catch (Exception excep)
                 {
-                    MessageBox.Show(Resources.StringDecoder.Er() + excep.Message);
+                    MessageBox.Show(Resources.StringDecoder.GetString1496() + excep.Message);
                 }
             }
 
@@ -1315,15 +1315,15 @@ namespace App.Terminal
                 {
                     if (lictype[0] == '0')
                     {
-                        obDialog.a.Text = Resources.StringDecoder.ES();
+                        obDialog.a.Text = Resources.StringDecoder.GetString1482();
                     }
                     else if (lictype[0] == '1')
                     {
-                        obDialog.a.Text = Resources.StringDecoder.Es();
+                        obDialog.a.Text = Resources.StringDecoder.GetString1497();
                     }
                     else
                     {
-                        obDialog.a.Text = lictype[0].ToString() + Resources.StringDecoder.ET();
+                        obDialog.a.Text = lictype[0].ToString() + Resources.StringDecoder.GetString1483();
                     }
                 }
                 obDialog.ShowDialog();
@@ -1339,7 +1339,7 @@ namespace App.Terminal
 
         void status_online_Click(object sender, EventArgs e)
         {
-            if (status_online.Text.StartsWith(Resources.StringDecoder.EK()))
+            if (status_online.Text.StartsWith(Resources.StringDecoder.GetString1477()))
             {
                 menuConnect_Click(null, null);
             }
@@ -1458,17 +1458,17 @@ namespace App.Terminal
             }
 
             ToolStripItem a;
-            a = menu.Items.Add(Resources.StringDecoder.Et());
+            a = menu.Items.Add(Resources.StringDecoder.GetString1498());
             a.Click += new System.EventHandler(copyToolStripButton_Click);
             a.Enabled = can_copy;
 
             ToolStripItem c;
-            c = menu.Items.Add(Resources.StringDecoder.EU());
+            c = menu.Items.Add(Resources.StringDecoder.GetString1484());
             c.Click += new System.EventHandler(pasteToolStripButton_Click);
             c.Enabled = can_paste;
 
             ToolStripItem b;
-            b = menu.Items.Add(Resources.StringDecoder.Eu());
+            b = menu.Items.Add(Resources.StringDecoder.GetString1499());
             b.Click += new System.EventHandler(appendToolStripMenuItem_Click);
             b.Enabled = can_copy;
 
@@ -1481,131 +1481,131 @@ namespace App.Terminal
             bool is_ctrl = false;
             bool is_shift = false;
 
-            if (status_ctrl.Text.CompareTo(Resources.StringDecoder.EO()) == 0)
+            if (status_ctrl.Text.CompareTo(Resources.StringDecoder.GetString1478()) == 0)
             {
                 is_ctrl = true;
             }
 
-            if (status_shift.Text.CompareTo(Resources.StringDecoder.Ep()) == 0)
+            if (status_shift.Text.CompareTo(Resources.StringDecoder.GetString1494()) == 0)
             {
                 is_shift = true;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.EV()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1485()) == 0)
             {
                 this.OnKeyDown2(Keys.F1, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.Ev()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1500()) == 0)
             {
                 this.OnKeyDown2(Keys.F2, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.EW()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1486()) == 0)
             {
                 this.OnKeyDown2(Keys.F3, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.Ew()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1501()) == 0)
             {
                 this.OnKeyDown2(Keys.F4, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.EX()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1487()) == 0)
             {
                 this.OnKeyDown2(Keys.F5, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.Ex()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1502()) == 0)
             {
                 this.OnKeyDown2(Keys.F6, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.EY()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1488()) == 0)
             {
                 this.OnKeyDown2(Keys.F7, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.Ey()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1503()) == 0)
             {
                 this.OnKeyDown2(Keys.F8, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.EZ()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1489()) == 0)
             {
                 this.OnKeyDown2(Keys.F9, is_ctrl, is_shift);
                 return;
             }
             
-            if (name.CompareTo(Resources.StringDecoder.Ez()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1504()) == 0)
             {
                 this.OnKeyDown2(Keys.F10, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.eA()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1505()) == 0)
             {
                 this.OnKeyDown2(Keys.F11, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.ea()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1513()) == 0)
             {
                 this.OnKeyDown2(Keys.F12, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.eB()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1506()) == 0)
             {
                 this.OnKeyDown2(Keys.F13, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.eb()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1514()) == 0)
             {
                 this.OnKeyDown2(Keys.F14, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.eC()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1507()) == 0)
             {
                 this.OnKeyDown2(Keys.F15, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.ec()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1515()) == 0)
             {
                 this.OnKeyDown2(Keys.F16, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.eD()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1508()) == 0)
             {
                 this.OnKeyDown2(Keys.F17, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.ed()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1516()) == 0)
             {
                 this.OnKeyDown2(Keys.F18, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.eE()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1509()) == 0)
             {
                 this.OnKeyDown2(Keys.F19, is_ctrl, is_shift);
                 return;
             }
 
-            if (name.CompareTo(Resources.StringDecoder.ee()) == 0)
+            if (name.CompareTo(Resources.StringDecoder.GetString1517()) == 0)
             {
                 this.OnKeyDown2(Keys.F20, is_ctrl, is_shift);
                 return;
@@ -1649,7 +1649,7 @@ namespace App.Terminal
                         Sessions[ActiveSlotIndex].InUse = true;
                         Sessions[ActiveSlotIndex].Port = 23;
                         Sessions[ActiveSlotIndex].UseSsh2 = false;
-                        Sessions[ActiveSlotIndex].Address = Resources.StringDecoder.eF();
+                        Sessions[ActiveSlotIndex].Address = Resources.StringDecoder.GetString1510();
                         load_connect_dialog();
                     }
                     else
@@ -1684,7 +1684,7 @@ namespace App.Terminal
                 LostSessionMessageShown = true;
                 if (!Sessions[ActiveSlotIndex].ExitOnSessionEnd)
                 {
-                    MessageBox.Show(Resources.StringDecoder.ef(), Resources.StringDecoder.GetString222(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(Resources.StringDecoder.GetString1518(), Resources.StringDecoder.GetString222(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                 {
@@ -1752,11 +1752,11 @@ namespace App.Terminal
                 }
                 if (this.CurrentSession.Connect(Sessions[ActiveSlotIndex].Address, Sessions[ActiveSlotIndex].Port) == false)
                 {
-                    this.Text = Resources.StringDecoder.eG();
+                    this.Text = Resources.StringDecoder.GetString1511();
                     this.status_online.Text = Resources.StringDecoder.GetString77();
                     StatusMessage.Text = Resources.StringDecoder.GetString77();
                     this.connect_time_counter = 0;
-                    MessageBox.Show(Resources.StringDecoder.eg() + Sessions[ActiveSlotIndex].Address + Resources.StringDecoder.eH() + Sessions[ActiveSlotIndex].Port.ToString());
+                    MessageBox.Show(Resources.StringDecoder.GetString1519() + Sessions[ActiveSlotIndex].Address + Resources.StringDecoder.GetString1512() + Sessions[ActiveSlotIndex].Port.ToString());
                 }
 
             }
@@ -1774,7 +1774,7 @@ namespace App.Terminal
             }
             if (Sessions[ActiveSlotIndex].ExitOnSessionEnd == false)
             {
-                MessageBox.Show(Resources.StringDecoder.eh());
+                MessageBox.Show(Resources.StringDecoder.GetString1520());
             }
             else
             {
