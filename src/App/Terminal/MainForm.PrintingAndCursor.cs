@@ -22,7 +22,7 @@ namespace App.Terminal
             }
             
             if ( ActiveSlotIndex== MAX_SESSIONS) {
-                System.Windows.Forms.MessageBox.Show($"{Resources.StringDecoder.GetString1490()}" + command_string_C, $"{Resources.StringDecoder.GetString265()}", MessageBoxButtons.OK, MessageBoxIcon.Error); 
+                System.Windows.Forms.MessageBox.Show(Resources.StringDecoder.GetString1490() + command_string_C, Resources.StringDecoder.GetString265(), MessageBoxButtons.OK, MessageBoxIcon.Error); 
                 // The slot index is reset so later code never indexes one past the table.
                 ActiveSlotIndex = 0;
                 return;
@@ -211,7 +211,7 @@ namespace App.Terminal
 						{
 							Landscape = printDialog.PrinterSettings.DefaultPageSettings.Landscape;
 							PrinterName = printDialog.PrinterSettings.PrinterName;
-							printDocument.DocumentName = $"{Resources.StringDecoder.GetString1475()}" + print_number.ToString();
+							printDocument.DocumentName = Resources.StringDecoder.GetString1475() + print_number.ToString();
 							print_number++;
 							printDocument.Print();
 						}
@@ -219,7 +219,7 @@ namespace App.Terminal
 					}
 					else
 					{
-						printDocument.DocumentName =  $"{Resources.StringDecoder.GetString1475()}" + print_number.ToString();
+						printDocument.DocumentName =  Resources.StringDecoder.GetString1475() + print_number.ToString();
 						print_number++;
 						printDocument.Print();
 					}
@@ -286,11 +286,11 @@ namespace App.Terminal
 									case 0x70:
 									case 0x71:
 									case 0x72:
-										e.Graphics.DrawString($"{Resources.StringDecoder.GetString1491()}" ,calculateFont,System.Drawing.Brushes.Black,startX + (x-1) * dx,startY + (y-1) * dy);
+										e.Graphics.DrawString(Resources.StringDecoder.GetString1491() ,calculateFont,System.Drawing.Brushes.Black,startX + (x-1) * dx,startY + (y-1) * dy);
 
                                         break;
 									case 0x78:
-										e.Graphics.DrawString($"{Resources.StringDecoder.GetString1476()}" ,calculateFont,System.Drawing.Brushes.Black,startX + (x-1) * dx,startY + (y-1) * dy);
+										e.Graphics.DrawString(Resources.StringDecoder.GetString1476() ,calculateFont,System.Drawing.Brushes.Black,startX + (x-1) * dx,startY + (y-1) * dy);
 
                                         break;
 									default :
@@ -741,7 +741,7 @@ namespace App.Terminal
 		public Point MeasureCharCell(Font font,Graphics graphics)
 		{
 			const TextFormatFlags flags = TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding;
-			Size p = TextRenderer.MeasureText(graphics, $"{Resources.StringDecoder.GetString1492()}", font, new Size(), flags);
+			Size p = TextRenderer.MeasureText(graphics, Resources.StringDecoder.GetString1492(), font, new Size(), flags);
 			// The cell width is the width of the sample text divided by 10. The
 			// extra pixel of height keeps adjacent rows apart.
 			return new Point(p.Width / 10, p.Height + 1);
