@@ -75,22 +75,22 @@ namespace App.Terminal
         /// Builds a reply to the host: the prefix text plus dat, encoded with the session code
         /// page, with its lead byte forced to the introducer for the current dialect.
         /// </summary>
-        private byte[] StrToByteArray2(string dat)
+        private byte[] EncodeReply(string dat)
         {
             byte[]
-                w;
+                reply;
 
             if (GraphicsCharset == false)
             {
                 string str;
                 str = Resources.StringDecoder.GetString870() + dat;
 
-                w = EncodeText(str);
+                reply = EncodeText(str);
 
                 // The encoded prefix's first byte is overwritten with ESC (27), giving a 7-bit
                 // reply. The encoding must produce at least one byte for the prefix string, or
                 // this index would fail.
-                w[0] = ESC;
+                reply[0] = ESC;
             }
             else
             {
@@ -98,14 +98,14 @@ namespace App.Terminal
 
                 str = Resources.StringDecoder.GetString871() + dat;
 
-                w = EncodeText(str);
+                reply = EncodeText(str);
 
                 // With GraphicsCharset set, the first byte becomes the single-byte 8-bit CSI (155)
                 // instead of ESC.
-                w[0] = 155;
+                reply[0] = 155;
             }
 
-            return w;
+            return reply;
         }
 
         /// <summary>
@@ -1993,7 +1993,7 @@ namespace App.Terminal
                         sec_response_flag = false;
                         {
 
-                            response_data = StrToByteArray2(Resources.StringDecoder.GetString872());
+                            response_data = EncodeReply(Resources.StringDecoder.GetString872());
                             response = true;
                         }
                     }
@@ -2001,7 +2001,7 @@ namespace App.Terminal
                     {
                         {
 
-                            response_data = StrToByteArray2(Resources.StringDecoder.GetString873());
+                            response_data = EncodeReply(Resources.StringDecoder.GetString873());
                             response = true;
                         }
                     }
@@ -2012,13 +2012,13 @@ namespace App.Terminal
                     if (pn_real[0] != 0)
                     {
 
-                        response_data = StrToByteArray2(Resources.StringDecoder.GetString875());
+                        response_data = EncodeReply(Resources.StringDecoder.GetString875());
                         response = true;
                     }
                     else
                     {
 
-                        response_data = StrToByteArray2(Resources.StringDecoder.GetString876());
+                        response_data = EncodeReply(Resources.StringDecoder.GetString876());
                         response = true;
                     }
                     break;
@@ -2031,35 +2031,35 @@ namespace App.Terminal
                         case 5:
                             {
 
-                                response_data = StrToByteArray2(Resources.StringDecoder.GetString877());
+                                response_data = EncodeReply(Resources.StringDecoder.GetString877());
                                 response = true;
                                 break;
                             }
                         case 26:
                             {
 
-                                response_data = StrToByteArray2(Resources.StringDecoder.GetString878());
+                                response_data = EncodeReply(Resources.StringDecoder.GetString878());
                                 response = true;
                                 break;
                             }
                         case 25:
                             {
 
-                                response_data = StrToByteArray2(Resources.StringDecoder.GetString879());
+                                response_data = EncodeReply(Resources.StringDecoder.GetString879());
                                 response = true;
                                 break;
                             }
                         case 15:
                             {
 
-                                response_data = StrToByteArray2(Resources.StringDecoder.GetString880());
+                                response_data = EncodeReply(Resources.StringDecoder.GetString880());
                                 response = true;
                                 break;
                             }
                         // Cursor position report: row and column as decimal text, in absolute
                         // screen rows even in origin mode.
                         case 6:
-                            response_data = StrToByteArray2((CursorRow.ToString() + Resources.StringDecoder.GetString881()) + CursorColumn.ToString() + Resources.StringDecoder.GetString882());
+                            response_data = EncodeReply((CursorRow.ToString() + Resources.StringDecoder.GetString881()) + CursorColumn.ToString() + Resources.StringDecoder.GetString882());
                             response = true;
                             break;
                     }
