@@ -21,7 +21,7 @@ namespace App.Terminal
         private int save_xcor;
         private int save_ycor;
         private bool next_dcudk;
-        private bool goose_flag;
+        private bool quote_flag;
         private bool space_flag;
         private bool soft_reset;
 
@@ -158,7 +158,7 @@ namespace App.Terminal
         private bool[] led = new bool[6];
         private byte[] pn = new byte[20];
         private int[] pn_real = new int[20];
-        private byte[] tab_tabel = new byte[133];
+        private byte[] tab_table = new byte[133];
 
         private byte[] ppbuf = new byte[400];
 
@@ -192,7 +192,7 @@ namespace App.Terminal
 
             Vt52Mode = false;
             this.AnsiFlag = false;
-            goose_flag = false;
+            quote_flag = false;
             space_flag = false;
             soft_reset = false;
 
@@ -200,7 +200,7 @@ namespace App.Terminal
 
             cursor_on = true;
 
-            last_down_key = 65;
+            dcs_last_byte = 65;
             stateevent = STATE_NORMAL;
             saveattrib = 0;
 
@@ -244,7 +244,7 @@ namespace App.Terminal
             bot0 = m_form.Rows;
             bot1 = m_form.Rows;
             top1 = m_form.Rows;
-            reset_tab_tabel();
+            reset_tab_table();
 
             AutoRepeat = true;
             KeypadMode = false;
@@ -403,7 +403,7 @@ namespace App.Terminal
                         // Tabs in the printer line use the same stop table as the screen but move
                         // p_xcor, which counts from 0.
                         case TAB:
-                            while (p_xcor < m_form.Columns2 - 1 && tab_tabel[++p_xcor + 1] != 0)
+                            while (p_xcor < m_form.Columns2 - 1 && tab_table[++p_xcor + 1] != 0)
                             { /* skip loop */}
                             break;
                         // Form feed sends any partial line and then flushes the whole aux buffer.
@@ -683,9 +683,9 @@ namespace App.Terminal
                     sec_response_flag = false;
                     questmark = false;
                     break;
-                // Advances to the next tab stop (a 0 entry in tab_tabel) or to the last column.
+                // Advances to the next tab stop (a 0 entry in tab_table) or to the last column.
                 case TAB:
-                    while (CursorColumn < m_form.Columns2 && tab_tabel[++CursorColumn] != 0)
+                    while (CursorColumn < m_form.Columns2 && tab_table[++CursorColumn] != 0)
                     { /* skip loop */}
 
                     set_peger();
@@ -726,13 +726,13 @@ namespace App.Terminal
         /// Entries are indexed by 1-based column, 1 to 132. 1 means no stop and 0 means a stop.
         /// Default stops are every 8 columns starting at 9: 9, 17, …, 129.
         /// </summary>
-        private void reset_tab_tabel()
+        private void reset_tab_table()
         {
             for (var t = 0; t <= 132; t++)
-                tab_tabel[t] = 1;
+                tab_table[t] = 1;
 
             for (var t = 9; t <= 132; t += 8)
-                tab_tabel[t] = 0;
+                tab_table[t] = 0;
         }
 
         /// <summary>
@@ -794,7 +794,7 @@ namespace App.Terminal
             KeypadMode = false;
             Vt52Mode = false;
 
-            goose_flag = false;
+            quote_flag = false;
             space_flag = false;
             soft_reset = false;
 
@@ -804,7 +804,7 @@ namespace App.Terminal
 
             cursor_on = true;
 
-            reset_tab_tabel();
+            reset_tab_table();
 
             if (!onboot)
                 set_peger();
@@ -829,15 +829,15 @@ namespace App.Terminal
                 }
             }
 
-            // last_down_key holds the previous byte, so ESC followed by '\' ends the string. Its
+            // dcs_last_byte holds the previous byte, so ESC followed by '\' ends the string. Its
             // constructor value of 65 keeps a leading '\' from matching.
-            if ((last_down_key == ESC) && (ch == (byte)92))
+            if ((dcs_last_byte == ESC) && (ch == (byte)92))
             {
                 stateevent = STATE_NORMAL;
                 return;
             }
 
-            last_down_key = ch;
+            dcs_last_byte = ch;
         }
 
         /// <summary>
@@ -904,7 +904,7 @@ namespace App.Terminal
                         set_peger();
                         break;
                     }
-                    tab_tabel[CursorColumn] = 0;
+                    tab_table[CursorColumn] = 0;
                     break;
                 // Save cursor: attributes, the pending-wrap flag, position, and the G0/G1
                 // designations with the active set. ESC 8 restores them all.
@@ -1318,7 +1318,7 @@ namespace App.Terminal
                     break;
 
                 case (byte)'"':
-                    goose_flag = true;
+                    quote_flag = true;
                     stateevent = STATE_ESC_BRACKET;
                     break;
 
@@ -1335,7 +1335,7 @@ namespace App.Terminal
                 case (byte)'9':
                 case (byte)';':
                     soft_reset = false;
-                    goose_flag = false;
+                    quote_flag = false;
                     pn[pncount] = ch;
                     // Leading zeros are not kept. If every byte collected so far is '0', a further
                     // '0' is written over the same slot without advancing. A run such as "0000"
@@ -1730,10 +1730,10 @@ namespace App.Terminal
                     if (pn_real[0] == 3)
                     {
                         for (var t = 1; t <= 132; t++)
-                            tab_tabel[t] = 1;
+                            tab_table[t] = 1;
                     }
                     else if (pn_real[0] == 0)
-                        tab_tabel[CursorColumn] = 1;
+                        tab_table[CursorColumn] = 1;
                     break;
 
                 case (byte)'i':
@@ -1770,7 +1770,7 @@ namespace App.Terminal
                     break;
 
                 case (byte)'q':
-                    if (goose_flag)
+                    if (quote_flag)
                     {
                         calc_pn();
                         switch (pn_real[0])
@@ -2066,7 +2066,7 @@ namespace App.Terminal
                     break;
 
                 case (byte)'p':
-                    if (goose_flag)
+                    if (quote_flag)
                     {
                         calc_pn();
                         // After '"', a first parameter of 61 selects level 1 (AnsiFlag). Any other
@@ -2084,7 +2084,7 @@ namespace App.Terminal
                             else
                                 this.GraphicsCharset = true;
                         }
-                        goose_flag = false;
+                        quote_flag = false;
                         break;
                     }
                     else if (soft_reset)
@@ -2265,7 +2265,7 @@ namespace App.Terminal
         }
 
         private bool cursor_on;
-        private byte last_down_key;
+        private byte dcs_last_byte;
         private int psize;
         private int partition;
         private int saveattrib;
