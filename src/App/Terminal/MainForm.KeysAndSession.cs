@@ -76,7 +76,7 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Sends an application-keypad sequence. In Vt52Mode this is ESC ? ch. With GraphicsCharset
+        /// Sends an application-keypad sequence. In Vt52Mode this is ESC ? ch. With EightBitControls
         /// it is the single-byte 0x8F prefix plus ch. Otherwise it is ESC O ch. For example 0x70
         /// gives ESC O p.
         /// </summary>
@@ -86,7 +86,7 @@ namespace App.Terminal
             {
                 build_key(3, (byte)27, (byte)63, ch);
             }
-            else if (Emulator.GraphicsCharset)
+            else if (Emulator.EightBitControls)
             {
                 build_key(2, 0x8f, ch, 0x0);
             }
@@ -112,7 +112,7 @@ namespace App.Terminal
             }
             else if (Emulator.KeypadMode & !IgnoreApplicationMode)
             {
-                if (Emulator.GraphicsCharset)
+                if (Emulator.EightBitControls)
                 {
                     build_key(2, 0x8f, ch, 0x0);
                 }
@@ -919,10 +919,10 @@ namespace App.Terminal
             if (ind != -1)
             {
                 byte[] x = make_octal_key(ind);
-                // In 8-bit mode (GraphicsCharset without AnsiFlag), a mapping starting ESC [ is
+                // In 8-bit mode (EightBitControls without AnsiFlag), a mapping starting ESC [ is
                 // rewritten with the single byte 155 (CSI). For example ESC [ A (3 bytes) becomes
                 // 155 A (2 bytes), so leng−1 bytes are sent.
-                if (x != null && !Emulator.AnsiFlag && Emulator.GraphicsCharset && x.Length > 2 && x[0] == 27 && x[1] == 91)
+                if (x != null && !Emulator.AnsiFlag && Emulator.EightBitControls && x.Length > 2 && x[0] == 27 && x[1] == 91)
                 {
                     int leng = x.Length;
                     byte[] y = new byte[leng];

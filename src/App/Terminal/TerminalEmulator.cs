@@ -12,7 +12,7 @@ namespace App.Terminal
         public bool Vt52Mode;
         public bool AnsiFlag;
         public bool NewLineMode;
-        public bool GraphicsCharset;
+        public bool EightBitControls;
         private bool print_control;
         private int cur0xcor;
         private int cur0ycor;
@@ -80,7 +80,7 @@ namespace App.Terminal
             byte[]
                 reply;
 
-            if (GraphicsCharset == false)
+            if (EightBitControls == false)
             {
                 string str;
                 str = Resources.StringDecoder.GetString870() + dat;
@@ -100,7 +100,7 @@ namespace App.Terminal
 
                 reply = EncodeText(str);
 
-                // With GraphicsCharset set, the first byte becomes the single-byte 8-bit CSI (155)
+                // With EightBitControls set, the first byte becomes the single-byte 8-bit CSI (155)
                 // instead of ESC.
                 reply[0] = 155;
             }
@@ -196,7 +196,7 @@ namespace App.Terminal
             space_flag = false;
             soft_reset = false;
 
-            this.GraphicsCharset = false;
+            this.EightBitControls = false;
 
             cursor_on = true;
 
@@ -798,7 +798,7 @@ namespace App.Terminal
             space_flag = false;
             soft_reset = false;
 
-            GraphicsCharset = false;
+            EightBitControls = false;
 
             AnsiFlag = false;
 
@@ -885,7 +885,7 @@ namespace App.Terminal
                     space_flag = false;
                     if (AnsiFlag)
                         break;
-                    this.GraphicsCharset = false;
+                    this.EightBitControls = false;
                     break;
                 case 71:
                     if (Vt52Mode || !space_flag)
@@ -893,7 +893,7 @@ namespace App.Terminal
                     space_flag = false;
                     if (AnsiFlag)
                         break;
-                    this.GraphicsCharset = true;
+                    this.EightBitControls = true;
                     break;
                 // H is cursor home in VT52. In ANSI mode it sets a tab stop at the cursor column.
                 case 72:
@@ -1094,7 +1094,7 @@ namespace App.Terminal
                 case 60:
                     this.Vt52Mode = false;
                     AnsiFlag = true;
-                    this.GraphicsCharset = false;
+                    this.EightBitControls = false;
                     break;
                 case 57:
                     break;
@@ -2080,9 +2080,9 @@ namespace App.Terminal
                         {
                             this.AnsiFlag = false;
                             if (pn_real[1] == 1)
-                                this.GraphicsCharset = false;
+                                this.EightBitControls = false;
                             else
-                                this.GraphicsCharset = true;
+                                this.EightBitControls = true;
                         }
                         quote_flag = false;
                         break;
