@@ -10,7 +10,7 @@ namespace App.Terminal
         /// emulator and sent. Control characters are sent raw only while the status bar shows the
         /// ctrl indicator.
         /// </summary>
-        protected override void OnKeyPress(KeyPressEventArgs t)
+        protected override void OnKeyPress(KeyPressEventArgs e)
         {
             int u = LastKeyLParam;
             // Numeric-keypad operators set ignore_next in OnKeyDown2 after sending their own
@@ -23,7 +23,7 @@ namespace App.Terminal
             }
             else
             {
-                char w = t.KeyChar;
+                char w = e.KeyChar;
                 if (SwapDelete & IgnoreApplicationMode)
                 {
                     // Bit 0x400000 of LastKeyLParam swaps ',' and '.' when both SwapDelete and
@@ -68,10 +68,10 @@ namespace App.Terminal
 
                 // Marks the key handled so the form does nothing further with it. base.OnKeyPress
                 // is still called to raise the event.
-                t.Handled = true;
+                e.Handled = true;
             }
 
-            base.OnKeyPress(t);
+            base.OnKeyPress(e);
             return;
         }
 
@@ -319,10 +319,10 @@ namespace App.Terminal
         /// Clears the ctrl and shift indicators once the modifier is no longer held. Those
         /// indicators also drive OnKeyPress and the toolbar buttons.
         /// </summary>
-        protected override void OnKeyUp(KeyEventArgs t)
+        protected override void OnKeyUp(KeyEventArgs e)
         {
-            bool ind_ctrl = t.Control;
-            bool ind_shift = t.Shift;
+            bool ind_ctrl = e.Control;
+            bool ind_shift = e.Shift;
             if (!ind_ctrl)
             {
                 status_ctrl.Text = Resources.StringDecoder.GetString1493();
@@ -334,22 +334,22 @@ namespace App.Terminal
 
             // 17 is the Ctrl key code. Releasing it ends the right-Ctrl pass-through set up in
             // OnKeyDown2.
-            if (t.KeyValue == 17)
+            if (e.KeyValue == 17)
             {
                 next_is_right_ctrl = false;
             }
 
-            base.OnKeyUp(t);
+            base.OnKeyUp(e);
 
             return;
         }
 
-        protected override void OnKeyDown(KeyEventArgs t)
+        protected override void OnKeyDown(KeyEventArgs e)
         {
-            bool is_ctrl = t.Control;
-            bool is_shift = t.Shift;
-            OnKeyDown2(t.KeyCode, is_ctrl, is_shift);
-            base.OnKeyDown(t);
+            bool is_ctrl = e.Control;
+            bool is_shift = e.Shift;
+            OnKeyDown2(e.KeyCode, is_ctrl, is_shift);
+            base.OnKeyDown(e);
 
             return;
         }
@@ -944,10 +944,10 @@ namespace App.Terminal
         /// Makes Tab, Enter, Esc and the arrows reach OnKeyDown instead of being used for focus
         /// navigation.
         /// </summary>
-        protected override bool IsInputKey(Keys t)
+        protected override bool IsInputKey(Keys keyData)
         {
             bool r;
-            switch (t)
+            switch (keyData)
             {
                 case Keys.Tab:
                 case Keys.Enter:
@@ -960,7 +960,7 @@ namespace App.Terminal
                     break;
 
                 default:
-                    r = base.IsInputKey(t);
+                    r = base.IsInputKey(keyData);
                     break;
 
             }
@@ -1051,20 +1051,20 @@ namespace App.Terminal
             }
         }
 
-        public void WriteText(string t)
+        public void WriteText(string text)
         {
-            for (int u = t.Length, v = 0; v < u; v++)
+            for (int length = text.Length, i = 0; i < length; i++)
             {
-                Emulator.ProcessByte((byte)t[v]);
+                Emulator.ProcessByte((byte)text[i]);
             }
 
             this.Invalidate();
             return;
         }
 
-        public void ReceiveSshData(byte[] t, int u)
+        public void ReceiveSshData(byte[] packet, int length)
         {
-            Ssh.ProcessIncomingPacket(t, u);
+            Ssh.ProcessIncomingPacket(packet, length);
             return;
         }
 
@@ -1076,11 +1076,11 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Feeds v bytes of t, starting at offset u, to the emulator, and sends any replies it
+        /// Feeds count bytes of data, starting at offset, to the emulator, and sends any replies it
         /// produces back to the host. Incoming data also clears the connect timer and scrolls the
         /// view back to the bottom (200).
         /// </summary>
-        public void ReceiveData(byte[] t, int u, int v)
+        public void ReceiveData(byte[] data, int offset, int count)
         {
             int w;
 
@@ -1101,9 +1101,9 @@ namespace App.Terminal
                 this.Invalidate();
             }
 
-            for (w = 0; w < v; w++)
+            for (w = 0; w < count; w++)
             {
-                if (Emulator.ProcessByte((byte)(t[w + u])) == true)
+                if (Emulator.ProcessByte((byte)(data[w + offset])) == true)
                 {
                     byte[] x = Emulator.TakeResponse();
                     if (x.Length != 0)
@@ -1135,7 +1135,7 @@ namespace App.Terminal
             {
                 if ((this.AwaitingLogin || this.AwaitingPassword))
                 {
-                    string s = Emulator.DecodeText(t, u, v);
+                    string s = Emulator.DecodeText(data, offset, count);
                     if (s.Length > 1)
                     {
                         if (this.AwaitingLogin && s.Contains(LoginPrompt))
@@ -1157,9 +1157,9 @@ namespace App.Terminal
             return;
         }
 
-        public void ShowMessage(string t)
+        public void ShowMessage(string message)
         {
-            MessageBox.Show(t, Resources.StringDecoder.GetString222(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, Resources.StringDecoder.GetString222(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

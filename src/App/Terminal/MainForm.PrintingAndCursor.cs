@@ -375,9 +375,9 @@ namespace App.Terminal
 			return bounds;
 		}
 
-		public void SetColumnCount(int Wx)
+		public void SetColumnCount(int columns)
 		{
-			Columns2 = Wx;
+			Columns2 = columns;
 			mouse_active = false;
 			this.RecalcLayout = true;
 			Redraw();

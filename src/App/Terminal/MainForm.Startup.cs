@@ -669,11 +669,11 @@ namespace App.Terminal
 		/// value outside the int range. A null string also gives 0, so 0 cannot tell a bad value
 		/// apart from a real zero.
 		/// </summary>
-		public int ParseInt(string t)
+		public int ParseInt(string text)
 		{
 			int l = 0;
 			try {
-				l = System.Convert.ToInt32(t);
+				l = System.Convert.ToInt32(text);
 			}
 			catch (System.Exception) {
 			}
