@@ -106,7 +106,7 @@ namespace Terminal.Tests
 			{
 				Assert.Equal(Color.White.ToArgb(), first.ScreenBackColor.ToArgb());
 				Assert.Equal("\\033[A", first.HostNames[0]);
-				Assert.Equal(80, first.Columns);
+				Assert.Equal(80, first.TermSize);
 				first.Close();
 			});
 		}

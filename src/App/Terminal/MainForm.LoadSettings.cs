@@ -53,7 +53,7 @@ namespace App.Terminal
             // do not always match, so match by the code rather than the names when moving or
             // renaming either side.
             CodePage = telnet.Properties.Settings.Default.param_encoding;
-            Columns = telnet.Properties.Settings.Default.term_size;
+            TermSize = telnet.Properties.Settings.Default.term_size;
             FixedWidthMode = telnet.Properties.Settings.Default.param_fixed_width;
             SwapDelete = telnet.Properties.Settings.Default.param_swap_del;
             BellEnabled = telnet.Properties.Settings.Default.param_bell;

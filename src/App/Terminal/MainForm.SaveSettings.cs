@@ -38,7 +38,7 @@ namespace App.Terminal
 			}
 
 			Properties.Settings.Default.param_fixed_width = FixedWidthMode;
-			Properties.Settings.Default.term_size = Columns;
+			Properties.Settings.Default.term_size = TermSize;
 			// The state is stored separately from the bounds. This lets a window saved while
 			// maximized reopen maximized while keeping its normal size for un-maximizing.
 			Properties.Settings.Default.MainFormWindowState = WindowState;

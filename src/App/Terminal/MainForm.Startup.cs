@@ -270,7 +270,7 @@ namespace App.Terminal
 		/// </summary>
 		private string[] toolbar_ary = new string[MAX_TOOLBAR_ITEMS];
 		public string CaptureFileName = Resources.StringDecoder.GetString77();
-		public int Columns = 80;
+		public int TermSize = 80;
 		public bool BellEnabled = true;
 		public string LicenseName = Resources.StringDecoder.GetString77();
 		public string LicenseKey = Resources.StringDecoder.GetString77();
@@ -461,8 +461,8 @@ namespace App.Terminal
 
 			this.ResetVram();
 			/// override
-			if (Columns != 80) {
-				this.SetColumnCount(Columns);
+			if (TermSize != 80) {
+				this.SetColumnCount(TermSize);
 			}
 
 			check_license_flag = false;

@@ -160,7 +160,7 @@ namespace App.Terminal
 			colorButton_bold.B=m_form.BoldColor;
 			search1.Text=m_form.LoginPrompt;
 			search2.Text=m_form.PasswordPrompt;
-			if (m_form.Columns!=80)
+			if (m_form.TermSize!=80)
 				checkBox_132_mode.Checked=true;
 			checkBox_swap_del.Checked=m_form.SwapDelete;
 			checkBox_bell.Checked=m_form.BellEnabled;
@@ -350,9 +350,9 @@ namespace App.Terminal
 				// Only 80 or 132 columns are ever stored. On load, any value other than 80 ticks
 				// the 132 box.
 				if (checkBox_132_mode.Checked)
-					m_form.Columns=132;
+					m_form.TermSize=132;
 				else
-					m_form.Columns=80;
+					m_form.TermSize=80;
 				m_form.SwapDelete=checkBox_swap_del.Checked;
 				m_form.BellEnabled=checkBox_bell.Checked;
 				m_form.IgnoreApplicationMode=checkBox_ignore_appl_mode.Checked;
