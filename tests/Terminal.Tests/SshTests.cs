@@ -12,7 +12,7 @@ namespace Terminal.Tests
 {
 	/// <summary>
 	/// The rules SSH rests on, through SshSession and its cipher classes as SshSession calls them
-	/// (the Reset calls take the key, the Init calls the vector or counter).
+	/// (the Set calls take the key, the Init calls the vector or counter).
 	/// </summary>
 	public class SshTests
 	{
@@ -44,14 +44,14 @@ namespace Terminal.Tests
 		{
 			byte[] key = Hex(AesKey), counter = Hex(AesCounter);
 			var aes = new BlockChainCipher();
-			aes.ResetEncryptIv(ref key);
+			aes.SetEncryptKey(ref key);
 			aes.InitEncryptor(ref counter);
 			byte[] data = Hex(AesPlain);
 			aes.Encrypt(ref data, 64);
 			Assert.Equal(AesCipher, BitConverter.ToString(data).Replace("-", "").ToLower());
 
 			// Receiving side: 8 header bytes first (TransformHeader), then the rest of the packet.
-			aes.ResetDecryptIv(ref key);
+			aes.SetDecryptKey(ref key);
 			aes.InitDecryptor(ref counter);
 			aes.DecryptSegment(ref data, 0, 8);
 			aes.DecryptSegment(ref data, 8, 40);
@@ -67,13 +67,13 @@ namespace Terminal.Tests
 			byte[] plain = new byte[32];
 			Encoding.ASCII.GetBytes("7654321 Now is the time for ").CopyTo(plain, 0);
 			var bf = new BlowfishCipher();
-			bf.ResetEncryptIv(ref key);
+			bf.SetEncryptKey(ref key);
 			bf.InitEncryptor(ref iv);
 			byte[] data = (byte[])plain.Clone();
 			bf.Encrypt(ref data, 29);
 			Assert.Equal(Hex("6B77B4D63006DEE605B156E27403979358DEB9E7154616D959F1652BD5FF92CC"), data);
 
-			bf.ResetDecryptIv(ref key);
+			bf.SetDecryptKey(ref key);
 			bf.InitDecryptor(ref iv);
 			bf.DecryptSegment(ref data, 0, 8);
 			bf.DecryptSegment(ref data, 8, 24);
@@ -158,12 +158,12 @@ namespace Terminal.Tests
 		{
 			byte[] key = Hex(AesKey), counter = Hex(AesCounter), macKey = Enumerable.Repeat((byte)0x0b, 20).ToArray();
 			var encrypt = new BlockChainCipher();
-			encrypt.ResetEncryptIv(ref key);
+			encrypt.SetEncryptKey(ref key);
 			encrypt.InitEncryptor(ref counter);
 			MainForm form = Ui.NewMainForm();
 			SshSession ssh = form.Ssh;
 			var aes = (BlockChainCipher)typeof(SshSession).GetField("aes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ssh);
-			aes.ResetDecryptIv(ref key);
+			aes.SetDecryptKey(ref key);
 			aes.InitDecryptor(ref counter);
 			Call(ssh, "sha1_sckey", macKey);
 			ssh.cipherActive = true;

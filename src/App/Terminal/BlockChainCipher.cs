@@ -36,50 +36,50 @@ namespace App.Terminal
         data[index + offset] = output[index];
     }
 
-    public void ResetEncryptIv(ref byte[] iv)
+    public void SetEncryptKey(ref byte[] key)
     {
-      // The vector is copied, so later changes to the caller's array do not reach this context.
-      byte[] ivCopy = new byte[16];
+      // The key is copied, so later changes to the caller's array do not reach this context.
+      byte[] keyCopy = new byte[16];
       for (int index = 0; index < 16; ++index)
-        ivCopy[index] = iv[index];
-      this.ectx.Chain = new byte[16];
+        keyCopy[index] = key[index];
+      this.ectx.Counter = new byte[16];
       for (int index = 0; index < 16; ++index)
-        this.ectx.Chain[index] = (byte) 0;
-      this.ectx.Iv = ivCopy;
+        this.ectx.Counter[index] = (byte) 0;
+      this.ectx.Key = keyCopy;
     }
 
-    public void ResetDecryptIv(ref byte[] iv)
+    public void SetDecryptKey(ref byte[] key)
     {
-      byte[] ivCopy = new byte[16];
+      byte[] keyCopy = new byte[16];
       for (int index = 0; index < 16; ++index)
-        ivCopy[index] = iv[index];
-      this.dctx.Chain = new byte[16];
+        keyCopy[index] = key[index];
+      this.dctx.Counter = new byte[16];
       for (int index = 0; index < 16; ++index)
-        this.dctx.Chain[index] = (byte) 0;
-      this.dctx.Iv = ivCopy;
-    }
-
-    /// <summary>
-    /// Reset the encrypt vector first: this copy writes into Chain, which only ResetEncryptIv
-    /// allocates, and Iv must already be set for CreateEncryptor.
-    /// </summary>
-    public void InitEncryptor(ref byte[] key)
-    {
-      for (int index = 0; index < 16; ++index)
-        this.ectx.Chain[index] = key[index];
-      this.ectx.Cipher = new EcbAlgorithm(this.ectx.Chain);
-      this.ectx.Transform = this.ectx.Cipher.CreateEncryptor(this.ectx.Iv, (byte[]) null);
+        this.dctx.Counter[index] = (byte) 0;
+      this.dctx.Key = keyCopy;
     }
 
     /// <summary>
-    /// Reset the decrypt vector first: Chain is allocated by ResetDecryptIv, and Iv is read below.
+    /// Set the encrypt key first: this copy writes into Counter, which only SetEncryptKey
+    /// allocates, and Key must already be set for CreateEncryptor.
     /// </summary>
-    public void InitDecryptor(ref byte[] key)
+    public void InitEncryptor(ref byte[] counter)
     {
       for (int index = 0; index < 16; ++index)
-        this.dctx.Chain[index] = key[index];
-      this.dctx.Cipher = new EcbAlgorithm(this.dctx.Chain);
-      this.dctx.Transform = this.dctx.Cipher.CreateEncryptor(this.dctx.Iv, (byte[]) null);
+        this.ectx.Counter[index] = counter[index];
+      this.ectx.Cipher = new EcbAlgorithm(this.ectx.Counter);
+      this.ectx.Transform = this.ectx.Cipher.CreateEncryptor(this.ectx.Key, (byte[]) null);
+    }
+
+    /// <summary>
+    /// Set the decrypt key first: Counter is allocated by SetDecryptKey, and Key is read below.
+    /// </summary>
+    public void InitDecryptor(ref byte[] counter)
+    {
+      for (int index = 0; index < 16; ++index)
+        this.dctx.Counter[index] = counter[index];
+      this.dctx.Cipher = new EcbAlgorithm(this.dctx.Counter);
+      this.dctx.Transform = this.dctx.Cipher.CreateEncryptor(this.dctx.Key, (byte[]) null);
     }
 
     public byte[] ApplyTransform(byte[] input, ref BlockChainCipher.CipherContext context)
@@ -95,8 +95,8 @@ namespace App.Terminal
     /// </summary>
     public struct CipherContext
     {
-      public byte[] Iv;
-      public byte[] Chain;
+      public byte[] Key;
+      public byte[] Counter;
       public EcbAlgorithm Cipher;
       public ICryptoTransform Transform;
     }

@@ -6,7 +6,7 @@ namespace App.Terminal
 {
 	/// <summary>
 	/// blowfish-cbc for SSH2, with the members SshSession uses on BlockChainCipher. As there, the
-	/// Reset calls take the key (128 bits) and the Init calls take the 8-byte vector and start the
+	/// Set calls take the key (128 bits) and the Init calls take the 8-byte vector and start the
 	/// cipher. BouncyCastle's BlowfishEngine does the cipher.
 	/// </summary>
 	public class BlowfishCipher
@@ -41,14 +41,14 @@ namespace App.Terminal
 			}
 		}
 
-		public void ResetEncryptIv(ref byte[] key)
+		public void SetEncryptKey(ref byte[] key)
 		{
 			encryptKey = new byte[KEY_SIZE];
 			for (int index = 0; index < KEY_SIZE; ++index)
 				encryptKey[index] = key[index];
 		}
 
-		public void ResetDecryptIv(ref byte[] key)
+		public void SetDecryptKey(ref byte[] key)
 		{
 			decryptKey = new byte[KEY_SIZE];
 			for (int index = 0; index < KEY_SIZE; ++index)

@@ -10,24 +10,24 @@ namespace App.Terminal
 
 		private readonly AesManaged _aes;
 
-		public EcbAlgorithm(byte[] key)
+		public EcbAlgorithm(byte[] counter)
 		{
-			if (key == null)
+			if (counter == null)
 			{
 				throw new ArgumentNullException(StringDecoder.GetString0());
 			}
 			// Only a 16-byte (128-bit) value is accepted, and it is kept as the counter block
 			// rather than used as the AES key.
-			if (key.Length != 128 / 8)
+			if (counter.Length != 128 / 8)
 			{
-				throw new ArgumentException(string.Format(StringDecoder.GetString1(), key.Length, 128 / 8));
+				throw new ArgumentException(string.Format(StringDecoder.GetString1(), counter.Length, 128 / 8));
 			}
 			_aes = new AesManaged
 			{
 				Mode = CipherMode.ECB,
 				Padding = PaddingMode.None
 			};
-			_counter = key;
+			_counter = counter;
 		}
 
 		public override ICryptoTransform CreateEncryptor(byte[] rgbKey, byte[] rgbIV)

@@ -1246,22 +1246,22 @@ namespace App.Terminal
             this.ssh2_mkkey(this._k, exchange_hash, ssh2_session_id, 0x43, ref keyspace);//'C'
             if (has_aes128)
             {
-                aes.ResetEncryptIv(ref keyspace);
+                aes.SetEncryptKey(ref keyspace);
             }
             else
             {
-                bf.ResetEncryptIv(ref keyspace);
+                bf.SetEncryptKey(ref keyspace);
             }
 
             this.ssh2_mkkey(this._k, exchange_hash, ssh2_session_id, 0x44, ref keyspace);//'D'
 
             if (has_aes128)
             {
-                aes.ResetDecryptIv(ref keyspace);
+                aes.SetDecryptKey(ref keyspace);
             }
             else
             {
-                bf.ResetDecryptIv(ref keyspace);
+                bf.SetDecryptKey(ref keyspace);
             }
             this.ssh2_mkkey(this._k, exchange_hash, ssh2_session_id, 0x41, ref keyspace);//'A'
 
