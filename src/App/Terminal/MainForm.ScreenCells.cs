@@ -482,24 +482,23 @@ namespace App.Terminal
         }
 
         /// <summary>
-        /// Copies row d into row s, so s is the destination despite the names. The copy includes
-        /// column 0, so line attributes such as double width move with the text. Only s is flagged
-        /// for redraw.
+        /// Copies row src into row dest. The copy includes column 0, so line attributes such as
+        /// double width move with the text. Only dest is flagged for redraw.
         /// </summary>
-        public void CopyRow(int s, int d)
+        public void CopyRow(int dest, int src)
         {
             int param1;
-            int sindex = ToPhysicalRow(s);
-            int dindex = ToPhysicalRow(d);
+            int dest_index = ToPhysicalRow(dest);
+            int src_index = ToPhysicalRow(src);
 
             for (int k = 0; k < 133; k++)
             {
-                vram[sindex, k] = vram[dindex, k];
+                vram[dest_index, k] = vram[src_index, k];
             }
-            d_status[s] = true;
+            d_status[dest] = true;
             for (param1 = 0; param1 < MAXWIDTH; param1++)
             {
-                vram_rewrite_flag[s, param1] = 1;
+                vram_rewrite_flag[dest, param1] = 1;
             }
         }
 
