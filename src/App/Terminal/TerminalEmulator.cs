@@ -261,7 +261,7 @@ namespace App.Terminal
         /// Clamps the column to the current row's width. It is called after almost every cursor
         /// move, so a double-width row can never hold the cursor beyond Columns2 / 2.
         /// </summary>
-        private void set_peger()
+        private void clamp_column()
         {
             if (m_form.IsDoubleWidthRow(CursorRow))
             {
@@ -636,7 +636,7 @@ namespace App.Terminal
                     if (wrapflag == true)
                     secondflag = true;
 
-                set_peger();
+                clamp_column();
                 return;
             }
 
@@ -655,12 +655,12 @@ namespace App.Terminal
                     if (CursorColumn > 1)
                     {
                         CursorColumn--;
-                        set_peger();
+                        clamp_column();
                     }
                     break;
                 case CR:
                     CursorColumn = 1;
-                    set_peger();
+                    clamp_column();
                     break;
                 // Line feed moves the row only; the column is unchanged here. At the bottom margin
                 // the region scrolls instead.
@@ -672,7 +672,7 @@ namespace App.Terminal
                     else
                         CursorRow++;
 
-                    set_peger();
+                    clamp_column();
                     break;
                 case 11:
                     break;
@@ -688,7 +688,7 @@ namespace App.Terminal
                     while (CursorColumn < m_form.Columns2 && tab_table[++CursorColumn] != 0)
                     { /* skip loop */}
 
-                    set_peger();
+                    clamp_column();
                     break;
                 // The beep is gated on m_form.BellEnabled.
                 case BELL:
@@ -807,7 +807,7 @@ namespace App.Terminal
             reset_tab_table();
 
             if (!onboot)
-                set_peger();
+                clamp_column();
         }
 
         /// <summary>
@@ -901,7 +901,7 @@ namespace App.Terminal
                     {
                         CursorColumn = 1;
                         CursorRow = 1;
-                        set_peger();
+                        clamp_column();
                         break;
                     }
                     tab_table[CursorColumn] = 0;
@@ -925,7 +925,7 @@ namespace App.Terminal
                     g0 = gemg0;
                     g1 = gemg1;
                     chrmode = gemchrmode;
-                    set_peger();
+                    clamp_column();
                     break;
                 case 99:
                     init_all(false);
@@ -942,7 +942,7 @@ namespace App.Terminal
                             CursorRow--;
                         }
 
-                        set_peger();
+                        clamp_column();
                         break;
                     }
                     break;
@@ -956,7 +956,7 @@ namespace App.Terminal
                         CursorRow--;
                     }
 
-                    set_peger();
+                    clamp_column();
                     break;
                 case 65:
                     if (Vt52Mode)
@@ -967,7 +967,7 @@ namespace App.Terminal
                             CursorRow = 1;
                         }
 
-                        set_peger();
+                        clamp_column();
                         break;
                     }
                     break;
@@ -980,7 +980,7 @@ namespace App.Terminal
                             CursorRow--;
                         }
 
-                        set_peger();
+                        clamp_column();
                         break;
                     }
                     break;
@@ -993,7 +993,7 @@ namespace App.Terminal
                             CursorColumn--;
                         }
 
-                        set_peger();
+                        clamp_column();
                         break;
                     }
                     break;
@@ -1069,7 +1069,7 @@ namespace App.Terminal
                             CursorColumn = 1;
                         }
                     }
-                    set_peger();
+                    clamp_column();
                     break;
                 // Next line: like index, plus a return to column 1.
                 case 69:
@@ -1082,7 +1082,7 @@ namespace App.Terminal
                         CursorRow++;
                     }
                     CursorColumn = 1;
-                    set_peger();
+                    clamp_column();
                     break;
                 case 61:
                     KeypadMode = true;
@@ -1291,7 +1291,7 @@ namespace App.Terminal
                 if (CursorColumn <= 0)
                     CursorColumn = 1;
 
-                set_peger();
+                clamp_column();
 
                 pncount = 0;
             }
@@ -1415,7 +1415,7 @@ namespace App.Terminal
                                 CursorRow = 1;
                         }
 
-                        set_peger();
+                        clamp_column();
                         break;
                     }
 
@@ -1447,7 +1447,7 @@ namespace App.Terminal
                                 CursorRow += t;
                         }
 
-                        set_peger();
+                        clamp_column();
                         break;
                     }
 
@@ -1457,7 +1457,7 @@ namespace App.Terminal
                         // More than one parameter makes C and D do nothing except the width clamp.
                         if (pn_real_count != 1)
                         {
-                            set_peger();
+                            clamp_column();
                             break;
                         }
 
@@ -1472,7 +1472,7 @@ namespace App.Terminal
                         else
                             CursorColumn += t;
 
-                        set_peger();
+                        clamp_column();
                         break;
                     }
 
@@ -1481,7 +1481,7 @@ namespace App.Terminal
                         calc_pn();
                         if (pn_real_count != 1)
                         {
-                            set_peger();
+                            clamp_column();
                             break;
                         }
 
@@ -1493,7 +1493,7 @@ namespace App.Terminal
                         if (CursorColumn < 1)
                             CursorColumn = 1;
 
-                        set_peger();
+                        clamp_column();
                         break;
                     }
 
@@ -1523,7 +1523,7 @@ namespace App.Terminal
                     if (CursorColumn <= 0)
                         CursorColumn = 1;
 
-                    set_peger();
+                    clamp_column();
 
                     // An explicit position cancels any pending deferred wrap.
                     secondflag = false;
@@ -1591,7 +1591,7 @@ namespace App.Terminal
                         }
 
                         m_form.SetAttributes(u);
-                        set_peger();
+                        clamp_column();
                         break;
                     }
 
@@ -1643,7 +1643,7 @@ namespace App.Terminal
 
                         m_form.SetAttributes(u);
 
-                        set_peger();
+                        clamp_column();
 
                         break;
                     }
@@ -1679,7 +1679,7 @@ namespace App.Terminal
                             m_form.ScrollRegionDown(u, CursorRow, bottom);
 
                         CursorColumn = 1;
-                        set_peger();
+                        clamp_column();
 
                         break;
                     }
@@ -1700,7 +1700,7 @@ namespace App.Terminal
                             m_form.ScrollRegionUp(u, CursorRow, bottom);
 
                         CursorColumn = 1;
-                        set_peger();
+                        clamp_column();
                         break;
                     }
 
@@ -1855,7 +1855,7 @@ namespace App.Terminal
                         }
                     }
 
-                    set_peger();
+                    clamp_column();
 
                     break;
 
@@ -1928,7 +1928,7 @@ namespace App.Terminal
                         }
                     }
 
-                    set_peger();
+                    clamp_column();
 
                     break;
 
@@ -1982,7 +1982,7 @@ namespace App.Terminal
                         }
                     }
 
-                    set_peger();
+                    clamp_column();
                     break;
 
                 // Device attributes: '>' gives the secondary reply once and clears the flag.
@@ -2125,7 +2125,7 @@ namespace App.Terminal
 
                         CursorColumn = 1;
                         CursorRow = 1;
-                        set_peger();
+                        clamp_column();
                     }
                     break;
 
@@ -2156,7 +2156,7 @@ namespace App.Terminal
 
                     CursorColumn = 1;
                     CursorRow = top;
-                    set_peger();
+                    clamp_column();
                     break;
 
                 case (byte)'s':
@@ -2185,7 +2185,7 @@ namespace App.Terminal
 
                         CursorColumn = cur0xcor;
                         CursorRow = cur0ycor;
-                        set_peger();
+                        clamp_column();
 
                         top = top0;
                         bottom = bot0;
@@ -2212,7 +2212,7 @@ namespace App.Terminal
 
                         CursorColumn = cur1xcor;
                         CursorRow = cur1ycor;
-                        set_peger();
+                        clamp_column();
 
                         top = top1;
                         bottom = bot1;
@@ -2249,7 +2249,7 @@ namespace App.Terminal
                         }
                     }
 
-                    set_peger();
+                    clamp_column();
                     break;
             }
         }
