@@ -44,7 +44,7 @@ namespace App.Terminal
         keyCopy[index] = key[index];
       this.ectx.Counter = new byte[16];
       for (int index = 0; index < 16; ++index)
-        this.ectx.Counter[index] = (byte) 0;
+        this.ectx.Counter[index] = 0;
       this.ectx.Key = keyCopy;
     }
 
@@ -55,7 +55,7 @@ namespace App.Terminal
         keyCopy[index] = key[index];
       this.dctx.Counter = new byte[16];
       for (int index = 0; index < 16; ++index)
-        this.dctx.Counter[index] = (byte) 0;
+        this.dctx.Counter[index] = 0;
       this.dctx.Key = keyCopy;
     }
 
@@ -68,7 +68,7 @@ namespace App.Terminal
       for (int index = 0; index < 16; ++index)
         this.ectx.Counter[index] = counter[index];
       this.ectx.Cipher = new EcbAlgorithm(this.ectx.Counter);
-      this.ectx.Transform = this.ectx.Cipher.CreateEncryptor(this.ectx.Key, (byte[]) null);
+      this.ectx.Transform = this.ectx.Cipher.CreateEncryptor(this.ectx.Key, null);
     }
 
     /// <summary>
@@ -79,7 +79,7 @@ namespace App.Terminal
       for (int index = 0; index < 16; ++index)
         this.dctx.Counter[index] = counter[index];
       this.dctx.Cipher = new EcbAlgorithm(this.dctx.Counter);
-      this.dctx.Transform = this.dctx.Cipher.CreateEncryptor(this.dctx.Key, (byte[]) null);
+      this.dctx.Transform = this.dctx.Cipher.CreateEncryptor(this.dctx.Key, null);
     }
 
     public byte[] ApplyTransform(byte[] input, ref BlockChainCipher.CipherContext context)

@@ -831,7 +831,7 @@ namespace App.Terminal
 
             // dcs_last_byte holds the previous byte, so ESC followed by '\' ends the string. Its
             // constructor value of 65 keeps a leading '\' from matching.
-            if ((dcs_last_byte == ESC) && (ch == (byte)92))
+            if ((dcs_last_byte == ESC) && (ch == 92))
             {
                 stateevent = STATE_NORMAL;
                 return;
@@ -2100,7 +2100,7 @@ namespace App.Terminal
                         // the following row, or at row 1 when the first partition fills the
                         // screen.
                         calc_pn();
-                        int t = (int)pn_real[0];
+                        int t = pn_real[0];
                         if (t == 0)
                             break;
                         if (t > m_form.Rows)
