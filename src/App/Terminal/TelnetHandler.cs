@@ -43,7 +43,7 @@ namespace App.Terminal
         /// Holds the last verb byte seen after IAC (SB through DONT) until the option byte that
         /// follows it arrives.
         /// </summary>
-        private int iac_manner;
+        private int iac_verb;
         private bool iac_mode;
         private bool negotiate_display;
         private bool sb_mode;
@@ -364,7 +364,7 @@ namespace App.Terminal
                 // iac_mode set, so the next byte is read as the option.
                 if ((ch >= SB) && (ch < IAC))
                 {
-                    iac_manner = ch;
+                    iac_verb = ch;
                 }
                 else if (ch == IAC)
                 {
@@ -390,7 +390,7 @@ namespace App.Terminal
                     // verb is used once, so they find none and are ignored.
                     iac_mode = false;
 
-                    switch (iac_manner)
+                    switch (iac_verb)
                     {
                         case WILL:
                             telnet_option_will(ch); break;
@@ -409,7 +409,7 @@ namespace App.Terminal
                         default:
                             break;
                     }
-                    iac_manner = 0;
+                    iac_verb = 0;
                 }
 
                 return true;
